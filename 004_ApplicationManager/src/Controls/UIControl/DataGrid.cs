@@ -1,0 +1,176 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Xml.Schema;
+using System.ComponentModel;
+using System.ComponentModel.Design;
+namespace ApplicationManager.Controls.UIControl
+{
+    public class MrDataGridView : DataGridView
+    {
+        #region "Costruttore"
+        /// <summary>
+        /// These styles are applied in OnHandleCreated, replacing any values set on the base
+        /// properties before the handle exists.
+        /// </summary>
+        DataGridViewCellStyle _AlterneStyle = new DataGridViewCellStyle();
+        DataGridViewCellStyle _ColumnHeadersDefaultCellStyle = new DataGridViewCellStyle();
+        DataGridViewCellStyle _RowsDefaultCellStyle = new DataGridViewCellStyle();
+        DataGridViewCellStyle _RowsHeaderStyle = new DataGridViewCellStyle();
+        MrDataGridViewMergeColumnCollection _MergeColumns = new MrDataGridViewMergeColumnCollection();
+        public MrDataGridView()
+        {
+            this.SetStyle(ControlStyles.OptimizedDoubleBuffer, true); 
+            _ColumnHeadersDefaultCellStyle.BackColor = Color.Black;
+            _ColumnHeadersDefaultCellStyle.Font = new Font("Tahoma", 8, FontStyle.Bold, GraphicsUnit.Point);
+            _ColumnHeadersDefaultCellStyle.ForeColor = Color.White;
+            _AlterneStyle.BackColor = Color.FromArgb(31,31,31);
+            _AlterneStyle.ForeColor = Color.White;
+            _RowsDefaultCellStyle.BackColor = System.Drawing.Color.Black;
+            _RowsDefaultCellStyle.ForeColor = System.Drawing.Color.White;
+            this.DataError += new DataGridViewDataErrorEventHandler(MrDataGridView_DataError);
+            this.Scroll += new ScrollEventHandler(MrDataGridView_Scroll);
+        }
+        #endregion
+        #region "Events"
+        /// <summary>
+        /// A full repaint redraws the merged headers at the new column positions after scrolling.
+        /// </summary>
+        void MrDataGridView_Scroll(object sender, ScrollEventArgs e)
+        {
+            this.Invalidate();
+        }
+        /// <summary>
+        /// Having a handler attached stops the grid from showing its default data-error dialog.
+        /// </summary>
+        void MrDataGridView_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            e.Cancel = false;
+        }
+        #endregion
+        #region "Properties"
+        /// <summary>
+        /// Restituisce o imposta un'oggetto DataGridViewCellStyle
+        /// che rappresenta lo stile di cella predefinito per le righe alterne.
+        /// </summary>
+        public new DataGridViewCellStyle AlternatingRowsDefaultCellStyle
+        {
+            // The setter only stores the object. It reaches the grid when OnHandleCreated runs.
+            get { return _AlterneStyle; }
+            set { _AlterneStyle = value; }
+        }
+        #endregion
+        #region "Overrides MrDataGridView"
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            this.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.Single;
+            this.ColumnHeadersDefaultCellStyle = _ColumnHeadersDefaultCellStyle;
+            base.AlternatingRowsDefaultCellStyle = _AlterneStyle;
+            this.BackgroundColor = Color.Black;
+            this.RowsDefaultCellStyle = _RowsDefaultCellStyle;
+            this.RowHeadersVisible = true;
+            this.RowHeadersWidth = 25;
+            this.RowHeadersBorderStyle = DataGridViewHeaderBorderStyle.Single;
+            _RowsHeaderStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            _RowsHeaderStyle.BackColor = System.Drawing.SystemColors.ControlDarkDark;
+            _RowsHeaderStyle.Font = new System.Drawing.Font("Tahoma", 8F);
+            _RowsHeaderStyle.ForeColor = System.Drawing.SystemColors.Info;
+            _RowsHeaderStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            _RowsHeaderStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            _RowsHeaderStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.RowHeadersDefaultCellStyle = _RowsHeaderStyle;
+        }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            // Width - 1 and Height - 1 keep the right and bottom border lines inside the client
+            // area.
+            e.Graphics.DrawRectangle(new Pen(SystemColors.ControlDarkDark), new Rectangle(0, 0, this.Width - 1, this.Height - 1));
+        }
+        protected override void OnCellMouseDoubleClick(DataGridViewCellMouseEventArgs e)
+        {
+            // Double-clicks on header cells (row -1) are not passed on, so CellMouseDoubleClick
+            // fires only for data rows.
+            if (e.RowIndex >= 0)
+                base.OnCellMouseDoubleClick(e);
+        }
+        [TypeConverter(typeof(MrDataGridViewMergeColumn))]
+        public MrDataGridViewMergeColumnCollection MergeColumns
+        {
+            get { return _MergeColumns; }
+            set { _MergeColumns = value; }
+        }
+        /// <summary>
+        /// Runs after each row and draws every merged header over the header band. It shows the
+        /// start column's HeaderText across columns StartIndex through StartIndex + Lenght
+        /// inclusive, and that last index must exist.
+        /// </summary>
+        protected override void OnRowPostPaint(DataGridViewRowPostPaintEventArgs e)
+        {
+            if (_MergeColumns.Count == 0)
+                return;
+            Graphics gr = e.Graphics;
+            Rectangle ColumnHeaderdisplay = new Rectangle(this.RowHeadersWidth, 0, this.Columns.GetColumnsWidth(DataGridViewElementStates.Visible), this.ColumnHeadersHeight);
+            Rectangle drawRect,DrawRect2,DrawRect1;
+            StringFormat sformat;
+            foreach (MrDataGridViewMergeColumn mc in _MergeColumns)
+            {
+                drawRect = this.GetColumnDisplayRectangle(this.Columns[mc.StartIndex].Index, false);
+                DrawRect2 = this.GetColumnDisplayRectangle(this.Columns[mc.StartIndex + mc.Lenght].Index, false);
+                // A Left of 0 means the start column is scrolled out of view, so the band starts
+                // at the row header edge. Example: the start column Left is 125, the last column
+                // Left is 225 and its Width is 100. The band is then drawn at x 124 with width
+                // 200.
+                int w = drawRect.Left== 0? this.RowHeadersWidth : drawRect.Left;
+                int z = DrawRect2.Left + DrawRect2.Width - (drawRect.Left == 0 ? this.RowHeadersWidth : drawRect.Left);
+                DrawRect1 = new Rectangle(w - (drawRect.Left == 0 ? 0 : 1), 1,
+                   z- (drawRect.Left == 0 ? 1 : 0), ColumnHeaderdisplay.Height -1);
+                sformat = new StringFormat();
+                sformat.Alignment = StringAlignment.Center;
+                sformat.Trimming = StringTrimming.EllipsisCharacter;
+                gr.FillRectangle(new SolidBrush(ColumnHeadersDefaultCellStyle.BackColor), DrawRect1);
+                gr.DrawString(this.Columns[mc.StartIndex].HeaderText, ColumnHeadersDefaultCellStyle.Font, new SolidBrush(ColumnHeadersDefaultCellStyle.ForeColor), DrawRect1, sformat);
+                gr.DrawRectangle(new Pen(this.GridColor), DrawRect1);
+            }
+        }
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            // Deleting a value clears only the current editable cell. When the whole row is
+            // selected, the key is left to the base handling, which still runs in every case.
+            if (e.KeyCode == Keys.Delete)
+            {
+                if (this.CurrentCell != null)
+                    if (!this.CurrentCell.ReadOnly)
+                        if (!this.CurrentRow.Selected)
+                            this.CurrentCell.Value = System.DBNull.Value;
+            }
+
+            base.OnKeyDown(e);
+        }
+        #endregion
+    }
+    public class MrRadioButton : System.Windows.Forms.RadioButton
+    {
+        public MrRadioButton()
+        {
+            this.SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
+        }
+    }
+    public class MrButton : System.Windows.Forms.Button
+    {
+        public MrButton()
+        {
+            this.SetStyle(ControlStyles.OptimizedDoubleBuffer, true);        
+        }
+        /// <summary>
+        /// The colours are forced when the handle is created, overriding values set earlier.
+        /// </summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            this.BackColor = Color.White;
+            this.ForeColor = Color.Black;
+        }
+    }
+}

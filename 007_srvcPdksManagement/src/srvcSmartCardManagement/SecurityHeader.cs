@@ -1,0 +1,63 @@
+using System;
+using System.Web;
+using System.Data.SqlClient;
+using System.Web.Security;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.Services.Protocols;
+using System.Security.Cryptography;
+
+using srvcSystemManagement ;
+
+namespace srvcSmartCardManagement
+{
+    public class SecurityHeader: SoapHeader
+    {
+        SystemManagement _sysmanager = new SystemManagement();
+
+        private string _UserId;
+        private string _Password;
+        private string _DataBase;
+
+        public string UserId
+        {
+            get
+            {
+                return _UserId;
+            }
+            set
+            {
+                _UserId = value;
+            }
+        }
+
+        public string Password
+        {
+            get
+            {
+                return _Password;
+            }
+            set
+            {
+                _Password = value;
+            }
+        }
+
+        public string DataBase
+        {
+            get
+            {
+                return _DataBase;
+            }
+            set
+            {
+                _DataBase = "USE [" + (value ?? "").Replace("]", "]]") + "] ";
+            }
+        }
+
+        internal void CheckUser()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,73 @@
+namespace GarriLio.DXUI.Interface
+{
+	#region using
+
+	using System;
+	using System.Drawing;
+	using System.Windows.Forms;
+
+
+	#endregion
+	#region Interface Interface
+
+	internal interface IDXControl
+	{
+		void DrawControl(Graphics e);
+
+        void DrawBackGraund(Graphics e);
+
+
+		
+	}
+    #endregion
+    #region Interface IControlDescription
+
+    public interface IControlDescription
+    {
+        string Description { set; get; }
+    }
+
+    #endregion
+
+    #region Interface IMouseEvents
+
+    /// <summary>
+    /// Item-level mouse hooks driven by the containing control. SetMouseLeave may receive null,
+    /// which DXExplorerBar passes when the pointer leaves it.
+    /// </summary>
+    public interface IMouseEvents
+    {
+        void SetMouseDown(MouseEventArgs e);
+
+        void SetMouseUp(MouseEventArgs e);
+
+        void SetMouseMove(MouseEventArgs e);
+
+        void SetMouseLeave(MouseEventArgs e);
+        void HitTest(MouseEventArgs e);
+    }
+
+    #endregion
+
+    #region Interface IRendermode
+
+    /// <summary>
+    /// A render hook plus a choice between DirectX and Win32 drawing.
+    /// </summary>
+    internal interface IRender 
+    {
+        void DXOnRender();
+
+
+        void OnResetDevice( object sender, EventArgs e );
+        DXRenderMode RenderMode { get; set; }
+               
+    }
+
+    public enum DXRenderMode
+    {
+        DirectX,
+        Win32
+    }
+    #endregion
+}

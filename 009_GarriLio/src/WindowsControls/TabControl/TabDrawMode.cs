@@ -1,0 +1,17 @@
+namespace WindowsControls.TabControl
+{
+    /// <summary>
+    /// Defines the mode for drawing individual tab headers.
+    /// </summary>
+    public enum TabDrawMode
+    {
+        /// <summary>
+        /// Tab headers are normally rendered.
+        /// </summary>
+        Normal,
+        /// <summary>
+        /// Tab headers are rendered using a gradient color techniques, filling the tab surface with a blend of two colors.
+        /// </summary>
+        Gradient
+    }
+}

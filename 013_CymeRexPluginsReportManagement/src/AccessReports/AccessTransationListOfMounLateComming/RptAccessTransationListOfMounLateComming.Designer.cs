@@ -1,0 +1,445 @@
+namespace CymeRex.Plugins.ReportManagement.AccessReports.AccessTransationListOfMounLateComming
+{
+    partial class RptAccessTransationListOfMounLateComming
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        private GarriLio.DXUI.DXExplorerPanel dxExplorerPanel1;
+        private ApplicationManager.Controls.UIControl.MrPanel panel1;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem cntmnuDelete;
+        private System.Windows.Forms.ToolStripMenuItem cntmnuOpen;
+        private Microsoft.Reporting.WinForms.ReportViewer rptView;
+        private GarriLio.DXUI.DXExplorerBar dxFindBar;
+        private System.Windows.Forms.ImageList ımageList1;
+        private ApplicationManager.Controls.UIControl.MrButton btnFind;
+        private System.Windows.Forms.DateTimePicker dtEndTime;
+        private ApplicationManager.Controls.UIControl.MrLabel label2;
+        private System.Windows.Forms.DateTimePicker dtStartTime;
+        private ApplicationManager.Controls.UIControl.MrLabel label1;
+        private ApplicationManager.Controls.UIControl.MrLabel label37;
+        private ApplicationManager.Controls.UIControl.MrLabel label36;
+        private ApplicationManager.Controls.UIControl.MrLabel label35;
+        private ApplicationManager.Controls.UIControl.MrCombobox cboDepartmentId;
+        private ApplicationManager.Controls.UIControl.MrCombobox cboGroupId;
+        private ApplicationManager.Controls.UIControl.MrCombobox cboCompanyId;
+        private System.Windows.Forms.DateTimePicker dtJobOutTime;
+        private ApplicationManager.Controls.UIControl.MrLabel mrLabel2;
+        private System.Windows.Forms.DateTimePicker dtJobTime;
+        private ApplicationManager.Controls.UIControl.MrLabel mrLabel1;
+        private GarriLio.DXUI.DXExplorerBar dxExplorerBar1;
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RptAccessTransationListOfMounLateComming));
+            GarriLio.DXUI.DXExplorerBarItem dxExplorerBarItem5 = new GarriLio.DXUI.DXExplorerBarItem();
+            GarriLio.DXUI.DXExplorerBarStyle dxExplorerBarStyle3 = new GarriLio.DXUI.DXExplorerBarStyle();
+            GarriLio.Framework.StateStyle stateStyle5 = new GarriLio.Framework.StateStyle();
+            GarriLio.Framework.StateStyle stateStyle6 = new GarriLio.Framework.StateStyle();
+            GarriLio.DXUI.DXExplorerBarItem dxExplorerBarItem6 = new GarriLio.DXUI.DXExplorerBarItem();
+            GarriLio.DXUI.DXExplorerBarStyle dxExplorerBarStyle4 = new GarriLio.DXUI.DXExplorerBarStyle();
+            GarriLio.DXUI.DXExplorerBarItem dxExplorerBarItem7 = new GarriLio.DXUI.DXExplorerBarItem();
+            GarriLio.DXUI.DXExplorerBarStyle dxExplorerBarStyle5 = new GarriLio.DXUI.DXExplorerBarStyle();
+            GarriLio.DXUI.DXExplorerBarStyle dxExplorerBarStyle6 = new GarriLio.DXUI.DXExplorerBarStyle();
+            GarriLio.DXUI.DXExplorerBarStyle dxExplorerBarStyle7 = new GarriLio.DXUI.DXExplorerBarStyle();
+            GarriLio.Framework.StateStyle dxFindBar2HoverStyle = new GarriLio.Framework.StateStyle();
+            GarriLio.Framework.StateStyle dxFindBar2NormalStyle = new GarriLio.Framework.StateStyle();
+            this.dxExplorerPanel1 = new GarriLio.DXUI.DXExplorerPanel();
+            this.dxExplorerBar1 = new GarriLio.DXUI.DXExplorerBar();
+            this.dxFindBar = new GarriLio.DXUI.DXExplorerBar();
+            this.dtJobOutTime = new System.Windows.Forms.DateTimePicker();
+            this.mrLabel2 = new ApplicationManager.Controls.UIControl.MrLabel();
+            this.dtJobTime = new System.Windows.Forms.DateTimePicker();
+            this.mrLabel1 = new ApplicationManager.Controls.UIControl.MrLabel();
+            this.cboDepartmentId = new ApplicationManager.Controls.UIControl.MrCombobox();
+            this.cboGroupId = new ApplicationManager.Controls.UIControl.MrCombobox();
+            this.cboCompanyId = new ApplicationManager.Controls.UIControl.MrCombobox();
+            this.label37 = new ApplicationManager.Controls.UIControl.MrLabel();
+            this.label36 = new ApplicationManager.Controls.UIControl.MrLabel();
+            this.label35 = new ApplicationManager.Controls.UIControl.MrLabel();
+            this.dtEndTime = new System.Windows.Forms.DateTimePicker();
+            this.label2 = new ApplicationManager.Controls.UIControl.MrLabel();
+            this.dtStartTime = new System.Windows.Forms.DateTimePicker();
+            this.label1 = new ApplicationManager.Controls.UIControl.MrLabel();
+            this.btnFind = new ApplicationManager.Controls.UIControl.MrButton();
+            this.ımageList1 = new System.Windows.Forms.ImageList(this.components);
+            this.panel1 = new ApplicationManager.Controls.UIControl.MrPanel();
+            this.rptView = new Microsoft.Reporting.WinForms.ReportViewer();
+            this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.cntmnuOpen = new System.Windows.Forms.ToolStripMenuItem();
+            this.cntmnuDelete = new System.Windows.Forms.ToolStripMenuItem();
+            this.dxExplorerPanel1.SuspendLayout();
+            this.dxFindBar.SuspendLayout();
+            this.panel1.SuspendLayout();
+            this.contextMenuStrip1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // dxExplorerPanel1
+            // 
+            this.dxExplorerPanel1.AutoSort = true;
+            this.dxExplorerPanel1.BackColor = System.Drawing.Color.Transparent;
+            this.dxExplorerPanel1.Controls.Add(this.dxExplorerBar1);
+            this.dxExplorerPanel1.Controls.Add(this.dxFindBar);
+            this.dxExplorerPanel1.Image = null;
+            this.dxExplorerPanel1.Location = new System.Drawing.Point(3, 19);
+            this.dxExplorerPanel1.Name = "dxExplorerPanel1";
+            this.dxExplorerPanel1.Size = new System.Drawing.Size(241, 628);
+            this.dxExplorerPanel1.TabIndex = 0;
+            // 
+            // dxExplorerBar1
+            // 
+            this.dxExplorerBar1.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
+            this.dxExplorerBar1.ForeColor = System.Drawing.Color.White;
+            this.dxExplorerBar1.Image = ((System.Drawing.Image)(resources.GetObject("dxExplorerBar1.Image")));
+            dxExplorerBarItem5.BackColor = System.Drawing.Color.Empty;
+            dxExplorerBarItem5.Bounds = new System.Drawing.Rectangle(15, 35, 191, 17);
+            dxExplorerBarItem5.Description = null;
+            dxExplorerBarItem5.Enabled = true;
+            dxExplorerBarItem5.Font = new System.Drawing.Font("Verdana", 8F);
+            dxExplorerBarItem5.Image = ((System.Drawing.Image)(resources.GetObject("dxExplorerBarItem1.Image")));
+            dxExplorerBarItem5.Key = "1004";
+            stateStyle5.BackColor = System.Drawing.Color.Honeydew;
+            stateStyle5.BorderColor = System.Drawing.Color.Gray;
+            stateStyle5.FadeColor = System.Drawing.Color.DarkGray;
+            stateStyle5.Font = new System.Drawing.Font("Verdana", 8F);
+            stateStyle5.ForeColor = System.Drawing.Color.Blue;
+            dxExplorerBarStyle3.HoverStyle = stateStyle5;
+            stateStyle6.BackColor = System.Drawing.Color.Transparent;
+            stateStyle6.BorderColor = System.Drawing.Color.Transparent;
+            stateStyle6.FadeColor = System.Drawing.Color.SteelBlue;
+            stateStyle6.Font = new System.Drawing.Font("Verdana", 8F);
+            stateStyle6.ForeColor = System.Drawing.Color.Black;
+            dxExplorerBarStyle3.NormalStyle = stateStyle6;
+            dxExplorerBarItem5.Style = dxExplorerBarStyle3;
+            dxExplorerBarItem5.Tag = null;
+            dxExplorerBarItem5.Text = "Excel Olarak Kaydet";
+            dxExplorerBarItem6.BackColor = System.Drawing.Color.Empty;
+            dxExplorerBarItem6.Bounds = new System.Drawing.Rectangle(15, 57, 191, 17);
+            dxExplorerBarItem6.Description = null;
+            dxExplorerBarItem6.Enabled = true;
+            dxExplorerBarItem6.Font = new System.Drawing.Font("Verdana", 8F);
+            dxExplorerBarItem6.Image = ((System.Drawing.Image)(resources.GetObject("dxExplorerBarItem2.Image")));
+            dxExplorerBarItem6.Key = "1005";
+            dxExplorerBarStyle4.HoverStyle = stateStyle5;
+            dxExplorerBarStyle4.NormalStyle = stateStyle6;
+            dxExplorerBarItem6.Style = dxExplorerBarStyle4;
+            dxExplorerBarItem6.Tag = null;
+            dxExplorerBarItem6.Text = "Pdf Olarak Kaydet";
+            dxExplorerBarItem7.BackColor = System.Drawing.Color.Empty;
+            dxExplorerBarItem7.Bounds = new System.Drawing.Rectangle(15, 79, 191, 17);
+            dxExplorerBarItem7.Description = null;
+            dxExplorerBarItem7.Enabled = true;
+            dxExplorerBarItem7.Font = new System.Drawing.Font("Verdana", 8F);
+            dxExplorerBarItem7.Image = ((System.Drawing.Image)(resources.GetObject("dxExplorerBarItem3.Image")));
+            dxExplorerBarItem7.Key = "1002";
+            dxExplorerBarStyle5.HoverStyle = stateStyle5;
+            dxExplorerBarStyle5.NormalStyle = stateStyle6;
+            dxExplorerBarItem7.Style = dxExplorerBarStyle5;
+            dxExplorerBarItem7.Tag = null;
+            dxExplorerBarItem7.Text = "Yazdır";
+            this.dxExplorerBar1.Items.AddRange(new GarriLio.DXUI.DXExplorerBarItem[] {
+            dxExplorerBarItem5,
+            dxExplorerBarItem6,
+            dxExplorerBarItem7});
+            this.dxExplorerBar1.Location = new System.Drawing.Point(10, 20);
+            this.dxExplorerBar1.Name = "dxExplorerBar1";
+            this.dxExplorerBar1.RenderMode = GarriLio.DXUI.Interface.DXRenderMode.Dotted;
+            this.dxExplorerBar1.Size = new System.Drawing.Size(221, 111);
+            dxExplorerBarStyle6.HoverStyle = stateStyle5;
+            dxExplorerBarStyle6.NormalStyle = stateStyle6;
+            this.dxExplorerBar1.Style = dxExplorerBarStyle6;
+            this.dxExplorerBar1.TabIndex = 10;
+            this.dxExplorerBar1.Text = "İşlemler";
+            this.dxExplorerBar1.SelectedChange += new GarriLio.DXUI.DXExplorerHandler(this.dxExplorerBar1_SelectedChange);
+            // 
+            // dxFindBar
+            // 
+            this.dxFindBar.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.dxFindBar.Controls.Add(this.dtJobOutTime);
+            this.dxFindBar.Controls.Add(this.mrLabel2);
+            this.dxFindBar.Controls.Add(this.dtJobTime);
+            this.dxFindBar.Controls.Add(this.mrLabel1);
+            this.dxFindBar.Controls.Add(this.cboDepartmentId);
+            this.dxFindBar.Controls.Add(this.cboGroupId);
+            this.dxFindBar.Controls.Add(this.cboCompanyId);
+            this.dxFindBar.Controls.Add(this.label37);
+            this.dxFindBar.Controls.Add(this.label36);
+            this.dxFindBar.Controls.Add(this.label35);
+            this.dxFindBar.Controls.Add(this.dtEndTime);
+            this.dxFindBar.Controls.Add(this.label2);
+            this.dxFindBar.Controls.Add(this.dtStartTime);
+            this.dxFindBar.Controls.Add(this.label1);
+            this.dxFindBar.Controls.Add(this.btnFind);
+            this.dxFindBar.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.dxFindBar.ForeColor = System.Drawing.Color.Black;
+            this.dxFindBar.Image = ((System.Drawing.Image)(resources.GetObject("dxFindBar.Image")));
+            this.dxFindBar.Location = new System.Drawing.Point(10, 141);
+            this.dxFindBar.Name = "dxFindBar";
+            this.dxFindBar.RenderMode = GarriLio.DXUI.Interface.DXRenderMode.Dotted;
+            this.dxFindBar.Size = new System.Drawing.Size(221, 354);
+            dxFindBar2HoverStyle.BackColor = System.Drawing.Color.Honeydew;
+            dxFindBar2HoverStyle.BorderColor = System.Drawing.Color.Gray;
+            dxFindBar2HoverStyle.FadeColor = System.Drawing.Color.DarkGray;
+            dxFindBar2HoverStyle.Font = new System.Drawing.Font("Verdana", 8F);
+            dxFindBar2HoverStyle.ForeColor = System.Drawing.Color.Blue;
+            dxExplorerBarStyle7.HoverStyle = dxFindBar2HoverStyle;
+            dxFindBar2NormalStyle.BackColor = System.Drawing.Color.Transparent;
+            dxFindBar2NormalStyle.BorderColor = System.Drawing.Color.Transparent;
+            dxFindBar2NormalStyle.FadeColor = System.Drawing.Color.SteelBlue;
+            dxFindBar2NormalStyle.Font = new System.Drawing.Font("Verdana", 8F);
+            dxFindBar2NormalStyle.ForeColor = System.Drawing.Color.Black;
+            dxExplorerBarStyle7.NormalStyle = dxFindBar2NormalStyle;
+            this.dxFindBar.Style = dxExplorerBarStyle7;
+            this.dxFindBar.TabIndex = 7;
+            this.dxFindBar.Text = "Kriterler";
+            // 
+            // dtJobOutTime
+            // 
+            this.dtJobOutTime.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right));
+            this.dtJobOutTime.CustomFormat = "HH:mm:ss";
+            this.dtJobOutTime.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dtJobOutTime.Location = new System.Drawing.Point(16, 168);
+            this.dtJobOutTime.Name = "dtJobOutTime";
+            this.dtJobOutTime.ShowUpDown = true;
+            this.dtJobOutTime.Size = new System.Drawing.Size(198, 22);
+            this.dtJobOutTime.TabIndex = 157;
+            // 
+            // mrLabel2
+            // 
+            this.mrLabel2.AutoSize = true;
+            this.mrLabel2.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.mrLabel2.Location = new System.Drawing.Point(16, 152);
+            this.mrLabel2.Name = "mrLabel2";
+            this.mrLabel2.Size = new System.Drawing.Size(99, 13);
+            this.mrLabel2.TabIndex = 156;
+            this.mrLabel2.Text = "Mesai Bitiş Saati";
+            // 
+            // dtJobTime
+            // 
+            this.dtJobTime.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right));
+            this.dtJobTime.CustomFormat = "HH:mm:ss";
+            this.dtJobTime.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dtJobTime.Location = new System.Drawing.Point(16, 129);
+            this.dtJobTime.Name = "dtJobTime";
+            this.dtJobTime.ShowUpDown = true;
+            this.dtJobTime.Size = new System.Drawing.Size(198, 22);
+            this.dtJobTime.TabIndex = 155;
+            // 
+            // mrLabel1
+            // 
+            this.mrLabel1.AutoSize = true;
+            this.mrLabel1.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.mrLabel1.Location = new System.Drawing.Point(16, 113);
+            this.mrLabel1.Name = "mrLabel1";
+            this.mrLabel1.Size = new System.Drawing.Size(128, 13);
+            this.mrLabel1.TabIndex = 154;
+            this.mrLabel1.Text = "Mesai Başlangıç Saati";
+            // 
+            // cboDepartmentId
+            // 
+            this.cboDepartmentId.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.cboDepartmentId.FormattingEnabled = true;
+            this.cboDepartmentId.Location = new System.Drawing.Point(16, 290);
+            this.cboDepartmentId.Name = "cboDepartmentId";
+            this.cboDepartmentId.Size = new System.Drawing.Size(198, 22);
+            this.cboDepartmentId.TabIndex = 149;
+            // 
+            // cboGroupId
+            // 
+            this.cboGroupId.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.cboGroupId.FormattingEnabled = true;
+            this.cboGroupId.Location = new System.Drawing.Point(16, 251);
+            this.cboGroupId.Name = "cboGroupId";
+            this.cboGroupId.Size = new System.Drawing.Size(198, 22);
+            this.cboGroupId.TabIndex = 148;
+            // 
+            // cboCompanyId
+            // 
+            this.cboCompanyId.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.cboCompanyId.FormattingEnabled = true;
+            this.cboCompanyId.Location = new System.Drawing.Point(16, 213);
+            this.cboCompanyId.Name = "cboCompanyId";
+            this.cboCompanyId.Size = new System.Drawing.Size(198, 22);
+            this.cboCompanyId.TabIndex = 147;
+            // 
+            // label37
+            // 
+            this.label37.AutoSize = true;
+            this.label37.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.label37.Location = new System.Drawing.Point(16, 273);
+            this.label37.Name = "label37";
+            this.label37.Size = new System.Drawing.Size(49, 13);
+            this.label37.TabIndex = 145;
+            this.label37.Text = "Bölümü";
+            // 
+            // label36
+            // 
+            this.label36.AutoSize = true;
+            this.label36.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.label36.Location = new System.Drawing.Point(16, 235);
+            this.label36.Name = "label36";
+            this.label36.Size = new System.Drawing.Size(92, 13);
+            this.label36.TabIndex = 143;
+            this.label36.Text = "Departman Adı";
+            // 
+            // label35
+            // 
+            this.label35.AutoSize = true;
+            this.label35.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.label35.Location = new System.Drawing.Point(16, 196);
+            this.label35.Name = "label35";
+            this.label35.Size = new System.Drawing.Size(60, 13);
+            this.label35.TabIndex = 141;
+            this.label35.Text = "Firma Adı";
+            // 
+            // dtEndTime
+            // 
+            this.dtEndTime.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.dtEndTime.CustomFormat = "dd.MM.yyyy";
+            this.dtEndTime.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dtEndTime.Location = new System.Drawing.Point(16, 89);
+            this.dtEndTime.Name = "dtEndTime";
+            this.dtEndTime.Size = new System.Drawing.Size(198, 22);
+            this.dtEndTime.TabIndex = 24;
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(16, 72);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(70, 14);
+            this.label2.TabIndex = 23;
+            this.label2.Text = "Bitiş Tarihi";
+            // 
+            // dtStartTime
+            // 
+            this.dtStartTime.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.dtStartTime.CustomFormat = "dd.MM.yyyy";
+            this.dtStartTime.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dtStartTime.Location = new System.Drawing.Point(16, 47);
+            this.dtStartTime.Name = "dtStartTime";
+            this.dtStartTime.Size = new System.Drawing.Size(198, 22);
+            this.dtStartTime.TabIndex = 22;
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(16, 30);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(100, 14);
+            this.label1.TabIndex = 21;
+            this.label1.Text = "Başlangıç Tarihi";
+            // 
+            // btnFind
+            // 
+            this.btnFind.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnFind.BackColor = System.Drawing.Color.White;
+            this.btnFind.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnFind.ForeColor = System.Drawing.Color.Black;
+            this.btnFind.Location = new System.Drawing.Point(136, 316);
+            this.btnFind.Name = "btnFind";
+            this.btnFind.Size = new System.Drawing.Size(78, 25);
+            this.btnFind.TabIndex = 16;
+            this.btnFind.Text = "Göster";
+            this.btnFind.UseVisualStyleBackColor = false;
+            this.btnFind.Click += new System.EventHandler(this.btnFind_Click);
+            // 
+            // ımageList1
+            // 
+            this.ımageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ımageList1.ImageStream")));
+            this.ımageList1.TransparentColor = System.Drawing.Color.Transparent;
+            this.ımageList1.Images.SetKeyName(0, "Files-DLL.ico");
+            this.ımageList1.Images.SetKeyName(1, "folder_closed.ico");
+            this.ımageList1.Images.SetKeyName(2, "folder_gear.ico");
+            this.ımageList1.Images.SetKeyName(3, "ico_16_systemRelationship.gif");
+            this.ımageList1.Images.SetKeyName(4, "gear_error.ico");
+            this.ımageList1.Images.SetKeyName(5, "gear_ok.ico");
+            this.ımageList1.Images.SetKeyName(6, "gear_warning.ico");
+            this.ımageList1.Images.SetKeyName(7, "gear_replace.ico");
+            // 
+            // panel1
+            // 
+            this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panel1.Controls.Add(this.rptView);
+            this.panel1.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.panel1.Location = new System.Drawing.Point(279, 19);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(344, 628);
+            this.panel1.TabIndex = 1;
+            // 
+            // rptView
+            // 
+            this.rptView.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.rptView.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.rptView.LocalReport.ReportEmbeddedResource = "CymeRex.Plugins.ReportManagement.AccessReports.AccessTransationListOfMounLateComming" +
+                ".AccessTransationListOfDayLateCommingEX.rdlc";
+            this.rptView.Location = new System.Drawing.Point(0, 0);
+            this.rptView.Name = "rptView";
+            this.rptView.Size = new System.Drawing.Size(342, 626);
+            this.rptView.TabIndex = 0;
+            this.rptView.RenderingComplete += new Microsoft.Reporting.WinForms.RenderingCompleteEventHandler(this.rptView_RenderingComplete);
+            // 
+            // contextMenuStrip1
+            // 
+            this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.cntmnuOpen,
+            this.cntmnuDelete});
+            this.contextMenuStrip1.Name = "contextMenuStrip1";
+            this.contextMenuStrip1.RenderMode = System.Windows.Forms.ToolStripRenderMode.Professional;
+            this.contextMenuStrip1.Size = new System.Drawing.Size(89, 48);
+            this.contextMenuStrip1.Text = "İşlemler";
+            // 
+            // cntmnuOpen
+            // 
+            this.cntmnuOpen.ImageTransparentColor = System.Drawing.Color.White;
+            this.cntmnuOpen.Name = "cntmnuOpen";
+            this.cntmnuOpen.Size = new System.Drawing.Size(88, 22);
+            this.cntmnuOpen.Text = "Aç";
+            // 
+            // cntmnuDelete
+            // 
+            this.cntmnuDelete.ImageTransparentColor = System.Drawing.Color.White;
+            this.cntmnuDelete.Name = "cntmnuDelete";
+            this.cntmnuDelete.Size = new System.Drawing.Size(88, 22);
+            this.cntmnuDelete.Text = "Sil";
+            // 
+            // RptAccessTransationListOfMounLateComming
+            // 
+            this.CaptionImage = ((System.Drawing.Image)(resources.GetObject("$this.CaptionImage")));
+            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.dxExplorerPanel1);
+            this.Font = new System.Drawing.Font("Verdana", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.HeaderText = "Öğrenci Listesi";
+            this.LeftControl = this.dxExplorerPanel1;
+            this.Name = "RptAccessTransationListOfMounLateComming";
+            this.Panel = this.panel1;
+            this.Size = new System.Drawing.Size(689, 524);
+            this.dxExplorerPanel1.ResumeLayout(false);
+            this.dxFindBar.ResumeLayout(false);
+            this.dxFindBar.PerformLayout();
+            this.panel1.ResumeLayout(false);
+            this.contextMenuStrip1.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}

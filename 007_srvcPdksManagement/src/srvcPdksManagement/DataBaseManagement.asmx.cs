@@ -92,5 +92,12 @@ namespace srvcPdksManagement
             Erken_Cikma = 2,
             Devamsiz = 3,
         }
+
+        public enum PDKS_ErrorReport_Type : int
+        {
+            Yok = 0,
+            Detay_Ekle = 1,
+            Genel_Normal = 2,
+        }
     }
 }

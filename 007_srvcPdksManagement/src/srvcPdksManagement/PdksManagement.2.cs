@@ -3,7 +3,6 @@ using System.Data;
 using Microsoft.SqlServer.Management.Smo;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
-using Model ;
 using System.Linq ;
 using System.ComponentModel ;
 

@@ -3,7 +3,6 @@ using System.Data;
 using System.Collections;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using namespacePdksObjects;
 namespace srvcPdksManagement
 {
     public partial class PdksManagement

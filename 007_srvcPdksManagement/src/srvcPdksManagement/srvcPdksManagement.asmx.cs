@@ -7,7 +7,6 @@ using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Web.Configuration;
 using System.Web.Script.Serialization;
-using WouldYouMind;
 using Microsoft.SqlServer.Management.Smo;
 using Microsoft.SqlServer.Management.Common;
 using System.Data.SqlTypes;

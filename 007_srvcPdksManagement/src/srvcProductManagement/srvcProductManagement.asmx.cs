@@ -27,7 +27,7 @@ namespace srvcProductManagement
             get { return _Url; }
         }
 
-        CymeRex.Plugins.DatabaseManagement.SqlHelper oData = new CymeRex.Plugins.DatabaseManagement.SqlHelper(CymeRex.Plugins.DatabaseManagement.Setting.SQLConnectionString);
+        SqlHelper oData = new SqlHelper(CymeRex.Plugins.DatabaseManagement.Setting.SQLConnectionString);
 
         [WebMethod]
         public string BeginTransaction()

@@ -1,0 +1,6 @@
+namespace srvcCustomerManagement
+{
+    public class SecurityHeader : srvcAccessManagement.SecurityHeader
+    {
+    }
+}

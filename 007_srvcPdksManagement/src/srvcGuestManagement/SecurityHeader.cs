@@ -1,0 +1,6 @@
+namespace srvcGuestManagement
+{
+    public class SecurityHeader : srvcAccessManagement.SecurityHeader
+    {
+    }
+}

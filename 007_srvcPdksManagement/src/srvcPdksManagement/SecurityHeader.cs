@@ -1,0 +1,6 @@
+namespace srvcPdksManagement
+{
+    public class SecurityHeader : srvcAccessManagement.SecurityHeader
+    {
+    }
+}

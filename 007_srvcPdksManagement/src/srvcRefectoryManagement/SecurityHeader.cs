@@ -1,0 +1,6 @@
+namespace srvcRefectoryManagement
+{
+    public class SecurityHeader : srvcAccessManagement.SecurityHeader
+    {
+    }
+}

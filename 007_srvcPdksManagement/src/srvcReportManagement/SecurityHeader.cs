@@ -1,0 +1,6 @@
+namespace srvcReportManagement
+{
+    public class SecurityHeader : srvcAccessManagement.SecurityHeader
+    {
+    }
+}

@@ -8,7 +8,7 @@ using System.Web.Services.Protocols;
 
 namespace srvcAccessManagement
 {
-    [WebServiceBinding(ConformsTo = WsiProfiles.BasicProfile1_1)]
+    [WebServiceBinding(ConformsTo = WsiProfiles.None)]
     [WebService(Namespace = "http://tempuri.org/")]
     public class AccessManagement : WebService
     {
@@ -872,7 +872,7 @@ INSERT INTO [ACCESSCONTROL_SHIFTTABLE]
         }
 
         [SoapHeader("_securityHeader")]
-        [WebMethod]
+        [WebMethod(MessageName = "GET_ACCESSCONTROL_SHIFTTABLE_SHIFTTIMES_BY_SHIFTTABLE")]
         public DataSet GET_ACCESSCONTROL_SHIFTTABLE_SHIFTTIMES(string ShiftTableId)
         {
             _securityHeader.CheckUser();
@@ -1266,7 +1266,7 @@ UPDATE [ACCESSCONTROL_SHIFTTABLE_PERMISSIONS]
         }
 
         [SoapHeader("_securityHeader")]
-        [WebMethod]
+        [WebMethod(MessageName = "DELETE_ACCESSCONTROL_SHIFTTABLE_PERMISS_BY_ID")]
         public void DELETE_ACCESSCONTROL_SHIFTTABLE_PERMISS(string AccessControlPermissId, string TransactionId)
         {
             _securityHeader.CheckUser();

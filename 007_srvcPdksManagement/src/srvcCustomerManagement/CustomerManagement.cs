@@ -18,7 +18,7 @@ namespace srvcCustomerManagement
     {
         #region Variables
 
-        private SecurityHeader _securityHeader;
+        public SecurityHeader _securityHeader;
         private string _Url;
 
         public SecurityHeader SecurityHeaderValue
@@ -357,13 +357,13 @@ namespace srvcCustomerManagement
             { return oData.ExecuteScalar(SQLString, parameters, TransactionId).ToString(); }
         }
 
-          [WebMethod]
+          [WebMethod(MessageName = "SET_CUSTOMER_PUPLIC_LIST_WITHOUT_CARDTYPE")]
         [SoapHeader("_securityHeader")]
         public string SET_CUSTOMER_PUPLIC_LIST(string WorkingYearId, string CustomerName, string CustomerLastName, int CustomerTypeId, DateTime EndPermissionDate, string CustomerCode, int SexId, Object Picture, string Description, string CreatedUserId, bool Active, string TransactionId)
         { return SET_CUSTOMER_PUPLIC_LIST(WorkingYearId, CustomerName, CustomerLastName, CustomerTypeId, EndPermissionDate, CustomerCode, SexId, Picture, Description, CreatedUserId, Active,1, TransactionId); }
 
         [SoapHeader("_securityHeader")]
-        [WebMethod]
+        [WebMethod(MessageName = "UPDATE_CUSTOMER_PUPLIC_LIST_WITHOUT_CARDTYPE")]
         public string UPDATE_CUSTOMER_PUPLIC_LIST(string WorkingYearId, string CustomerId, string CustomerName, string CustomerLastName, int CustomerTypeId, DateTime EndPermissionDate, string CustomerCode, int SexId, Object Picture, string Description, string CreatedUserId, bool Active, string TransactionId)
         { return UPDATE_CUSTOMER_PUPLIC_LIST(WorkingYearId, CustomerId, CustomerName, CustomerLastName, CustomerTypeId, EndPermissionDate, CustomerCode, SexId, Picture, Description, CreatedUserId, Active,1, TransactionId); }
 

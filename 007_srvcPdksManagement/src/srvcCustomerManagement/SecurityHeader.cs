@@ -1,5 +1,6 @@
 namespace srvcCustomerManagement
 {
+    [System.Xml.Serialization.XmlType("CustomerSecurityHeader")]
     public class SecurityHeader : srvcAccessManagement.SecurityHeader
     {
     }

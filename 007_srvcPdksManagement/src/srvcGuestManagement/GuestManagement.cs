@@ -17,7 +17,7 @@ namespace srvcGuestManagement
 
     public class GuestManagement : System.Web.Services.WebService
     {
-        private SecurityHeader _securityHeader;
+        public SecurityHeader _securityHeader;
         private string _Url;
         SqlHelper oData = new SqlHelper(Setting.SQLConnectionString);
         public SecurityHeader SecurityHeaderValue

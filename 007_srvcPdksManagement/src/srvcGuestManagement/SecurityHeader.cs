@@ -1,5 +1,6 @@
 namespace srvcGuestManagement
 {
+    [System.Xml.Serialization.XmlType("GuestSecurityHeader")]
     public class SecurityHeader : srvcAccessManagement.SecurityHeader
     {
     }

@@ -13,7 +13,7 @@ namespace srvcPdksManagement
     /// </summary>
     public partial class PdksManagement
     {
-        private SecurityHeader _securityHeader = null;
+        public SecurityHeader _securityHeader = null;
         private string _Url = null;
 
         public SecurityHeader SecurityHeaderValue

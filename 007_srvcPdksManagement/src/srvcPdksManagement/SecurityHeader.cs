@@ -1,5 +1,6 @@
 namespace srvcPdksManagement
 {
+    [System.Xml.Serialization.XmlType("PdksSecurityHeader")]
     public class SecurityHeader : srvcAccessManagement.SecurityHeader
     {
     }

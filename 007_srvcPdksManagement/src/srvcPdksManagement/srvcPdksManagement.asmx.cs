@@ -130,7 +130,7 @@ namespace srvcPdksManagement
             return oData.ExecuteDataSet(strSQL, _param);
         }
 
-        [WebMethod(), SoapHeader("_securityHeader")]
+        [WebMethod(MessageName = "GET_PDKS_HOLIDAYS_DETAIL_ALL"), SoapHeader("_securityHeader")]
         public DataSet GET_PDKS_HOLIDAYS_DETAIL()
         {
             _securityHeader.CheckUser();

@@ -11,7 +11,7 @@ namespace srvcPosManagement {
     [System.Web.Services.WebServiceAttribute(Namespace="http://tempuri.org/")]
     [System.Web.Services.WebServiceBinding(ConformsTo=System.Web.Services.WsiProfiles.BasicProfile1_1)]
     public class PosManagement : System.Web.Services.WebService {
-        private SecurityHeader _securityHeader;
+        public SecurityHeader _securityHeader;
 
         public SecurityHeader SecurityHeaderValue
         {

@@ -12,7 +12,7 @@ namespace srvcProductManagement
     [WebServiceBinding(ConformsTo = WsiProfiles.BasicProfile1_1)]
     public class ProductManagement : System.Web.Services.WebService
     {
-        private SecurityHeader _securityHeader;
+        public SecurityHeader _securityHeader;
         private string _Url;
 
         public SecurityHeader SecurityHeaderValue

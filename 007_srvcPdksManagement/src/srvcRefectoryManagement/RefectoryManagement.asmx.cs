@@ -10,7 +10,7 @@ using System.Xml.Serialization;
 namespace srvcRefectoryManagement
 {
     [WebService(Namespace = "http://tempuri.org/")]
-    [WebServiceBinding(ConformsTo = WsiProfiles.BasicProfile1_1)]
+    [WebServiceBinding(ConformsTo = WsiProfiles.None)]
 
     public class RefectoryManagement : System.Web.Services.WebService
     {
@@ -283,7 +283,7 @@ INSERT INTO [REFECTORY_EATTABLE]
             return oData.ExecuteDataSet(query);
         }
 
-        [WebMethod]
+        [WebMethod(MessageName = "GET_REFECTORY_EATTABLE_EATTIMES_BY_EATTABLE")]
         [SoapHeader("_securityHeader")]
         public System.Data.DataSet GET_REFECTORY_EATTABLE_EATTIMES(string EatTableId)
         {
@@ -633,7 +633,7 @@ UPDATE REFECTORY_EATTABLE_PERMISSIONS
                 oData.ExecuteQuery(query, param, TransactionId);
             }
         }
-        [WebMethod]
+        [WebMethod(MessageName = "DELETE_REFECTORY_EATTABLE_PERMISS_BY_ID")]
         [SoapHeader("_securityHeader")]
         public void DELETE_REFECTORY_EATTABLE_PERMISS(string RefectoryPermissId, string TransactionId)
         {
@@ -652,7 +652,7 @@ DELETE FROM REFECTORY_EATTABLE_PERMISSIONS
                 oData.ExecuteQuery(query, param, TransactionId);
             }
         }
-        [WebMethod]
+        [WebMethod(MessageName = "DELETE_REFECTORY_EATTABLE_PERMISS_BY_CARD")]
         [SoapHeader("_securityHeader")]
         public void DELETE_REFECTORY_EATTABLE_PERMISS(string CustomerId, string CardId, string ReaderId, string TransactionId)
         {

@@ -1,5 +1,6 @@
 namespace srvcRefectoryManagement
 {
+    [System.Xml.Serialization.XmlType("RefectorySecurityHeader")]
     public class SecurityHeader : srvcAccessManagement.SecurityHeader
     {
     }

@@ -11,7 +11,7 @@ namespace srvcReportManagement
 {
     public class ReportManagement
     {
-        SecurityHeader _securityHeader;
+        public SecurityHeader _securityHeader;
         private SqlHelper oData = new SqlHelper(CymeRex.Plugins.DatabaseManagement.Setting.SQLConnectionString);
 
         public enum EMLanguage

@@ -1,5 +1,6 @@
 namespace srvcReportManagement
 {
+    [System.Xml.Serialization.XmlType("ReportSecurityHeader")]
     public class SecurityHeader : srvcAccessManagement.SecurityHeader
     {
     }

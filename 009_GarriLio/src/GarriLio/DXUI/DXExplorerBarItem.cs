@@ -27,6 +27,21 @@ namespace GarriLio.DXUI
 			// through the Font property.
 			_font = this.Font = _style.NormalStyle.Font;
 		}
+		/// <summary>
+		/// The form the designer writes an item in, with each property given.
+		/// </summary>
+		public DXExplorerBarItem(string key, string text, Image image, Rectangle bounds, string description, Font font, DXExplorerBarStyle style, object tag, bool enabled) : this()
+		{
+			this.Key = key;
+			this.Text = text;
+			this.Image = image;
+			this.Bounds = bounds;
+			this.Description = description;
+			this.Style = style;
+			this.Font = font;
+			this.Tag = tag;
+			this.Enabled = enabled;
+		}
 		#region Fields
 		private DXExplorerBarStyle _style = new DXExplorerBarStyle(); 
 		private Color _foreColor;

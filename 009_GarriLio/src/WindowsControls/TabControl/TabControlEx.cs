@@ -500,7 +500,7 @@ namespace WindowsControls.TabControl
                             if (this.DrawMode == TabDrawMode.Gradient)
                             {
                                 f = new LinearGradientBrush(this.ClientRectangle, this.SelectedTabColor, this.TabGradientColor, LinearGradientMode.Vertical);
-                                this.fadeForm.Brush = f;
+                                this.fadeForm.Brush = (LinearGradientBrush)f;
                             }
                             else
                                 this.fadeForm.BackColor = this.SelectedTabColor;

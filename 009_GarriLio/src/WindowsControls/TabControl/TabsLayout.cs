@@ -20,6 +20,19 @@ namespace WindowsControls.TabControl
         /// <summary>
         /// Tab headers will be positioned on the right side of the control.
         /// </summary>
-        Right
+        Right,
+        /// <summary>
+        /// Names the designers use for one row of tab headers on the top side.
+        /// </summary>
+        Normal = Top,
+        Straight = Top,
+        Filled = Top,
+        Stretch = Top,
+        Stacked = Top,
+        MultiRow = Top,
+        /// <summary>
+        /// Tab headers on the left and right sides, which the control rejects like Left.
+        /// </summary>
+        LeftRight = Left
     }
 }

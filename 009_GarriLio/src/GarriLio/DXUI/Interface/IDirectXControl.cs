@@ -64,10 +64,45 @@ namespace GarriLio.DXUI.Interface
                
     }
 
+    /// <summary>
+    /// Every control of this library draws with GDI+, whatever the mode: the names other than
+    /// DirectX and Win32 are the styles the designers pick, and spellings of one mode are aliases.
+    /// </summary>
     public enum DXRenderMode
     {
         DirectX,
-        Win32
+        Win32,
+        GDI = Win32,
+        Accelerator,
+        Button,
+        Color,
+        Custom,
+        Default,
+        Dotted,
+        Draw,
+        Glass,
+        Gradient,
+        Grid,
+        Highlight,
+        Metro,
+        Mini,
+        Normal,
+        OFFICE_2007_BLACK,
+        Office2007,
+        Office2K,
+        OfficeXP,
+        Optimized,
+        Outlook,
+        PocketNavigation,
+        Polyron,
+        Precise,
+        Professional,
+        Style,
+        System,
+        VisualStudio,
+        VisualStudio2005,
+        Windows = Win32,
+        VS2005 = VisualStudio2005
     }
     #endregion
 }

@@ -17,7 +17,11 @@ namespace GarriLio.Framework.DXEnumerate
         DiagonalBackward,
         DiagonalForward,
         VistaFading,
-        VerticalFading2
+        VerticalFading2,
+        /// <summary>
+        /// A plain fill in the back colour, the same as Flat.
+        /// </summary>
+        None = Flat
 
     }
 

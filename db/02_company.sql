@@ -850,21 +850,6 @@ CREATE TABLE VENDING_PRODUCT_LIST_ITEMS (
   Deleted TINYINT(1) DEFAULT 0
 );
 
--- Vending machine events, written by SP_SET_VENDING_LOG (ReaderId is the machine's reader number).
-CREATE TABLE VENDING_LOG (
-  LogId INT AUTO_INCREMENT PRIMARY KEY,
-  LogType INT,
-  CardType INT,
-  ReaderId INT,
-  ProductNo INT,
-  CardNumber VARCHAR(50),
-  FirstRemainder DECIMAL(18,2),
-  Amount DECIMAL(18,2),
-  LastRemainder DECIMAL(18,2),
-  CreatedDate DATETIME DEFAULT CURRENT_TIMESTAMP,
-  CreatedUserId CHAR(36)
-);
-
 -- Per-plug-in saved settings (ReportManagement keeps column layouts here).
 CREATE TABLE PLUGIN_CUSTOMIZE (
   PluginId VARCHAR(100),

@@ -24,7 +24,7 @@ namespace Telrozo.Tests
             Setting.SQLConnectionString = ConnectionString;
         }
 
-        public static DataTable Query(string sql, params System.Data.SqlClient.SqlParameter[] args)
+        public static DataTable Query(string sql, params SqlParameter[] args)
         {
             Use();
             return new SqlHelper(ConnectionString).ExecuteDataSet(sql, args).Tables[0];

@@ -5,12 +5,6 @@ using System.Data;
 namespace ApplicationManager.Controls
 {
     #region comboBoxColumn
-    /// <summary>
-    /// Receives the owning column as sender and the combo's SelectedItem as value, which may be
-    /// null.
-    /// </summary>
-    public delegate void ComboBoxColumValueHandler(object sender, object value);
-
     public class DataGridViewMultiColumnComboColumn : DataGridViewComboBoxColumn
     {
         public DataTable valuesTbl;

@@ -19,6 +19,8 @@ namespace ApplicationManager.Controls
         EU = 1,
         DU = 2,
         RU = 3,
+        English = 4,
+        EnglishUnitedState = 5,
     }
 
     public delegate void LoadControlHandler(Object sender);

@@ -6,6 +6,10 @@ namespace CymeRex.Plugins.ReportManagement
     public enum ReportType
     {
         Excel,
-        PDF
+        PDF,
+
+        // The other names the report screens use for the same two formats.
+        EXCEL = Excel, XLS = Excel, excel = Excel, ExcelFile = Excel, ReportExcel = Excel,
+        Pdf = PDF, pdf = PDF, PdfFile = PDF, ReportPdf = PDF
     }
 }

@@ -1,0 +1,123 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Threading;
+using System.Windows.Forms;
+using ApplicationManager.Controls;
+using Xunit;
+
+namespace Telrozo.Tests
+{
+    /// <summary>
+    /// The record lifecycle of the plug-in base, through a screen built the way the plug-ins build
+    /// theirs. Runs under a display (Xvfb).
+    /// </summary>
+    public class ContainerControlTests
+    {
+        class Screen : DXContainerControl
+        {
+            public readonly List<string> Steps = new List<string>();
+            public readonly List<string> Errors = new List<string>();
+            public int UiThread = Thread.CurrentThread.ManagedThreadId;
+            public Exception LoadFailure;
+            public bool AbortLoad;
+
+            void Step(string name)
+            {
+                lock (Steps)
+                    Steps.Add(name + (Thread.CurrentThread.ManagedThreadId == UiThread ? "@ui" : "@worker"));
+            }
+
+            public override void StartLoadRecord() { Step("StartLoadRecord"); base.StartLoadRecord(); }
+
+            // The plug-ins' pattern: show the error, then end the worker.
+            public override void LoadRecord()
+            {
+                Step("LoadRecord");
+                if (AbortLoad)
+                {
+                    ErrorMessage("aborted");
+                    Thread.CurrentThread.Abort();
+                }
+                if (LoadFailure != null)
+                    throw LoadFailure;
+            }
+
+            protected override void FinishLoadRecord() { Step("FinishLoadRecord"); }
+            public override void StartNewRecord() { Step("StartNewRecord"); base.StartNewRecord(); }
+            public override void NewRecord() { Step("NewRecord"); }
+            protected override void FinishNewRecord() { Step("FinishNewRecord"); }
+            public override void StartUpdateRecord() { Step("StartUpdateRecord"); base.StartUpdateRecord(); }
+            public override void UpdateRecord() { Step("UpdateRecord"); }
+            protected override void FinishUpdateRecord() { Step("FinishUpdateRecord"); }
+
+            public override DialogResult ErrorMessage(string _message, string _caption, MessageBoxButtons _buttons, MessageBoxIcon _icon)
+            {
+                lock (Errors)
+                    Errors.Add(_message);
+                return DialogResult.OK;
+            }
+        }
+
+        static void WaitFor(Func<bool> done)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done() && watch.Elapsed < TimeSpan.FromSeconds(10))
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            // Anything still queued for the UI thread runs before the steps are checked.
+            Thread.Sleep(100);
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void EachOperationStartsOnTheUiThreadWorksOnAWorkerAndFinishesOnTheUiThread()
+        {
+            using (Form form = new Form())
+            {
+                Screen screen = new Screen();
+                form.Controls.Add(screen);
+                form.Show();
+
+                screen.StartLoadRecord();
+                WaitFor(() => screen.Steps.Contains("FinishLoadRecord@ui"));
+                screen.StartNewRecord();
+                WaitFor(() => screen.Steps.Contains("FinishNewRecord@ui"));
+                screen.StartUpdateRecord();
+                WaitFor(() => screen.Steps.Contains("FinishUpdateRecord@ui"));
+
+                Assert.Equal(new[]
+                {
+                    "StartLoadRecord@ui", "LoadRecord@worker", "FinishLoadRecord@ui",
+                    "StartNewRecord@ui", "NewRecord@worker", "FinishNewRecord@ui",
+                    "StartUpdateRecord@ui", "UpdateRecord@worker", "FinishUpdateRecord@ui",
+                }, screen.Steps);
+            }
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void AFailedOrAbortedWorkerReachesErrorMessageAndSkipsTheFinish(bool abort)
+        {
+            using (Form form = new Form())
+            {
+                Screen screen = new Screen();
+                if (abort)
+                    screen.AbortLoad = true;
+                else
+                    screen.LoadFailure = new InvalidOperationException("no service");
+                form.Controls.Add(screen);
+                form.Show();
+
+                screen.StartLoadRecord();
+                WaitFor(() => screen.Errors.Count > 0);
+
+                Assert.Equal(new[] { abort ? "aborted" : "no service" }, screen.Errors);
+                Assert.Equal(new[] { "StartLoadRecord@ui", "LoadRecord@worker" }, screen.Steps);
+            }
+        }
+    }
+}

@@ -35,7 +35,6 @@ namespace System.Data.SqlClient
     public class SqlConnection : IDisposable
     {
         internal readonly MySqlConnection Inner;
-        readonly string mInitialCatalog;
         internal readonly Dictionary<string, int> ProcedureParameterCounts = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
 
         public SqlConnection(string connectionString)
@@ -47,8 +46,7 @@ namespace System.Data.SqlClient
             builder.Server = hostPort[0].Trim();
             if (hostPort.Length > 1)
                 builder.Port = uint.Parse(hostPort[1].Trim());
-            mInitialCatalog = Find(given, "Initial Catalog", "Database");
-            builder.Database = mInitialCatalog ?? "";
+            builder.Database = Find(given, "Initial Catalog", "Database") ?? "";
             builder.UserID = Find(given, "User ID", "UID", "User") ?? "";
             builder.Password = Find(given, "Password", "pwd") ?? "";
             string timeout = Find(given, "Connect Timeout", "Connection Timeout", "Timeout");
@@ -75,14 +73,12 @@ namespace System.Data.SqlClient
 
         internal SqlTransaction ActiveTransaction;
 
-        // A pooled connection may come back from a command that ran USE: every Open starts in the Initial Catalog.
+        // MySqlConnector resets a pooled connection, so a USE of one command does not carry into the next Open.
         public void Open()
         {
             try
             {
                 Inner.Open();
-                if (!string.IsNullOrEmpty(mInitialCatalog))
-                    Inner.ChangeDatabase(mInitialCatalog);
             }
             catch (MySqlException ex)
             {

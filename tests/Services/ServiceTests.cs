@@ -1,0 +1,95 @@
+using System;
+using System.Data;
+using System.Linq;
+using Xunit;
+
+namespace Telrozo.Tests
+{
+    // The services (007) called in-process, as the client and the device service call them, against the MariaDB of db/.
+    public class ServiceTests
+    {
+        static srvcCustomerManagement.CustomerManagement Customers()
+        {
+            TestDb.Use();
+            return new srvcCustomerManagement.CustomerManagement { SecurityHeaderValue = new srvcCustomerManagement.SecurityHeader { DataBase = TestDb.CompanyDatabase } };
+        }
+
+        [Fact]
+        public void SystemUserIsAddedFoundByNameAndDeleted()
+        {
+            TestDb.Use();
+            var system = new srvcSystemManagement.SystemManagement();
+            string id = system.AddNewUser(null, null, null, "ayse.kaya", "secret", "Ayşe", "Kaya", null, "ayse@example.com", null, true);
+
+            DataRow row = system.GetUsers("Ayşe K", null, null, null, null, null).Tables[0].Rows.Cast<DataRow>().Single();
+            Assert.Equal(id, row["UserId"].ToString());
+            Assert.Equal("Ayşe Kaya", row["NameLastName"]);
+
+            system.DeleteUser(id);
+            Assert.Empty(system.GetUsers("Ayşe K", null, null, null, null, null).Tables[0].Rows);
+        }
+
+        [Fact]
+        public void PublicCompanyIsSetReadUpdatedAndDeletedInTheCompanyDatabase()
+        {
+            var customers = Customers();
+            string id = customers.SET_CUSTOMER_PUBLIC_COMPANY(null, "C-1", "Kuzey Yapı", "", null, true, null);
+
+            DataRow row = customers.GET_CUSTOMER_PUBLIC_COMPANIES(id, null, null, null, null, null).Tables[0].Rows.Cast<DataRow>().Single();
+            Assert.Equal("Kuzey Yapı", row["CompanyName"]);
+
+            customers.UPDATE_CUSTOMER_PUBLIC_COMPANY(id, null, "C-1", "Güney Yapı", "", null, true, null);
+            Assert.Equal("Güney Yapı", customers.GET_CUSTOMER_PUBLIC_COMPANIES(id, null, null, null, null, null).Tables[0].Rows[0]["CompanyName"]);
+
+            customers.DELETE_CUSTOMER_PUBLIC_COMPANY(id, null);
+            Assert.Equal(true, TestDb.Query("USE [TELROZO] Select Deleted from CUSTOMER_PUBLIC_COMPANIES where CompanyId=@CompanyId", new SqlParameter("@CompanyId", id)).Rows[0]["Deleted"]);
+        }
+
+        [Fact]
+        public void RolledBackTransactionLeavesNoRow()
+        {
+            var customers = Customers();
+            string transaction = customers.BeginTransaction();
+            string id = customers.SET_CUSTOMER_PUBLIC_COMPANY(null, "C-2", "Geri Alınan", "", null, true, transaction);
+            customers.RoolBackTranscation(transaction);
+
+            Assert.Empty(TestDb.Query("USE [TELROZO] Select * from CUSTOMER_PUBLIC_COMPANIES where CompanyId=@CompanyId", new SqlParameter("@CompanyId", id)).Rows);
+        }
+
+        [Fact]
+        public void SelectAndProcedureWithFewerArgumentsFillTwoTables()
+        {
+            TestDb.Use();
+            var guests = new srvcGuestManagement.GuestManagement { SecurityHeaderValue = new srvcGuestManagement.SecurityHeader { DataBase = TestDb.CompanyDatabase } };
+
+            DataSet visitors = guests.SELECT_VISITOR_LIST(null);
+
+            Assert.Equal(new[] { "Table", "Table1" }, visitors.Tables.Cast<DataTable>().Select(t => t.TableName));
+            Assert.Contains("NameLastName", visitors.Tables[1].Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+        }
+
+        [Fact]
+        public void PluginSettingIsInsertedThenUpdated()
+        {
+            TestDb.Use();
+            var reports = new srvcReportManagement.ReportManagement { SecurityHeaderValue = new srvcReportManagement.SecurityHeader { DataBase = TestDb.CompanyDatabase } };
+
+            reports.SET_PLUGIN_CUSTOMIZE("ServiceTests", 5, "first");
+            reports.SET_PLUGIN_CUSTOMIZE("ServiceTests", 5, "second");
+
+            Assert.Equal("second", reports.GET_PLUGIN_CUSTOMIZE("ServiceTests", 5));
+        }
+
+        [Fact]
+        public void InsertReturnsTheIdsSetInTheBatch()
+        {
+            TestDb.Use();
+            var refectory = new srvcRefectoryManagement.RefectoryManagement { SecurityHeaderValue = new srvcRefectoryManagement.SecurityHeader { DataBase = TestDb.CompanyDatabase } };
+
+            DataRow row = refectory.SET_REFECTORY_EATTIME("Öğle", "12:00", "13:00", "", null, true, null).Tables[0].Rows[0];
+
+            Assert.Equal(1, TestDb.Query("USE [TELROZO] Select * from REFECTORY_EATTIMES where EatTimeId=@Id and EatTimeNo=@No",
+                new SqlParameter("@Id", row["EatTimeId"].ToString()), new SqlParameter("@No", row["EatTimeNo"])).Rows.Count);
+        }
+    }
+}

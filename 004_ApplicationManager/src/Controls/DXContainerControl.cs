@@ -398,6 +398,15 @@ namespace ApplicationManager.Controls
             ApplicationMainForm.LoadControl(_control, _ModuleInfo.ModuleName);
         }
 
+        /// <summary>
+        /// Fills the rights of any module from the user's module rows, as the main form does for
+        /// the screens it opens.
+        /// </summary>
+        public void SetControlSecurity(ref Security _security)
+        {
+            ApplicationMainForm.SetControlSecurity(ref _security);
+        }
+
         #endregion
 
         #region "Language and messages"

@@ -145,11 +145,4 @@ namespace ApplicationManager.Controls
             base.OnValueChanged(eventargs);
         }
     }
-
-    /// <summary>
-    /// Text column of the grids whose cells the screens fill with formatted text.
-    /// </summary>
-    public class DataGridViewFormatColumn : DataGridViewTextBoxColumn
-    {
-    }
 }

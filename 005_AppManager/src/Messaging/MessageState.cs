@@ -1,0 +1,26 @@
+namespace AppManager.Messaging
+{
+    /// <summary>
+    /// Where a DeviceMessage stands. Waiting is the state of a new message. 10 to 14 are left free:
+    /// the device service reports a reader's connection (10 closed, 11 open) or DeviceState as 10
+    /// plus the value. Where the program names one state in two ways, both names stand for the same
+    /// number.
+    /// </summary>
+    public enum MessageState
+    {
+        Waiting = 0,
+        Sending = 1,
+        Request = 2,
+        Completed = 3,
+        KAYDEDILDI = Completed,
+        Error = 4,
+        NotSend = 5,
+        PartiallySend = 6,
+        DataBaseProcessed = 7,
+        Deleted = 8,
+        SILINDI = Deleted,
+        NotDeleted = 9,
+        ReplyMessageReceivedSuccess = 20,
+        NotDeliveredTimeIsExceeded = 21
+    }
+}

@@ -483,6 +483,8 @@ namespace GarriLio.DXUI
              ClientPath = new GraphicsPath();
 
             ClientPath.AddLines(ClientPathPoints);
+            // Mono's GDI+ builds an empty region from an open figure, which would hide the bar.
+            ClientPath.CloseFigure();
 
             if (ClientBorderPath!=null)
             {

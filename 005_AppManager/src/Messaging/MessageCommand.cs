@@ -11,7 +11,7 @@ namespace AppManager.Messaging
         None = 0,
         NoType = 1,
         Additional = 2,
-        DeviceSetting = 3,
+        DeviceSetting = Additional,
 
         AddCard = 10,
         Add = AddCard,

@@ -205,7 +205,7 @@ namespace CymeRex.Plugins.AccessManagement.ShiftTable
             this.tabControlEx1.Tabs.AddRange(new WindowsControls.TabControl.TabPage[] {
             this.tabPage1});
             this.tabControlEx1.TabsBackColor = System.Drawing.Color.Black;
-            this.tabControlEx1.TabsLayout = WindowsControls.TabControl.TabsLayout.Left;
+            this.tabControlEx1.TabsLayout = WindowsControls.TabControl.TabsLayout.Top;
             this.tabControlEx1.Text = "tabControlEx1";
             // 
             // tabPage1

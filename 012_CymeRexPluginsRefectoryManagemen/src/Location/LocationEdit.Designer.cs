@@ -234,7 +234,7 @@ namespace CymeRex.Plugins.RefectoryManagement.Location
             this.tabPage1,
             this.tabPage2});
             this.tabControlEx1.TabsBackColor = System.Drawing.Color.Black;
-            this.tabControlEx1.TabsLayout = WindowsControls.TabControl.TabsLayout.Left;
+            this.tabControlEx1.TabsLayout = WindowsControls.TabControl.TabsLayout.Top;
             this.tabControlEx1.Text = "tabControlEx1";
             // 
             // tabPage1

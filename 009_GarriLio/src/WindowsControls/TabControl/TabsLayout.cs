@@ -30,9 +30,6 @@ namespace WindowsControls.TabControl
         Stretch = Top,
         Stacked = Top,
         MultiRow = Top,
-        /// <summary>
-        /// Tab headers on the left and right sides, which the control rejects like Left.
-        /// </summary>
-        LeftRight = Left
+        LeftRight = Top
     }
 }

@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using ApplicationManager.Enumerate;
-using ApplicationManager.Events;
 using WindowsControls.TabControl;
 using CymeRex.Plugins.SystemManagement.Reports;
 using GarriLio.DXUI;
@@ -19,7 +18,7 @@ namespace CymeRex.Plugins.SystemManagement.ModuleGroups
     public partial class ModuleGroupEdit : ApplicationManager.Controls.DXContainerControl
     {
         DataSet _dsprogramGroups;
-        SystemManagement _srvSystemManager = new SystemManagement();
+        srvcSystemManagement.SystemManagement _srvSystemManager = new srvcSystemManagement.SystemManagement();
         public ModuleGroupEdit()
         {
             InitializeComponent();

@@ -1,11 +1,9 @@
 namespace CymeRex.Plugins.SystemManagement.Modules
 {
     using ApplicationManager.Attribute;
-    using ApplicationManager.Constants;
     using ApplicationManager.Controls;
     using ApplicationManager.Controls.UIControl;
     using ApplicationManager.Enumerate;
-    using ApplicationManager.Structures;
     using GarriLio.DXUI;
     using GarriLio.DXUI.Interface;
     using Microsoft.Reporting.WinForms;
@@ -18,6 +16,8 @@ namespace CymeRex.Plugins.SystemManagement.Modules
     using System.Windows.Forms;
     using CymeRex.Plugins.SystemManagement.Properties;
     using WindowsControls.TabControl;
+    using TabPage = WindowsControls.TabControl.TabPage;
+    using TabDrawMode = WindowsControls.TabControl.TabDrawMode;
 
     [Plugin("cf6d4e06-448b-4135-8362-c2dcf63ca95d", "Sistem Moldüllerini Programa Tanıtır", "Modül Yükleme", false, 0)]
     public class ModuleEdit : DXContainerControl
@@ -673,6 +673,7 @@ namespace CymeRex.Plugins.SystemManagement.Modules
             item3.Tag = null;
             item3.Text = "Sil";
             this.dxExplorerBar1.Items.AddRange(new DXExplorerBarItem[] { item, item2, item3 });
+            this.dxExplorerBar1.Items.Add(new GarriLio.DXUI.DXExplorerBarItem { Key = "1002", Text = "Yazdır" });
             this.dxExplorerBar1.Location = new Point(10, 20);
             this.dxExplorerBar1.Name = "dxExplorerBar1";
             this.dxExplorerBar1.RenderMode = DXRenderMode.Default;

@@ -9,7 +9,6 @@ using ApplicationManager.Attribute;
 using ApplicationManager.Controls;
 using ApplicationManager.Controls.UIControl;
 using ApplicationManager.Enumerate;
-using ApplicationManager.Object;
 using GarriLio;
 using GarriLio.DXUI;
 using GarriLio.DXUI.Interface;
@@ -158,6 +157,7 @@ namespace CymeRex.Plugins.SystemManagement.Modules
             this.dxExplorerBar1.Items.AddRange(new DXExplorerBarItem[] {
             itemNew,
             itemDelete});
+            this.dxExplorerBar1.Items.Add(new GarriLio.DXUI.DXExplorerBarItem { Key = "1002", Text = "Yazdır" });
             this.dxExplorerBar1.Location = new System.Drawing.Point(10, 20);
             this.dxExplorerBar1.Name = "dxExplorerBar1";
             this.dxExplorerBar1.RenderMode = DXRenderMode.Office2007;

@@ -126,7 +126,7 @@ namespace CymeRex.Plugins.SystemManagement.SystemUserRoles
                 // An unsaved role has no RoleId, so no service call is made.
                 if (Data["RoleId"] != DBNull.Value)
                 {
-                    _srvSystemManager.DeleteUser(Data["RoleId"].ToString());
+                    _srvSystemManager.DeleteRole(Data["RoleId"].ToString());
                 }
 
             }
@@ -522,8 +522,6 @@ namespace CymeRex.Plugins.SystemManagement.SystemUserRoles
                     if (Toolbarsettings.DeleteButton)
                         StartDeleteRecord();
                     break;
-                // No bar item in the designer has this key, so this case runs only if one is
-                // added.
                 case "1002":
                     RptSystemUserRoleList _control = new RptSystemUserRoleList();
                     _control.DataManager = DataManager;

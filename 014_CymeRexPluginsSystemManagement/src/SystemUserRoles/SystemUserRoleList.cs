@@ -6,9 +6,6 @@ using ApplicationManager.Attribute;
 using ApplicationManager.Enumerate;
 using ApplicationManager.Controls;
 using ApplicationManager.Controls.UIControl;
-using ApplicationManager.Security.SecurityAttribute;
-using ApplicationManager.Security;
-using ApplicationManager.Log;
 using GarriLio.DXUI;
 using GarriLio;
 

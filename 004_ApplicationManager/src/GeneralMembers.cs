@@ -5,6 +5,7 @@ using System.IO;
 using System.Net.Sockets;
 using AppManager.Messaging;
 using AppManager.AddIns;
+using LicenseProvider;
 
 namespace ApplicationManager
 {

@@ -354,15 +354,20 @@ namespace ApplicationManager.Controls
                 {
                     ErrorMessage(ex.Message);
                 }
-                if (IsDisposed || !IsHandleCreated)
-                    return;
-                BeginInvoke(new OperationHandler(delegate ()
+                try
                 {
-                    if (done)
-                        finish();
-                    if (state.HasValue && RecordEvent != null)
-                        RecordEvent(state.Value, !done);
-                }));
+                    BeginInvoke(new OperationHandler(delegate ()
+                    {
+                        if (done)
+                            finish();
+                        if (state.HasValue && RecordEvent != null)
+                            RecordEvent(state.Value, !done);
+                    }));
+                }
+                catch (InvalidOperationException)
+                {
+                    // The screen was closed while the worker ran.
+                }
             });
             worker.IsBackground = true;
             worker.Start();

@@ -44,6 +44,13 @@ namespace ApplicationManager
         internal static ProgramSetting _Settings;
         internal static Configuration _Config;
         internal static DataSet _SmartCardSetting;
+
+        /// <summary>
+        /// The signed-in user's program groups, module groups and modules, as the login reads them.
+        /// </summary>
+        internal static DataTable ProgramGroups;
+        internal static DataTable ModuleGroups;
+        internal static DataTable Modules;
         
        
         #endregion

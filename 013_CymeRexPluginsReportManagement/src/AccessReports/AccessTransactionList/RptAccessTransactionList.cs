@@ -10,7 +10,6 @@ using ApplicationManager.Attribute;
 using ApplicationManager.Controls;
 using ApplicationManager.Controls.UIControl;
 using Microsoft.Reporting.WinForms;
-using Global;
 
 
 namespace CymeRex.Plugins.ReportManagement.AccessReports.AccessTransactionList
@@ -719,7 +718,7 @@ namespace CymeRex.Plugins.ReportManagement.AccessReports.AccessTransactionList
                         _dlg.ShowDialog();
                         if (_dlg.FileName != "")
                         {
-                            Global.Global.SaveReport(rptView.LocalReport, _dlg.FileName, Global.ReportType.Excel);
+                            Global.SaveReport(rptView.LocalReport, _dlg.FileName, ReportType.Excel);
                         }
                         break;
                     case "1005":
@@ -727,7 +726,7 @@ namespace CymeRex.Plugins.ReportManagement.AccessReports.AccessTransactionList
                         _dlg.ShowDialog();
                         if (_dlg.FileName != "")
                         {
-                            Global.Global.SaveReport(rptView.LocalReport, _dlg.FileName, Global.ReportType.PDF);
+                            Global.SaveReport(rptView.LocalReport, _dlg.FileName, ReportType.PDF);
                         }
                         break;
                     case "1006":

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using ApplicationManager;
-using ApplicationManager.Utility;
 using GarriLio.DXUI;
 using Microsoft.Reporting.WinForms;
 using ApplicationManager.Controls;

@@ -20,14 +20,14 @@ namespace CymeRex.Plugins.ReportManagement.AccessReports.AccessTransationListOfH
     public class AccessTransationListOfHolidayList : DXContainerControl
     {
         #region Değişkenler
-        private srvcReportManagement.ReportManagement _srvcReportManagement = new CymeRex.Plugins.ReportManagement.srvcReportManagement.ReportManagement();
-        private srvcReportManagement.SecurityHeader _CSSecurityHeader = new CymeRex.Plugins.ReportManagement.srvcReportManagement.SecurityHeader();
-        private srvcAccessManagement.AccessManagement _srvAccessManager = new CymeRex.Plugins.ReportManagement.srvcAccessManagement.AccessManagement();
-        private srvcAccessManagement.SecurityHeader _ACSecurityHeader = new CymeRex.Plugins.ReportManagement.srvcAccessManagement.SecurityHeader();
-        private srvcCustomerManagement.CustomerManagement _srvcCustomerManagement = new CymeRex.Plugins.ReportManagement.srvcCustomerManagement.CustomerManagement();
-        private srvcCustomerManagement.SecurityHeader _CUSSecurity = new CymeRex.Plugins.ReportManagement.srvcCustomerManagement.SecurityHeader();
-        private srvcPdksManagement.PdksManagement _srvPdksManager = new CymeRex.Plugins.ReportManagement.srvcPdksManagement.PdksManagement();
-        private srvcPdksManagement.SecurityHeader _PdksSecurity = new CymeRex.Plugins.ReportManagement.srvcPdksManagement.SecurityHeader();
+        private srvcReportManagement.ReportManagement _srvcReportManagement = new srvcReportManagement.ReportManagement();
+        private srvcReportManagement.SecurityHeader _CSSecurityHeader = new srvcReportManagement.SecurityHeader();
+        private srvcAccessManagement.AccessManagement _srvAccessManager = new srvcAccessManagement.AccessManagement();
+        private srvcAccessManagement.SecurityHeader _ACSecurityHeader = new srvcAccessManagement.SecurityHeader();
+        private srvcCustomerManagement.CustomerManagement _srvcCustomerManagement = new srvcCustomerManagement.CustomerManagement();
+        private srvcCustomerManagement.SecurityHeader _CUSSecurity = new srvcCustomerManagement.SecurityHeader();
+        private srvcPdksManagement.PdksManagement _srvPdksManager = new srvcPdksManagement.PdksManagement();
+        private srvcPdksManagement.SecurityHeader _PdksSecurity = new srvcPdksManagement.SecurityHeader();
         private DataSet _ds;
         private DataSet _dsHolidayDetail;
         private DataSet _dsCompanies;

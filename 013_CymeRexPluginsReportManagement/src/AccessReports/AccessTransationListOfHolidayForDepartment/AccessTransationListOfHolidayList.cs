@@ -2,7 +2,6 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Drawing;
 using ApplicationManager;
-using ApplicationManager.Enum;
 using ApplicationManager.Interface;
 using ApplicationManager.Controls;
 using System.Collections.Generic;
@@ -20,11 +19,11 @@ namespace CymeRex.Plugins.ReportManagement.AccessReports.AccessTransationListOfH
     {
         #region Variable Defination
 
-        srvcReportManagement.ReportManagement _srvcReportManagement = new global::CymeRex.Plugins.ReportManagement.srvcReportManagement.ReportManagement();
-        srvcReportManagement.SecurityHeader _CSSecurityHeader = new global::CymeRex.Plugins.ReportManagement.srvcReportManagement.SecurityHeader();
+        srvcReportManagement.ReportManagement _srvcReportManagement = new srvcReportManagement.ReportManagement();
+        srvcReportManagement.SecurityHeader _CSSecurityHeader = new srvcReportManagement.SecurityHeader();
 
-        srvcAccessManagement.AccessManagement _srvAccessManager = new global::CymeRex.Plugins.ReportManagement.srvcAccessManagement.AccessManagement();
-        srvcAccessManagement.SecurityHeader _ACSecurityHeader = new global::CymeRex.Plugins.ReportManagement.srvcAccessManagement.SecurityHeader();
+        srvcAccessManagement.AccessManagement _srvAccessManager = new srvcAccessManagement.AccessManagement();
+        srvcAccessManagement.SecurityHeader _ACSecurityHeader = new srvcAccessManagement.SecurityHeader();
         srvcCustomerManagement.CustomerManagement _srvcCustomerManagement = new srvcCustomerManagement.CustomerManagement();
         srvcCustomerManagement.SecurityHeader _CUSSecurity = new srvcCustomerManagement.SecurityHeader();
         srvcPdksManagement.PdksManagement _srvPdksManager = new srvcPdksManagement.PdksManagement();

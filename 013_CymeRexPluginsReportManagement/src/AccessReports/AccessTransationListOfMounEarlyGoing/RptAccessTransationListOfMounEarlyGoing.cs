@@ -10,21 +10,10 @@ using GarriLio.Framework;
 using GarriLio.DXUI;
 using Microsoft.Reporting.WinForms;
 using ApplicationManager.Attribute;
-using ApplicationManager.Security;
-using ApplicationManager.DataManager;
 using ApplicationManager.Controls.UIControl;
-using ApplicationManager.Modules;
 using ApplicationManager.Controls;
 using srvcReportManagement;
 using System.Xml.Schema;
-using DbEntry;
-using DbEntry.Global;
-using DbEntry.Base;
-using DbEntry.DbTransform;
-using DbEntry.Enum;
-using DbEntry.Linq;
-using DbEntry.LoadConnection;
-using DbEntry.Schema;
 
 namespace CymeRex.Plugins.ReportManagement.AccessReports.AccessTransationListOfMounEarlyGoing
 {

@@ -12,7 +12,6 @@ using ApplicationManager.Controls;
 using System.Security.Principal;
 using System.Xml.Serialization;
 using System.Reflection;
-using ApplicationManager.Security;
 using Microsoft.Reporting.WinForms;
 using srvcReportManagement;
 using srvcAccessManagement;

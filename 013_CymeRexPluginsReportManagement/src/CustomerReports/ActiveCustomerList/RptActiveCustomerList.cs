@@ -10,7 +10,6 @@ using GarriLio.DXUI;
 using System.Threading;
 using Microsoft.Reporting.WinForms;
 
-using CymeRex.Plugins.ReportManagement.srvcReportManagement;
 
 using ApplicationManager;
 using ApplicationManager.Attribute;
@@ -19,7 +18,6 @@ using DataControls = System.Windows.Forms;
 
 using ApplicationManager.Controls.UIControl;
 using System.ComponentModel;
-using ApplicationManager.Controls.UIControl.Report;
 using System.IO;
 #endregion
 
@@ -274,12 +272,12 @@ namespace CymeRex.Plugins.ReportManagement.CustomerReports.ActiveCustomerList
         /// <summary>
         /// Webservice Reference Object
         /// </summary>
-        private srvcReportManagement.ReportManagement _srvcReportManagement = new CymeRex.Plugins.ReportManagement.srvcReportManagement.ReportManagement();
+        private srvcReportManagement.ReportManagement _srvcReportManagement = new srvcReportManagement.ReportManagement();
 
         /// <summary>
         /// Security for Webservice login
         /// </summary>
-        private srvcReportManagement.SecurityHeader _CSSecurityHeader = new CymeRex.Plugins.ReportManagement.srvcReportManagement.SecurityHeader();
+        private srvcReportManagement.SecurityHeader _CSSecurityHeader = new srvcReportManagement.SecurityHeader();
          
         #endregion
 

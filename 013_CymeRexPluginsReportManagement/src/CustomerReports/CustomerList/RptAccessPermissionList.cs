@@ -7,9 +7,7 @@ using System.IO;
 using System.Windows.Forms;
 
 using ApplicationManager;
-using ApplicationManager.Configuration;
 using ApplicationManager.Controls;
-using ApplicationManager.Controls.Parameter;
 using ApplicationManager.Controls.UIControl;
 using ApplicationManager.Attribute;
 using GarriLio;
@@ -49,10 +47,10 @@ namespace CymeRex.Plugins.ReportManagement.CustomerReports.CustomerList
             }
         }
 
-        private srvcReportManagement.ReportManagement _srvcReportManagement = new CymeRex.Plugins.ReportManagement.srvcReportManagement.ReportManagement();
-        private srvcReportManagement.SecurityHeader _CSSecurityHeader = new CymeRex.Plugins.ReportManagement.srvcReportManagement.SecurityHeader();
+        private srvcReportManagement.ReportManagement _srvcReportManagement = new srvcReportManagement.ReportManagement();
+        private srvcReportManagement.SecurityHeader _CSSecurityHeader = new srvcReportManagement.SecurityHeader();
         DataSet _dsTerminals, _dsReaders, _dsConnections, _dsLocations, _ds;
-        private srvcAccessManagement.AccessManagement _srvAccessManager = new CymeRex.Plugins.ReportManagement.srvcAccessManagement.AccessManagement();
+        private srvcAccessManagement.AccessManagement _srvAccessManager = new srvcAccessManagement.AccessManagement();
         private srvcAccessManagement.SecurityHeader _ACSecurityHeader = new srvcAccessManagement.SecurityHeader();
         Terminals.NodeType _selectedtype = Terminals.NodeType.Reader;
 

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using ApplicationManager;
 using ApplicationManager.Attribute;
 using ApplicationManager.Controls;
-using ReportManagement.Images;
 using Microsoft.Reporting.WinForms;
 
 namespace CymeRex.Plugins.ReportManagement.CustomerReports.CustomerList
@@ -20,10 +19,10 @@ namespace CymeRex.Plugins.ReportManagement.CustomerReports.CustomerList
         /// bar, LoadRecord loads the data, and the explorer bar chooses between the list layout and
         /// the grouped layout.
         /// </summary>
-        private srvcReportManagement.ReportManagement _srvcReportManagement = new ReportManagement.srvcReportManagement.ReportManagement();
-        private srvcReportManagement.SecurityHeader _CSSecurityHeader = new ReportManagement.srvcReportManagement.SecurityHeader();
-        private srvcCustomerManagement.CustomerManagement _srvcCustomerManagement = new ReportManagement.srvcCustomerManagement.CustomerManagement();
-        private srvcCustomerManagement.SecurityHeader _CUSSecurity = new ReportManagement.srvcCustomerManagement.SecurityHeader();
+        private srvcReportManagement.ReportManagement _srvcReportManagement = new srvcReportManagement.ReportManagement();
+        private srvcReportManagement.SecurityHeader _CSSecurityHeader = new srvcReportManagement.SecurityHeader();
+        private srvcCustomerManagement.CustomerManagement _srvcCustomerManagement = new srvcCustomerManagement.CustomerManagement();
+        private srvcCustomerManagement.SecurityHeader _CUSSecurity = new srvcCustomerManagement.SecurityHeader();
 
         private DataSet _ds;
         private string _NameLastName;
@@ -108,7 +107,7 @@ namespace CymeRex.Plugins.ReportManagement.CustomerReports.CustomerList
             if (DataManager == null)
             {
                 base.Toolbarsettings.FindButton = true;
-                Invoke(new Delegates.ControlVisibleHandler(ControlVisible), new object[] { dxFindBar, true });
+                Invoke(new ApplicationManager.Delegates.ControlVisibleHandler(ControlVisible), new object[] { dxFindBar, true });
             }
 
             base.Toolbarsettings.NewButton = false;

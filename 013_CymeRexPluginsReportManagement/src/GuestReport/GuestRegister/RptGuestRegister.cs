@@ -7,15 +7,9 @@ using System.Collections.Generic;
 using ApplicationManager;
 using ApplicationManager.Attribute;
 using ApplicationManager.Controls;
-using ApplicationManager.Windows.Forms;
-using srvcReportManagement = CymeRex.Plugins.ReportManagement.GuestReport.RptGuestRegister.srvcReportManagement;
 using Microsoft.Reporting.WinForms;
 using System.Drawing;
-using srvcAccessManagement = CymeRex.Plugins.ReportManagement.GuestReport.RptGuestRegister.srvcAccessManagement;
 using GarriLio.DXUI;
-using srvcCustomerManagement = CymeRex.Plugins.ReportManagement.GuestReport.RptGuestRegister.srvcCustomerManagement;
-using srvcCardManagement = CymeRex.Plugins.ReportManagement.GuestReport.RptGuestRegister.srvcCardManagement;
-using srvcGuestManagement = CymeRex.Plugins.ReportManagement.GuestReport.RptGuestRegister.srvcGuestManagement;
 
 namespace CymeRex.Plugins.ReportManagement.GuestReport.GuestRegister
 {

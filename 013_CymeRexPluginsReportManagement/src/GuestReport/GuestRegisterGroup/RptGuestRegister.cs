@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using ApplicationManager.Controls;
 using ApplicationManager.Controls.UIControl;
-using ApplicationManager.Plugins;
-using GarriLio.Designer;
 using GarriLio.DXUI;
 using Microsoft.Reporting.WinForms;
 using System.Data;

@@ -4,8 +4,6 @@ using System.IO;
 using System.Windows.Forms;
 using ApplicationManager;
 using ApplicationManager.Controls;
-using ApplicationManager.DataTransfer;
-using ApplicationManager.DataTransfer.AccessManagement;
 using System.Linq;
 using System.Data;
 using Microsoft.Reporting.WinForms;

@@ -16,12 +16,12 @@ namespace CymeRex.Plugins.ReportManagement.RefectoryReports.AccessTransactionLis
     [PluginAttribute("90932ECC-0591-4451-BD99-ED4A06D55CAE", "Yemekhane Geçiş Kayıtlarını yazdırır veya görüntüler", "YKS Personel Geçiş Raporu", true, 0)]
     public partial class RptAccessTransactionListByCustomer : ApplicationManager.Controls.DXContainerControl
     {
-        private srvcReportManagement.ReportManagement _srvcReportManagement = new CymeRex.Plugins.ReportManagement.RefectoryReports.AccessTransactionListByCustomer.srvcReportManagement.ReportManagement();
-        private srvcReportManagement.SecurityHeader _CSSecurityHeader = new CymeRex.Plugins.ReportManagement.RefectoryReports.AccessTransactionListByCustomer.srvcReportManagement.SecurityHeader();
-        private srvcAccessManagement.AccessManagement _srvAccessManager = new CymeRex.Plugins.ReportManagement.RefectoryReports.AccessTransactionListByCustomer.srvcAccessManagement.AccessManagement();
-        private srvcAccessManagement.SecurityHeader _ACSecurityHeader = new CymeRex.Plugins.ReportManagement.RefectoryReports.AccessTransactionListByCustomer.srvcAccessManagement.SecurityHeader();
-        private srvcCustomerManagement.CustomerManagement _srvcCustomerManagement = new CymeRex.Plugins.ReportManagement.RefectoryReports.AccessTransactionListByCustomer.srvcCustomerManagement.CustomerManagement();
-        private srvcCustomerManagement.SecurityHeader _CUSSecurity = new CymeRex.Plugins.ReportManagement.RefectoryReports.AccessTransactionListByCustomer.srvcCustomerManagement.SecurityHeader();
+        private srvcReportManagement.ReportManagement _srvcReportManagement = new srvcReportManagement.ReportManagement();
+        private srvcReportManagement.SecurityHeader _CSSecurityHeader = new srvcReportManagement.SecurityHeader();
+        private srvcAccessManagement.AccessManagement _srvAccessManager = new srvcAccessManagement.AccessManagement();
+        private srvcAccessManagement.SecurityHeader _ACSecurityHeader = new srvcAccessManagement.SecurityHeader();
+        private srvcCustomerManagement.CustomerManagement _srvcCustomerManagement = new srvcCustomerManagement.CustomerManagement();
+        private srvcCustomerManagement.SecurityHeader _CUSSecurity = new srvcCustomerManagement.SecurityHeader();
         private Terminals.NodeType _selectedtype = Terminals.NodeType.Reader;
         private SortedList<string, TreeNode> _accessPoints = new SortedList<string, TreeNode>();
         private string _PermissionNumbers;

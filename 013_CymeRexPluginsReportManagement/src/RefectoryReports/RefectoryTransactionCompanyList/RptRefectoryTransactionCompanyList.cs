@@ -11,7 +11,6 @@ using ApplicationManager;
 using ApplicationManager.Attribute;
 using ApplicationManager.Controls;
 using ApplicationManager.Controls.UIControl;
-using ApplicationManager.Utility;
 
 using Microsoft.Reporting.WinForms;
 

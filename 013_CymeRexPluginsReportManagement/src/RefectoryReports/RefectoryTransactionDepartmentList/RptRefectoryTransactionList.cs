@@ -6,12 +6,11 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using ApplicationManager;
 using ApplicationManager.Controls;
-using ApplicationManager.Database;
 using Microsoft.Reporting.WinForms;
 using GarriLio;
+using GarriLio.DXUI;
 using System.Transactions;
 using System.IO;
-using CymeRex.Plugins.ReportManagement.RefectoryReports.RefectoryTransaction;
 
 namespace CymeRex.Plugins.ReportManagement.RefectoryReports.RefectoryTransactionDepartmentList
 {

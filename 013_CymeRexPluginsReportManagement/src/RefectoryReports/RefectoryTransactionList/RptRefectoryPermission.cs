@@ -6,10 +6,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using ApplicationManager.Attribute;
 using ApplicationManager.Controls.UIControl;
-using ApplicationManager.Resources;
 using GarriLio.DXUI;
 using Microsoft.Reporting.WinForms;
-using CymeRex.Plugins.Report;
 using srvcReportManagement;
 using srvcAccessManagement;
 

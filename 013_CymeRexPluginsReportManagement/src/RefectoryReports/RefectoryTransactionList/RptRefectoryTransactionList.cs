@@ -8,6 +8,7 @@ using System.Threading;
 using System.IO;
 
 using GarriLio;
+using GarriLio.DXUI;
 using Microsoft.Reporting.WinForms;
 
 using ApplicationManager;

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using ApplicationManager.Attribute;
 using ApplicationManager.Controls;
 using ApplicationManager.Controls.UIControl;
-using ApplicationManager.Managers;
 using GarriLio;
 using GarriLio.DXUI;
 using GarriLio.Framework;
@@ -23,14 +22,14 @@ namespace CymeRex.Plugins.ReportManagement.RefectoryReports.RefectoryTransaction
     public class RptRefectoryTransactionListDetay : DXContainerControl
     {
         #region managers
-        private srvcReportManagement.ReportManagement _srvcReportManagement = new CymeRex.Plugins.ReportManagement.srvcReportManagement.ReportManagement();
-        private srvcReportManagement.SecurityHeader _CSSecurityHeader = new CymeRex.Plugins.ReportManagement.srvcReportManagement.SecurityHeader();
-        private srvcAccessManagement.AccessManagement _srvAccessManager = new CymeRex.Plugins.ReportManagement.srvcAccessManagement.AccessManagement();
-        private srvcAccessManagement.SecurityHeader _ACSecurityHeader = new CymeRex.Plugins.ReportManagement.srvcAccessManagement.SecurityHeader();
-        private srvcRefectoryManagement.RefectoryManagement _srvcRefectoryManagement = new CymeRex.Plugins.ReportManagement.srvcRefectoryManagement.RefectoryManagement();
-        private srvcRefectoryManagement.SecurityHeader _RFSecurity = new CymeRex.Plugins.ReportManagement.srvcRefectoryManagement.SecurityHeader();
-        private srvcCustomerManagement.CustomerManagement _srvcCustomerManagement = new CymeRex.Plugins.ReportManagement.srvcCustomerManagement.CustomerManagement();
-        private srvcCustomerManagement.SecurityHeader _CUSSecurity = new CymeRex.Plugins.ReportManagement.srvcCustomerManagement.SecurityHeader();
+        private srvcReportManagement.ReportManagement _srvcReportManagement = new srvcReportManagement.ReportManagement();
+        private srvcReportManagement.SecurityHeader _CSSecurityHeader = new srvcReportManagement.SecurityHeader();
+        private srvcAccessManagement.AccessManagement _srvAccessManager = new srvcAccessManagement.AccessManagement();
+        private srvcAccessManagement.SecurityHeader _ACSecurityHeader = new srvcAccessManagement.SecurityHeader();
+        private srvcRefectoryManagement.RefectoryManagement _srvcRefectoryManagement = new srvcRefectoryManagement.RefectoryManagement();
+        private srvcRefectoryManagement.SecurityHeader _RFSecurity = new srvcRefectoryManagement.SecurityHeader();
+        private srvcCustomerManagement.CustomerManagement _srvcCustomerManagement = new srvcCustomerManagement.CustomerManagement();
+        private srvcCustomerManagement.SecurityHeader _CUSSecurity = new srvcCustomerManagement.SecurityHeader();
         #endregion
 
         #region Terminals Parameters

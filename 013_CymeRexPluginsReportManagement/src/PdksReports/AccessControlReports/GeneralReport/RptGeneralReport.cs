@@ -16,7 +16,7 @@ namespace CymeRex.Plugins.ReportManagement.PdksReports.AccessControlReports.Gene
     {
         #region Webservice
         private srvcReportManagement.ReportManagement _srvcReportManagement = new srvcReportManagement.ReportManagement();
-        private srvcReportManagement.SecurityHeader _CSSecurityHeader = new global::CymeRex.Plugins.ReportManagement.srvcReportManagement.SecurityHeader();
+        private srvcReportManagement.SecurityHeader _CSSecurityHeader = new srvcReportManagement.SecurityHeader();
 
         private srvcAccessManagement.AccessManagement _srvAccessManager = new srvcAccessManagement.AccessManagement();
         private srvcAccessManagement.SecurityHeader _ACSecurityHeader = new srvcAccessManagement.SecurityHeader();

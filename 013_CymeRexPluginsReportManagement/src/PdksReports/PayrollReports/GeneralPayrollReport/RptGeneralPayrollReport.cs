@@ -8,14 +8,11 @@ using System.Collections;
 using System.Windows.Forms;
 using GarriLio;
 using GarriLio.DXUI;
-using CymeRex.Common;
 using ApplicationManager.Attribute;
 using System.Linq;
 using System.IO;
-using CymeRex.Plugins.AccessManagement.NodeLinks;
 using ApplicationManager.Controls;
 using Microsoft.Reporting.WinForms;
-using CymeRex.Plugins.AccessManagement.AccessPoints;
 using GarriLio.DXUI.Interface;
 
 #endregion

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using ApplicationManager.Framework;
 using ApplicationManager.Attribute;
 using ApplicationManager.Controls;
-using ApplicationManager.Framework.Entity;
 
 using System.IO;
 using Microsoft.Reporting.WinForms;

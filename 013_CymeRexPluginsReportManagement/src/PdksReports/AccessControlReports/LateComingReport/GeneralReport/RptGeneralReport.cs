@@ -4,17 +4,11 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
-using Construct.Managers.Reports;
-using DxPortalService;
 using System.Threading;
 using System.Data;
 using GarriLio.DXUI;
 using ApplicationManager;
-using ApplicationManager.System;
-using ApplicationManager.Net;
 using ApplicationManager.Controls;
-using ApplicationManager.Controls.Constants;
-using ApplicationManager.Controls.Interface;
 
 using Microsoft.Reporting.WinForms;
 using System.IO;

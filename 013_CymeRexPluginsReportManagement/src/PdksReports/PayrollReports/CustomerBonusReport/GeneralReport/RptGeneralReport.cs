@@ -9,16 +9,11 @@ using System.Drawing;
 using Microsoft.Reporting.WinForms;
 using System.Windows.Forms;
 using System.IO;
-using srvcReportManagement = CymeRex.Plugins.ReportManagement.srvReportManagement;
-using srvcAccessManagement = CymeRex.Plugins.ReportManagement.srvAccessManagement;
-using srvcCustomerManagement = CymeRex.Plugins.ReportManagement.srvCustomerManagement;
-using srvcPdksManagement = CymeRex.Plugins.ReportManagement.srvPdksManagement;
 using GarriLio.DXUI;
 
 using ApplicationManager.Controls;
 using ApplicationManager.Controls.UIControl;
 using ApplicationManager.Attribute;
-using ApplicationManager.Struct;
 
 #endregion
 namespace CymeRex.Plugins.ReportManagement.PdksReports.PayrollReports.CustomerBonusReport.GeneralReport

@@ -11,13 +11,20 @@ namespace CymeRex.Plugins.AccessManagement.SelectControl
         System.Data.DataSet _dsReaders;
         System.Data.DataSet _dsConnections;
         System.Data.DataSet _dsLocations;
-        private CymeRex.Plugins.AccessManagement.Location.LocationEdit.Terminals.NodeType _selectedtype;
+        private CymeRex.Plugins.RefectoryManagement.Location.LocationEdit.Terminals.NodeType _selectedtype;
         srvcAccessManagement.AccessManagement _srvAccessManager = new srvcAccessManagement.AccessManagement();
         srvcAccessManagement.SecurityHeader _SecurityHeader = new srvcAccessManagement.SecurityHeader();
 
         public SelectTerminal()
         {
             InitializeComponent();
+            // The picker's calls carry the signed-in user's database and id, as the screens' calls do.
+            using (ApplicationManager.Controls.DXContainerControl _screen = new ApplicationManager.Controls.DXContainerControl())
+            {
+                _SecurityHeader.DataBase = _screen.Security.DataBaseName;
+                _SecurityHeader.UserId = _screen.Security.UserId;
+            }
+            _srvAccessManager.SecurityHeaderValue = _SecurityHeader;
         }
         public event EventHandler SelectedRecord;
         /// <summary>
@@ -31,8 +38,8 @@ namespace CymeRex.Plugins.AccessManagement.SelectControl
             {
                 // The exact-type test accepts only a boxed NodeType. Anything else, or null,
                 // leaves the field at its default value.
-                if (_nodes.GetType() == typeof(CymeRex.Plugins.AccessManagement.Location.LocationEdit.Terminals.NodeType))
-                    _selectedtype = (CymeRex.Plugins.AccessManagement.Location.LocationEdit.Terminals.NodeType)_nodes;
+                if (_nodes.GetType() == typeof(CymeRex.Plugins.RefectoryManagement.Location.LocationEdit.Terminals.NodeType))
+                    _selectedtype = (CymeRex.Plugins.RefectoryManagement.Location.LocationEdit.Terminals.NodeType)_nodes;
 
             }
             // Sites, readers and connections are loaded once up front and filtered in memory
@@ -60,7 +67,7 @@ namespace CymeRex.Plugins.AccessManagement.SelectControl
                             TreeNode _node = AddTerminalNode(_trow, LocationNode.Nodes);
                             // Top-level terminals show their connections in every mode except
                             // Terminal.
-                            if (_selectedtype != CymeRex.Plugins.AccessManagement.Location.LocationEdit.Terminals.NodeType.Terminal)
+                            if (_selectedtype != CymeRex.Plugins.RefectoryManagement.Location.LocationEdit.Terminals.NodeType.Terminal)
                             {
                                 System.Data.DataRow[] _rowsConnection = _dsConnections.Tables[0].Select("TerminalId='" + _trow["TerminalId"].ToString() + "'");
                                 if (_rowsConnection.Length > 0)
@@ -105,7 +112,7 @@ namespace CymeRex.Plugins.AccessManagement.SelectControl
                 _nodeTerm = AddTerminalNode(_row, _node.Nodes);
                 // Below the top level, connections appear only in Connection or Reader mode, and
                 // readers only in Reader mode.
-                if (_selectedtype == CymeRex.Plugins.AccessManagement.Location.LocationEdit.Terminals.NodeType.Connection || _selectedtype == CymeRex.Plugins.AccessManagement.Location.LocationEdit.Terminals.NodeType.Reader)
+                if (_selectedtype == CymeRex.Plugins.RefectoryManagement.Location.LocationEdit.Terminals.NodeType.Connection || _selectedtype == CymeRex.Plugins.RefectoryManagement.Location.LocationEdit.Terminals.NodeType.Reader)
                 {
                     System.Data.DataRow[] _rowsConnection = _dsConnections.Tables[0].Select("TerminalId='" + _row["TerminalId"].ToString() + "'");
                     if (_rowsConnection.Length > 0)
@@ -114,7 +121,7 @@ namespace CymeRex.Plugins.AccessManagement.SelectControl
                         {
                             TreeNode _nodeConn = AddConnectionNode(_conrow, _nodeTerm.Nodes);
 
-                            if (_selectedtype == CymeRex.Plugins.AccessManagement.Location.LocationEdit.Terminals.NodeType.Reader)
+                            if (_selectedtype == CymeRex.Plugins.RefectoryManagement.Location.LocationEdit.Terminals.NodeType.Reader)
                             {
                                 System.Data.DataRow[] _rowsReaders = _dsReaders.Tables[0].Select("ConnectionId='" + _conrow["ConnectionId"].ToString() + "'");
                                 if (_rowsReaders.Length > 0)
@@ -150,8 +157,8 @@ namespace CymeRex.Plugins.AccessManagement.SelectControl
             TreeNode thisNode = new TreeNode();
             thisNode.Text = __row["TerminalName"].ToString();
 
-            CymeRex.Plugins.AccessManagement.Location.LocationEdit.Terminals _tag = new CymeRex.Plugins.AccessManagement.Location.LocationEdit.Terminals();
-            _tag.Type = CymeRex.Plugins.AccessManagement.Location.LocationEdit.Terminals.NodeType.Terminal;
+            CymeRex.Plugins.RefectoryManagement.Location.LocationEdit.Terminals _tag = new CymeRex.Plugins.RefectoryManagement.Location.LocationEdit.Terminals();
+            _tag.Type = CymeRex.Plugins.RefectoryManagement.Location.LocationEdit.Terminals.NodeType.Terminal;
             _tag.Data = __row;
             // Image indexes follow the order of the designer's image list: 1 for terminals, 3 for
             // connections, 0 for both sites and readers.
@@ -168,8 +175,8 @@ namespace CymeRex.Plugins.AccessManagement.SelectControl
             thisNode.Text = __row["ReaderName"].ToString();
             thisNode.ImageIndex = thisNode.SelectedImageIndex = 0;
 
-            CymeRex.Plugins.AccessManagement.Location.LocationEdit.Terminals _tag = new CymeRex.Plugins.AccessManagement.Location.LocationEdit.Terminals();
-            _tag.Type = CymeRex.Plugins.AccessManagement.Location.LocationEdit.Terminals.NodeType.Reader;
+            CymeRex.Plugins.RefectoryManagement.Location.LocationEdit.Terminals _tag = new CymeRex.Plugins.RefectoryManagement.Location.LocationEdit.Terminals();
+            _tag.Type = CymeRex.Plugins.RefectoryManagement.Location.LocationEdit.Terminals.NodeType.Reader;
             _tag.Data = __row;
             thisNode.Tag = _tag;
             _parentNodeCollection.Add(thisNode);
@@ -182,8 +189,8 @@ namespace CymeRex.Plugins.AccessManagement.SelectControl
             thisNode.Text = __row["ConnectionName"].ToString();
             thisNode.ImageIndex = thisNode.SelectedImageIndex = 3;
 
-            CymeRex.Plugins.AccessManagement.Location.LocationEdit.Terminals _tag = new CymeRex.Plugins.AccessManagement.Location.LocationEdit.Terminals();
-            _tag.Type = CymeRex.Plugins.AccessManagement.Location.LocationEdit.Terminals.NodeType.Connection;
+            CymeRex.Plugins.RefectoryManagement.Location.LocationEdit.Terminals _tag = new CymeRex.Plugins.RefectoryManagement.Location.LocationEdit.Terminals();
+            _tag.Type = CymeRex.Plugins.RefectoryManagement.Location.LocationEdit.Terminals.NodeType.Connection;
             _tag.Data = __row;
             thisNode.Tag = _tag;
             _parentNodeCollection.Add(thisNode);
@@ -195,8 +202,8 @@ namespace CymeRex.Plugins.AccessManagement.SelectControl
             TreeNode thisNode = new TreeNode();
             thisNode.Text = __row["LocationName"].ToString();
             thisNode.ImageIndex = thisNode.SelectedImageIndex = 0;
-            CymeRex.Plugins.AccessManagement.Location.LocationEdit.Terminals _tag = new CymeRex.Plugins.AccessManagement.Location.LocationEdit.Terminals();
-            _tag.Type = CymeRex.Plugins.AccessManagement.Location.LocationEdit.Terminals.NodeType.Location;
+            CymeRex.Plugins.RefectoryManagement.Location.LocationEdit.Terminals _tag = new CymeRex.Plugins.RefectoryManagement.Location.LocationEdit.Terminals();
+            _tag.Type = CymeRex.Plugins.RefectoryManagement.Location.LocationEdit.Terminals.NodeType.Location;
             _tag.Data = __row;
             thisNode.Tag = _tag;
             _parentNodeCollection.Add(thisNode);
@@ -208,10 +215,10 @@ namespace CymeRex.Plugins.AccessManagement.SelectControl
             if (SelectedRecord != null)
             {
                 // Every node built here carries a Terminals tag, which this cast relies on.
-                CymeRex.Plugins.AccessManagement.Location.LocationEdit.Terminals _selectedNode = (CymeRex.Plugins.AccessManagement.Location.LocationEdit.Terminals)e.Node.Tag;
+                CymeRex.Plugins.RefectoryManagement.Location.LocationEdit.Terminals _selectedNode = (CymeRex.Plugins.RefectoryManagement.Location.LocationEdit.Terminals)e.Node.Tag;
                 // A double-click hands back only connection rows, whatever mode the picker was
                 // opened in, and does nothing when no handler is attached.
-                if (_selectedNode.Type == CymeRex.Plugins.AccessManagement.Location.LocationEdit.Terminals.NodeType.Connection)
+                if (_selectedNode.Type == CymeRex.Plugins.RefectoryManagement.Location.LocationEdit.Terminals.NodeType.Connection)
                 {
                     SelectedRecord(_selectedNode.Data, null);
                     this.Close();
@@ -223,13 +230,13 @@ namespace CymeRex.Plugins.AccessManagement.SelectControl
         {
             if (treeView1.SelectedNode != null)
             {
-                CymeRex.Plugins.AccessManagement.Location.LocationEdit.Terminals _selectedNode = (CymeRex.Plugins.AccessManagement.Location.LocationEdit.Terminals)treeView1.SelectedNode.Tag;
+                CymeRex.Plugins.RefectoryManagement.Location.LocationEdit.Terminals _selectedNode = (CymeRex.Plugins.RefectoryManagement.Location.LocationEdit.Terminals)treeView1.SelectedNode.Tag;
                 // The OK button accepts a connection in Connection mode, and a site or terminal in
                 // Terminal mode. In other modes, or on a node of another type, the window stays
                 // open.
-                if (_selectedtype == CymeRex.Plugins.AccessManagement.Location.LocationEdit.Terminals.NodeType.Connection)
+                if (_selectedtype == CymeRex.Plugins.RefectoryManagement.Location.LocationEdit.Terminals.NodeType.Connection)
                 {
-                    if (_selectedNode.Type == CymeRex.Plugins.AccessManagement.Location.LocationEdit.Terminals.NodeType.Connection)
+                    if (_selectedNode.Type == CymeRex.Plugins.RefectoryManagement.Location.LocationEdit.Terminals.NodeType.Connection)
                     {
                         // Handlers receive the node's DataRow as the sender and null event
                         // arguments.
@@ -237,13 +244,13 @@ namespace CymeRex.Plugins.AccessManagement.SelectControl
                         this.Close();
                     }
                 }
-                else if (_selectedtype == CymeRex.Plugins.AccessManagement.Location.LocationEdit.Terminals.NodeType.Terminal)
+                else if (_selectedtype == CymeRex.Plugins.RefectoryManagement.Location.LocationEdit.Terminals.NodeType.Terminal)
                 {
-                    if (_selectedNode.Type == CymeRex.Plugins.AccessManagement.Location.LocationEdit.Terminals.NodeType.Location)
+                    if (_selectedNode.Type == CymeRex.Plugins.RefectoryManagement.Location.LocationEdit.Terminals.NodeType.Location)
                     {
                         SelectedRecord(_selectedNode.Data, null);
                         this.Close();
-                    }else   if (_selectedNode.Type == CymeRex.Plugins.AccessManagement.Location.LocationEdit.Terminals.NodeType.Terminal)
+                    }else   if (_selectedNode.Type == CymeRex.Plugins.RefectoryManagement.Location.LocationEdit.Terminals.NodeType.Terminal)
                     {
                         SelectedRecord(_selectedNode.Data, null);
                         this.Close();

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Data;
 using System.Threading;
 using System.Windows.Forms;
-using CymeRex.Plugins.AccessManagement.AccessManagementControl;
 using ApplicationManager;
 using ApplicationManager.Attribute;
 using ApplicationManager.Controls;
@@ -22,7 +21,7 @@ namespace CymeRex.Plugins.AccessManagement.ShiftTable
         /// </summary>
         DataSet _dsShiftTableTimes;
         srvcAccessManagement.AccessManagement _srvAccessControlManager = new srvcAccessManagement.AccessManagement();
-        SecurityHeader _SecurityHeader = new SecurityHeader();
+        srvcAccessManagement.SecurityHeader _SecurityHeader = new srvcAccessManagement.SecurityHeader();
         public ShiftTableEdit()
         {
             InitializeComponent();

@@ -14,7 +14,7 @@ namespace CymeRex.Plugins.AccessManagement.ShiftTime
     public partial class ShiftTimeEdit : ApplicationManager.Controls.DXContainerControl
     {
         private srvcAccessManagement.AccessManagement _srvAccessControlManager = new srvcAccessManagement.AccessManagement();
-        private SecurityHeader _SecurityHeader = new SecurityHeader();
+        private srvcAccessManagement.SecurityHeader _SecurityHeader = new srvcAccessManagement.SecurityHeader();
         /// <summary>
         /// Geçiş Saati İşlemlerini yapmayı sağlayan Formu başlatır
         /// </summary>

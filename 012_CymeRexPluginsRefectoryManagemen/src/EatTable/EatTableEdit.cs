@@ -14,9 +14,9 @@ namespace CymeRex.Plugins.RefectoryManagement.EatTable
     public partial class EatTableEdit : DXContainerControl
     {
         private DataSet _dsEatTableTimes = null;
-        private srvcRefectoryManagement.RefectoryManagement _srvRefectoryManager = new CymeRex.Plugins.RefectoryManagement.srvcRefectoryManagement.RefectoryManagement();
+        private srvcRefectoryManagement.RefectoryManagement _srvRefectoryManager = new srvcRefectoryManagement.RefectoryManagement();
         private DataSet _dsEatTimes = null;
-        private srvcRefectoryManagement.SecurityHeader _SecurityHeader = new CymeRex.Plugins.RefectoryManagement.srvcRefectoryManagement.SecurityHeader();
+        private srvcRefectoryManagement.SecurityHeader _SecurityHeader = new srvcRefectoryManagement.SecurityHeader();
 
         public EatTableEdit()
         {

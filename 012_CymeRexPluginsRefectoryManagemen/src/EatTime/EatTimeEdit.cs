@@ -7,10 +7,6 @@ using ApplicationManager;
 using ApplicationManager.Enumerate;
 using ApplicationManager.Controls;
 using ApplicationManager.Controls.UIControl;
-using ApplicationManager.Configuration;
-using ApplicationManager.Security;
-using ApplicationManager.Reports;
-using ApplicationManager.Reports.Enumerators;
 using GarriLio;
 using GarriLio.DXUI;
 using ApplicationManager.Attribute;
@@ -25,8 +21,8 @@ namespace CymeRex.Plugins.RefectoryManagement.EatTime
         private DataSet _dsCustomerCompanys;
 
         #region WebReference
-        srvcRefectoryManagement.RefectoryManagement _srvRefectoryManager = new CymeRex.Plugins.RefectoryManagement.EatTime.srvcRefectoryManagement.RefectoryManagement();
-        srvcRefectoryManagement.SecurityHeader _SecurityHeader = new CymeRex.Plugins.RefectoryManagement.EatTime.srvcRefectoryManagement.SecurityHeader();
+        srvcRefectoryManagement.RefectoryManagement _srvRefectoryManager = new srvcRefectoryManagement.RefectoryManagement();
+        srvcRefectoryManagement.SecurityHeader _SecurityHeader = new srvcRefectoryManagement.SecurityHeader();
         #endregion
 
 

@@ -13,9 +13,9 @@ namespace CymeRex.Plugins.RefectoryManagement.Location
         /// _dsConnections or _dsReaders that the node edits. Edits go straight into that row, so
         /// GetChanges finds them on save.
         /// </summary>
-        internal class Terminals
+        public class Terminals
         {
-            internal enum NodeType
+            public enum NodeType
             {
                 Location,
                 Terminal,
@@ -42,8 +42,8 @@ namespace CymeRex.Plugins.RefectoryManagement.Location
         }
 
         #region Web Service
-        srvcAccessManagement.AccessManagement _srvAccessManager = new CymeRex.Plugins.RefectoryManagement.Location.srvcAccessManagement.AccessManagement();
-        srvcAccessManagement.SecurityHeader _SecurityHeader = new CymeRex.Plugins.RefectoryManagement.Location.srvcAccessManagement.SecurityHeader();
+        srvcAccessManagement.AccessManagement _srvAccessManager = new srvcAccessManagement.AccessManagement();
+        srvcAccessManagement.SecurityHeader _SecurityHeader = new srvcAccessManagement.SecurityHeader();
         #endregion
 
         public LocationEdit()

@@ -4,7 +4,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using ApplicationManager.ApplicationManager;
 using ApplicationManager.Controls;
 using Microsoft.Reporting.WinForms;
 

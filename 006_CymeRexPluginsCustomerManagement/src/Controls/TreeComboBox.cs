@@ -55,6 +55,21 @@ namespace CymeRex.Plugins.CustomerManagement.Controls
             get => treeList.ParentValueMember;
             set => treeList.ParentValueMember = value;
         }
+        public string ParentColumn
+        {
+            get => ParentValueMember;
+            set => ParentValueMember = value;
+        }
+        public string ChildColumn
+        {
+            get => ValueMember;
+            set => ValueMember = value;
+        }
+
+        public void RefreshTreeList(object parentValue, TreeViewBound.CustomNode parentNode)
+        {
+            treeList.RefreshTreeList(parentValue, parentNode);
+        }
 
 
         public object EditValue

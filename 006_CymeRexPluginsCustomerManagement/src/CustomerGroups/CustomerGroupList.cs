@@ -9,7 +9,6 @@ using GarriLio;
 using GarriLio.DXUI;
 using GarriLio.Framework;
 
-using CymeRex.Plugins.CustomerManagement.srvcCustomerManagement;
 
 namespace CymeRex.Plugins.CustomerManagement.CustomerGroups
 {
@@ -17,7 +16,7 @@ namespace CymeRex.Plugins.CustomerManagement.CustomerGroups
     public partial class CustomerGroupList : DXContainerControl
     {
         srvcCustomerManagement.CustomerManagement _srvCustomerManager = new srvcCustomerManagement.CustomerManagement();
-        SecurityHeader _CSSecurityHeader = new SecurityHeader();
+        srvcCustomerManagement.SecurityHeader _CSSecurityHeader = new srvcCustomerManagement.SecurityHeader();
 
         #region Module Region
 

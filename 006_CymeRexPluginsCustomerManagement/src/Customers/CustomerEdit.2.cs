@@ -386,12 +386,12 @@ namespace CymeRex.Plugins.CustomerManagement.Customers
                         _dsCustomerCard.Tables[0].Rows.Add(drCard);
                     }
                     _dsCustomerVendingAutoLoadingType = _srvCustomerManager.GET_CUSTOMER_VENDING_LOADINGTYPE(null);
-                    _dsRefectoryEatTablePermission = _srvRefectoryManager.GET_REFECTORY_EATTABLE_PERMISS(TableId: null, Description: null,
-                        P1: _dsCustomerCard.Tables[0].Rows[0]["CardId"].ToString(),
-                        P2: "00000000-0000-0000-0000-000000000000", P3: null, P4: null);
-                    _dsAccessControlShiftTablePermission = _srvAccessManager.GET_ACCESSCONTROL_SHIFTTABLE_PERMISS(TableId: null, Description: null,
-                        P1: _dsCustomerCard.Tables[0].Rows[0]["CardId"].ToString(),
-                        P2: "00000000-0000-0000-0000-000000000000", P3: null, P4: null);
+                    _dsRefectoryEatTablePermission = _srvRefectoryManager.GET_REFECTORY_EATTABLE_PERMISS(null, null,
+                        _dsCustomerCard.Tables[0].Rows[0]["CardId"].ToString(),
+                        "00000000-0000-0000-0000-000000000000", null, null);
+                    _dsAccessControlShiftTablePermission = _srvAccessManager.GET_ACCESSCONTROL_SHIFTTABLE_PERMISS(null, null,
+                        _dsCustomerCard.Tables[0].Rows[0]["CardId"].ToString(),
+                        "00000000-0000-0000-0000-000000000000", null, null);
                 }
                 else
                 {
@@ -407,12 +407,12 @@ namespace CymeRex.Plugins.CustomerManagement.Customers
                     }
 
                     _dsCustomerVendingAutoLoadingType = _srvCustomerManager.GET_CUSTOMER_VENDING_LOADINGTYPE(Data["CustomerID"].ToString());
-                    _dsRefectoryEatTablePermission = _srvRefectoryManager.GET_REFECTORY_EATTABLE_PERMISS(TableId: null, Description: null,
-                        P1: _dsCustomerCard.Tables[0].Rows[0]["CardId"].ToString(),
-                        P2: Data["CustomerID"].ToString(), P3: null, P4: null);
-                    _dsAccessControlShiftTablePermission = _srvAccessManager.GET_ACCESSCONTROL_SHIFTTABLE_PERMISS(TableId: null, Description: null,
-                        P1: _dsCustomerCard.Tables[0].Rows[0]["CardId"].ToString(),
-                        P2: Data["CustomerID"].ToString(), P3: null, P4: null);
+                    _dsRefectoryEatTablePermission = _srvRefectoryManager.GET_REFECTORY_EATTABLE_PERMISS(null, null,
+                        _dsCustomerCard.Tables[0].Rows[0]["CardId"].ToString(),
+                        Data["CustomerID"].ToString(), null, null);
+                    _dsAccessControlShiftTablePermission = _srvAccessManager.GET_ACCESSCONTROL_SHIFTTABLE_PERMISS(null, null,
+                        _dsCustomerCard.Tables[0].Rows[0]["CardId"].ToString(),
+                        Data["CustomerID"].ToString(), null, null);
                     // Picture errors are ignored. mPersonalImage then stays null and the rest of
                     // the record still loads.
                     try

@@ -10,13 +10,8 @@ using System.Net.Sockets;
 using ApplicationManager.Controls;
 using ApplicationManager.Attribute;
 using AppManager.Messaging;
-using EMFramework.User_Interface;
-using ACS500;
 using ApplicationManager.Enumerate;
-using CalendarDateTimePicker;
 using ApplicationManager;
-using ApplicationManager.Controls.PersonalInfo;
-using ApplicationManager.Quality;
 
 namespace CymeRex.Plugins.CustomerManagement.Customers
 {

@@ -9,17 +9,13 @@ using AppManager;
 using AppManager.AddIns;
 using AppManager.Messaging;
 using ApplicationManager.Controls;
-using DBManager;
 using GarriLio;
-using EmManager.Bussiness;
-using EmManager.Common; 
 
 namespace CymeRex.Plugins.CustomerManagement.Customers
 {
     /// <summary>
     /// Müşteri Tanımlama sayfasıdır
     /// </summary>
-    [PluginAttribute("7E3D0BC5-6A28-40d5-86B0-DA16EF0DD8FA", "Müşteri Tanımlar ve Değiştirir", "Müşteri Tanımlama", false, 0)]
     public partial class CustomerEdit : DXContainerControl
     {
         /// <summary>

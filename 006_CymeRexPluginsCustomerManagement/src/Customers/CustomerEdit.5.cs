@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ApplicationManager.Attribute;
 using ApplicationManager.Controls;
-using CymeRex.MRDataUI;
 using System.Data;
 using GarriLio.DXUI;
 using System.IO;
@@ -14,7 +13,6 @@ using CymeRex.Plugins.ReportManagement.CustomerReports.CustomerList;
 
 namespace CymeRex.Plugins.CustomerManagement.Customers
 {
-    [PluginAttribute("7E3D0BC5-6A28-40d5-86B0-DA16EF0DD8FA", "Müşteri Tanımlar ve Değiştirir", "Müşteri Tanımlama", false, 0)]
     public partial class CustomerEdit : DXContainerControl
     {
         #region Function

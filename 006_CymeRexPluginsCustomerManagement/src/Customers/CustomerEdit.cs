@@ -4,7 +4,6 @@ using System.Net.Sockets;
 using System.Windows.Forms;
 using WindowsControls.TabControl;
 
-using ApplicationManager.Pages;
 using ApplicationManager.Controls;
 using ApplicationManager;
 using ApplicationManager.Attribute;
@@ -15,7 +14,6 @@ using AppManager.AddIns;
 using AppManager.Messaging;
 using CymeRex.Plugins.CustomerManagement.Controls;
 using BradaZo.Controls;
-using AppManager.ReportingInterface;
 using srvcRefectoryManagement;
 using srvcAccessManagement;
 using srvcSmartCardManagement;
@@ -238,7 +236,7 @@ namespace CymeRex.Plugins.CustomerManagement.Customers
                 //When form running, automaticly expand the cboboxDevice's top parent node.
                 cboCustomerGroup.RefreshTreeList((object)null, null);
                 //When value is changing check new value is Departman or Firma
-                cboCustomerGroup.EditValueChanging += new TreeComboBox.EditValueHandler(cboCustomerGroup_EditValueChanging);
+                cboCustomerGroup.EditValueChanging += new TreeComboBox.EditValueHandler(treeComboBox1_EditValueChanging);
                 //Customer Group Infomation
 
                 #endregion

@@ -5,15 +5,14 @@ using System.Windows.Forms;
 using ApplicationManager.Attribute;
 using ApplicationManager.Controls;
 using ApplicationManager.Enumerate;
-using ApplicationManager.Helpers;
 using GarriLio.DXUI;
 namespace CymeRex.Plugins.CustomerManagement.Tasks
 {
     [PluginAttribute("C44A3D0B-28E3-47ca-87E3-98D5C790A2E1", "Personel Görevi Tanımlar ve Görüntüler.", "Personel Görevleri",true,0)]
     public partial class TaskList : DXContainerControl
     {
-        private srvcCustomerManagement.CustomerManagement _srvCustomerManager = new CymeRex.Plugins.CustomerManagement.srvcCustomerManagement.CustomerManagement();
-		private srvcCustomerManagement.SecurityHeader _CSSecurityHeader = new CymeRex.Plugins.CustomerManagement.srvcCustomerManagement.SecurityHeader();
+        private srvcCustomerManagement.CustomerManagement _srvCustomerManager = new srvcCustomerManagement.CustomerManagement();
+		private srvcCustomerManagement.SecurityHeader _CSSecurityHeader = new srvcCustomerManagement.SecurityHeader();
         private DataSet _ds;
         public TaskList()
         {

@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Diagnostics;
 using System.Threading;
 using System.Windows.Forms;
 using ApplicationManager.Controls;
+using ApplicationManager.Enumerate;
 using Xunit;
 
 namespace Telrozo.Tests
@@ -57,6 +59,20 @@ namespace Telrozo.Tests
                     Errors.Add(_message);
                 return DialogResult.OK;
             }
+        }
+
+        class ListScreen : DXContainerControl
+        {
+            public object Saved;
+
+            public void Open(DXContainerControl edit, DataRow row) { LoadControl(edit, row, LoadControlState.NewRecord); }
+
+            protected override void SetActiveRecord(object data) { Saved = data; }
+        }
+
+        class EditScreen : DXContainerControl
+        {
+            public void Save() { SetActiveRecord(Data); }
         }
 
         static void WaitFor(Func<bool> done)
@@ -117,6 +133,29 @@ namespace Telrozo.Tests
 
                 Assert.Equal(new[] { abort ? "aborted" : "no service" }, screen.Errors);
                 Assert.Equal(new[] { "StartLoadRecord@ui", "LoadRecord@worker" }, screen.Steps);
+            }
+        }
+    
+        [Fact]
+        public void AListOpensAnEditOnItsRowInANewTabAndTheSavedRecordComesBack()
+        {
+            using (MainForm main = new MainForm())
+            {
+                main.Show();
+                ListScreen list = new ListScreen();
+                main.LoadControl(list, "List");
+                DataTable table = new DataTable();
+                table.Columns.Add("UserName");
+                DataRow row = table.NewRow();
+
+                EditScreen edit = new EditScreen();
+                list.Open(edit, row);
+
+                Assert.Same(main, edit.FindForm());
+                Assert.Same(row, edit.Data);
+                Assert.Equal(LoadControlState.New, edit.State);
+                edit.Save();
+                Assert.Same(row, list.Saved);
             }
         }
     }

@@ -20,6 +20,7 @@ namespace CymeRex.Plugins.AccessManagement.ShiftTable
         /// Time rows of the current table; their RowState decides what UpdateShiftTimes sends.
         /// </summary>
         DataSet _dsShiftTableTimes;
+        DataSet _dsShiftTables;
         srvcAccessManagement.AccessManagement _srvAccessControlManager = new srvcAccessManagement.AccessManagement();
         srvcAccessManagement.SecurityHeader _SecurityHeader = new srvcAccessManagement.SecurityHeader();
         public ShiftTableEdit()
@@ -84,17 +85,33 @@ namespace CymeRex.Plugins.AccessManagement.ShiftTable
         /// </summary>
         public override void StartInitialize()
         {
+            base.StartInitialize();
         }
 
         /// <summary>
         /// Oluşturulan kontrolu doldurma alanı
+        /// Opened from the menu, no list hands the screen a record: the stored tables come from
+        /// the service.
         /// </summary>
-        public override void Initialize(){}
+        public override void Initialize()
+        {
+            if (this.Data == null)
+                _dsShiftTables = this._srvAccessControlManager.GET_ACCESSCONTROL_SHIFTTABLE(null, null, null, null, null, null);
+        }
 
         /// <summary>
         /// Kontrol oluşturma bittiği anda çalışır ve doldurma bittidiği anda çalışır
+        /// Shows the first stored table, or a new one when there is none.
         /// </summary>
-        protected override void FinishInitialize(){}
+        protected override void FinishInitialize()
+        {
+            if (_dsShiftTables == null)
+                return;
+            DataTable _table = _dsShiftTables.Tables[0];
+            this.Data = _table.Rows.Count > 0 ? _table.Rows[0] : _table.NewRow();
+            this.State = _table.Rows.Count > 0 ? ApplicationManager.Enumerate.LoadControlState.Load : ApplicationManager.Enumerate.LoadControlState.New;
+            StartLoadRecord();
+        }
 
         /// <summary>
         /// Seçilen kaydı veritabanında aradıktan sonra bulunan kaydı doldurma alanı

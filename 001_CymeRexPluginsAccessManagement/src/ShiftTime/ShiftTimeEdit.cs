@@ -15,6 +15,7 @@ namespace CymeRex.Plugins.AccessManagement.ShiftTime
     {
         private srvcAccessManagement.AccessManagement _srvAccessControlManager = new srvcAccessManagement.AccessManagement();
         private srvcAccessManagement.SecurityHeader _SecurityHeader = new srvcAccessManagement.SecurityHeader();
+        private DataSet _dsShiftTimes;
         /// <summary>
         /// Geçiş Saati İşlemlerini yapmayı sağlayan Formu başlatır
         /// </summary>
@@ -51,6 +52,27 @@ namespace CymeRex.Plugins.AccessManagement.ShiftTime
         }
 
 
+
+        /// <summary>
+        /// Opened from the menu, no list hands the screen a record: it takes the stored time
+        /// windows from the service, and FinishInitialize shows the first, or a new one when
+        /// there is none.
+        /// </summary>
+        public override void Initialize()
+        {
+            if (this.Data == null)
+                _dsShiftTimes = _srvAccessControlManager.GET_ACCESSCONTROL_SHIFTTIMES(null, null, null, null, null);
+        }
+
+        protected override void FinishInitialize()
+        {
+            if (_dsShiftTimes == null)
+                return;
+            DataTable _table = _dsShiftTimes.Tables[0];
+            this.Data = _table.Rows.Count > 0 ? _table.Rows[0] : _table.NewRow();
+            this.State = _table.Rows.Count > 0 ? ApplicationManager.Enumerate.LoadControlState.Load : ApplicationManager.Enumerate.LoadControlState.New;
+            StartLoadRecord();
+        }
 
         public override void LoadRecord()
         {

@@ -16,6 +16,7 @@ namespace CymeRex.Plugins.RefectoryManagement.EatTable
         private DataSet _dsEatTableTimes = null;
         private srvcRefectoryManagement.RefectoryManagement _srvRefectoryManager = new srvcRefectoryManagement.RefectoryManagement();
         private DataSet _dsEatTimes = null;
+        private DataSet _dsEatTables = null;
         private srvcRefectoryManagement.SecurityHeader _SecurityHeader = new srvcRefectoryManagement.SecurityHeader();
 
         public EatTableEdit()
@@ -128,7 +129,7 @@ namespace CymeRex.Plugins.RefectoryManagement.EatTable
 
         public override void StartInitialize()
         {
-            
+            base.StartInitialize();
         }
 
         public override void Initialize()
@@ -136,6 +137,10 @@ namespace CymeRex.Plugins.RefectoryManagement.EatTable
             try
             {
                 _dsEatTimes = _srvRefectoryManager.GET_REFECTORY_EATTIMES(null, null, null, null, 1);
+                // Opened from the menu, no list hands the screen a record: the stored tables come
+                // from the service.
+                if (Data == null)
+                    _dsEatTables = _srvRefectoryManager.GET_REFECTORY_EATTABLE(null, null, null, null, null, null);
             }
             catch (Exception ex)
             {
@@ -152,6 +157,13 @@ namespace CymeRex.Plugins.RefectoryManagement.EatTable
             this.colShift.DisplayMember = "EatTimeName";
             // The members are set before DataSource so the combo binds with them straight away.
             this.colShift.DataSource = _dsEatTimes.Tables[0];
+            // The first stored table is shown, or a new one when there is none.
+            if (_dsEatTables == null)
+                return;
+            DataTable _table = _dsEatTables.Tables[0];
+            Data = _table.Rows.Count > 0 ? _table.Rows[0] : _table.NewRow();
+            State = _table.Rows.Count > 0 ? LoadControlState.Normal : LoadControlState.New;
+            StartLoadRecord();
         }
 
         public override void LoadRecord()

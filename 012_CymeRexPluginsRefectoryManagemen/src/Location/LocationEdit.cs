@@ -74,6 +74,32 @@ namespace CymeRex.Plugins.RefectoryManagement.Location
 
         #region Transaction
 
+        #region Initialize
+        /// <summary>
+        /// Opened from the menu, no list hands the screen a record: the stored sites come from the
+        /// service, and FinishInitialize shows the first, or a new one when there is none.
+        /// </summary>
+        public override void Initialize()
+        {
+            if (Data == null)
+            {
+                _dsLocations = _srvAccessManager.GET_ACCESSCONTROL_LOCATIONS(null, null, null, null, null, null);
+            }
+        }
+
+        protected override void FinishInitialize()
+        {
+            if (_dsLocations == null)
+            {
+                return;
+            }
+            DataTable _table = _dsLocations.Tables[0];
+            Data = _table.Rows.Count > 0 ? _table.Rows[0] : _table.NewRow();
+            State = _table.Rows.Count > 0 ? ApplicationManager.Enumerate.LoadControlState.LoadRecord : ApplicationManager.Enumerate.LoadControlState.UpdateRecord;
+            StartLoadRecord();
+        }
+        #endregion
+
         #region LoadRecord
         public override void LoadRecord()
         {
@@ -1381,6 +1407,7 @@ namespace CymeRex.Plugins.RefectoryManagement.Location
         DataSet _dsTerminals;
         DataSet _dsReaders;
         DataSet _dsConnections; 
+        DataSet _dsLocations;
 
         #endregion
 

@@ -7,7 +7,10 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using ApplicationManager.Controls;
+using CymeRex.Plugins.AccessManagement.ShiftTable;
 using CymeRex.Plugins.AccessManagement.ShiftTime;
+using CymeRex.Plugins.RefectoryManagement.EatTable;
+using CymeRex.Plugins.RefectoryManagement.EatTime;
 using Xunit;
 
 namespace Telrozo.Tests
@@ -19,6 +22,9 @@ namespace Telrozo.Tests
     public class AccessRefectoryTests : IDisposable
     {
         const string AdminId = "0f6b1c5a-7d2e-4c8b-9e3f-1a2b3c4d5e01";
+
+        // Names of this run, so that runs on the same database do not meet.
+        static readonly string Run = " " + Guid.NewGuid().ToString("N").Substring(0, 6);
 
         readonly MainForm main;
         readonly List<string> messages = new List<string>();
@@ -111,7 +117,8 @@ namespace Telrozo.Tests
         /// </summary>
         static void Show(DXContainerControl screen, string nameBox, string name)
         {
-            screen.StartFirstRecord();
+            if (Text(screen, nameBox) != name)
+                screen.StartFirstRecord();
             while (Text(screen, nameBox) != name && screen.Data.Table.Rows.IndexOf(screen.Data) < screen.Data.Table.Rows.Count - 1)
                 screen.StartNextRecord();
             Assert.Equal(name, Text(screen, nameBox));
@@ -134,7 +141,7 @@ namespace Telrozo.Tests
             Assert.Single(messages, m => m.StartsWith("HATA"));
             Assert.False(screen.IsDisposed);
 
-            foreach (string name in new[] { "Sabah Vardiyası", "Akşam Vardiyası" })
+            foreach (string name in new[] { "Sabah Vardiyası" + Run, "Akşam Vardiyası" + Run })
             {
                 screen = Open(shown);
                 screen.StartNewRecord();
@@ -145,23 +152,132 @@ namespace Telrozo.Tests
                 WaitFor(() => screen.IsDisposed);
             }
             DataTable stored = Rows("SELECT * FROM ACCESSCONTROL_SHIFTTIMES WHERE Deleted=0");
-            Assert.Equal(1, Count(stored, "ShiftTimeName", "Sabah Vardiyası"));
-            Assert.Equal(1, Count(stored, "ShiftTimeName", "Akşam Vardiyası"));
+            Assert.Equal(1, Count(stored, "ShiftTimeName", "Sabah Vardiyası" + Run));
+            Assert.Equal(1, Count(stored, "ShiftTimeName", "Akşam Vardiyası" + Run));
 
             screen = Open(shown);
-            Show(screen, "txtShiftTimeName", "Akşam Vardiyası");
-            Find<TextBox>(screen, "txtShiftTimeName").Text = "Gece Vardiyası";
+            Show(screen, "txtShiftTimeName", "Akşam Vardiyası" + Run);
+            Find<TextBox>(screen, "txtShiftTimeName").Text = "Gece Vardiyası" + Run;
             screen.StartUpdateRecord();
             WaitFor(() => screen.IsDisposed);
 
             screen = Open(shown);
-            Show(screen, "txtShiftTimeName", "Sabah Vardiyası");
+            Show(screen, "txtShiftTimeName", "Sabah Vardiyası" + Run);
             screen.StartDeleteRecord();
-            WaitFor(() => Text(screen, "txtShiftTimeName") != "Sabah Vardiyası");
+            WaitFor(() => Text(screen, "txtShiftTimeName") != "Sabah Vardiyası" + Run);
             stored = Rows("SELECT * FROM ACCESSCONTROL_SHIFTTIMES WHERE Deleted=0");
-            Assert.Equal(0, Count(stored, "ShiftTimeName", "Sabah Vardiyası"));
-            Assert.Equal(0, Count(stored, "ShiftTimeName", "Akşam Vardiyası"));
-            Assert.Equal(1, Count(stored, "ShiftTimeName", "Gece Vardiyası"));
+            Assert.Equal(0, Count(stored, "ShiftTimeName", "Sabah Vardiyası" + Run));
+            Assert.Equal(0, Count(stored, "ShiftTimeName", "Akşam Vardiyası" + Run));
+            Assert.Equal(1, Count(stored, "ShiftTimeName", "Gece Vardiyası" + Run));
+        }
+
+        [Fact]
+        public void MealTimesAreAddedFromTheListEditedAndDeleted()
+        {
+            EatTimeList list = Open<EatTimeList>(l => Find<DataGridView>(l, "dataGridView1").DataSource != null);
+            Func<EatTimeEdit> edit = () => main.Controls.Find("EatTimeEdit", true).OfType<EatTimeEdit>().SingleOrDefault(e => !e.IsDisposed);
+            list.StartNewRecord();
+            WaitFor(() => edit() != null);
+            Find<TextBox>(edit(), "txtEatTimeName").Text = "";
+            edit().StartUpdateRecord();
+            WaitFor(() => messages.Count > 0);
+            Assert.Single(messages, m => m.StartsWith("HATA"));
+
+            foreach (string name in new[] { "Kahvaltı" + Run, "Öğle Yemeği" + Run })
+            {
+                if (edit() == null)
+                {
+                    list.StartNewRecord();
+                    WaitFor(() => edit() != null);
+                }
+                EatTimeEdit screen = edit();
+                Find<TextBox>(screen, "txtEatTimeName").Text = name;
+                Find<DateTimePicker>(screen, "dtStartTime").Value = DateTime.Today.AddHours(12);
+                Find<DateTimePicker>(screen, "dtEndTime").Value = DateTime.Today.AddHours(13);
+                screen.StartUpdateRecord();
+                WaitFor(() => screen.IsDisposed);
+            }
+            DataTable shown = (DataTable)Find<DataGridView>(list, "dataGridView1").DataSource;
+            Assert.Equal(1, Count(shown, "EatTimeName", "Kahvaltı" + Run));
+            Assert.Equal(1, Count(shown, "EatTimeName", "Öğle Yemeği" + Run));
+
+            BindingManagerBase position = list.BindingContext[shown];
+            position.Position = shown.Rows.IndexOf(shown.Select("EatTimeName='" + "Kahvaltı" + Run + "'")[0]);
+            list.StartOpenRecord();
+            WaitFor(() => edit() != null);
+            EatTimeEdit opened = edit();
+            Assert.Equal("Kahvaltı" + Run, Text(opened, "txtEatTimeName"));
+            Find<TextBox>(opened, "txtEatTimeName").Text = "Sabah Kahvaltısı" + Run;
+            opened.StartUpdateRecord();
+            WaitFor(() => opened.IsDisposed);
+
+            position.Position = shown.Rows.IndexOf(shown.Select("EatTimeName='" + "Öğle Yemeği" + Run + "'")[0]);
+            list.StartDeleteRecord();
+            WaitFor(() => Count(shown, "EatTimeName", "Öğle Yemeği" + Run) == 0);
+            DataTable stored = Rows("SELECT * FROM REFECTORY_EATTIMES WHERE Deleted=0");
+            Assert.Equal(1, Count(stored, "EatTimeName", "Sabah Kahvaltısı" + Run));
+            Assert.Equal(0, Count(stored, "EatTimeName", "Kahvaltı" + Run));
+            Assert.Equal(0, Count(stored, "EatTimeName", "Öğle Yemeği" + Run));
+        }
+
+        /// <summary>
+        /// A weekly table with two rows: saved, reopened and changed (one row edited, one
+        /// deleted), then deleted; the grid is the screen's own, bound to the table's rows.
+        /// </summary>
+        void WeeklyTable(DXContainerControl screen, Func<DXContainerControl> reopen, string nameBox, string table, string timesTable, string idColumn, Action<DataRow> fill)
+        {
+            Func<DataGridView> grid = () => Find<DataGridView>(screen, "mrDataGridView1");
+            screen.StartNewRecord();
+            WaitFor(() => grid().DataSource != null);
+            Find<TextBox>(screen, nameBox).Text = "Haftalık" + Run;
+            DataTable times = (DataTable)grid().DataSource;
+            foreach (string hours in new[] { "08:00-12:00", "13:00-17:00" })
+            {
+                DataRow row = times.NewRow();
+                foreach (string day in new[] { "Pzt", "Sal", "Car", "Prs", "Cum", "Cts", "Paz" })
+                {
+                    row[day + "TimeS"] = hours;
+                    row[day + "Count"] = 1;
+                }
+                fill(row);
+                times.Rows.Add(row);
+            }
+            screen.StartUpdateRecord();
+            WaitFor(() => messages.Count > 0);
+            string id = Rows("SELECT * FROM " + table + " WHERE Deleted=0").Select(nameBox.Substring(3) + "='" + "Haftalık" + Run + "'").Single()[idColumn].ToString();
+            Assert.Equal(2, Rows("SELECT * FROM " + timesTable + " WHERE " + idColumn + "='" + id + "'").Rows.Count);
+
+            screen = reopen();
+            Show(screen, nameBox, "Haftalık" + Run);
+            WaitFor(() => grid().DataSource is DataTable shown && shown.Rows.Count == 2 && shown.Rows[0][idColumn].ToString() == id);
+            times = (DataTable)grid().DataSource;
+            times.Rows[0]["PztTimeS"] = "09:00-12:00";
+            times.Rows[1].Delete();
+            messages.Clear();
+            screen.StartUpdateRecord();
+            WaitFor(() => messages.Count > 0);
+            DataTable stored = Rows("SELECT * FROM " + timesTable + " WHERE " + idColumn + "='" + id + "'");
+            Assert.Equal("09:00-12:00", stored.Rows.Cast<DataRow>().Single()["PztTimeS"]);
+
+            screen.StartDeleteRecord();
+            WaitFor(() => Rows("SELECT * FROM " + table + " WHERE Deleted=0").Select(idColumn + "='" + id + "'").Length == 0);
+            Assert.Empty(Rows("SELECT * FROM " + table + " WHERE Deleted=0").Select(idColumn + "='" + id + "'"));
+        }
+
+        [Fact]
+        public void AWeeklyAccessTimetableIsSavedReopenedChangedAndDeleted()
+        {
+            Func<DXContainerControl> open = () => Open<ShiftTableEdit>(s => s.Data != null);
+            WeeklyTable(open(), open, "txtShiftTableName", "ACCESSCONTROL_SHIFTTABLE", "ACCESSCONTROL_SHIFTTABLE_TIMES", "ShiftTableId", row => { });
+        }
+
+        [Fact]
+        public void AWeeklyMealTableIsSavedReopenedChangedAndDeleted()
+        {
+            var service = new srvcRefectoryManagement.RefectoryManagement { SecurityHeaderValue = new srvcRefectoryManagement.SecurityHeader { DataBase = TestDb.CompanyDatabase, UserId = AdminId } };
+            string eatTime = service.SET_REFECTORY_EATTIME("Akşam Yemeği" + Run, "18:00", "19:00", "", AdminId, true, null).Tables[0].Rows[0]["EatTimeId"].ToString();
+            Func<DXContainerControl> open = () => Open<EatTableEdit>(s => s.Data != null);
+            WeeklyTable(open(), open, "txtEatTableName", "REFECTORY_EATTABLE", "REFECTORY_EATTABLE_TIMES", "EatTableId", row => row["EatTimeId"] = eatTime);
         }
     }
 }

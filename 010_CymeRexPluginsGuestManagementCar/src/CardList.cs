@@ -10,10 +10,8 @@ using System.Resources;
 using System.Security.Cryptography;
 
 using ApplicationManager;
-using ApplicationManager.MrCard;
 using ApplicationManager.Controls;
 using ApplicationManager.Controls.UIControl;
-using ApplicationManager.Permission;
 using ApplicationManager.Attribute;
 
 using GarriLio.DXUI.Interface;
@@ -444,8 +442,8 @@ namespace CymeRex.Plugins.GuestManagement.CardList
         }
         #endregion
 
-        private srvcSmartCardManagement.SmartCardManagement _srvSmartCardManager = new CymeRex.Plugins.GuestManagement.CardList.srvcSmartCardManagement.SmartCardManagement();
-        private srvcSmartCardManagement.SecurityHeader _SecurityHeader = new CymeRex.Plugins.GuestManagement.CardList.srvcSmartCardManagement.SecurityHeader();
+        private srvcSmartCardManagement.SmartCardManagement _srvSmartCardManager = new srvcSmartCardManagement.SmartCardManagement();
+        private srvcSmartCardManagement.SecurityHeader _SecurityHeader = new srvcSmartCardManagement.SecurityHeader();
         
         #region CONSTRUCTOR VE COMPONENTS
 

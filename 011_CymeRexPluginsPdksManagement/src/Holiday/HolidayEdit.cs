@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
 using System.Data;
-using ApplicationManager.Modules;
 using ApplicationManager.Controls;
 using ApplicationManager.Enumerate;
-using ApplicationManager.Classes;
 using System.Drawing;
 
 namespace CymeRex.Plugins.PdksManagement.Holiday
@@ -358,8 +356,8 @@ namespace CymeRex.Plugins.PdksManagement.Holiday
 
         #endregion
 
-        srvcPdksManagement.PdksManagement _srvPdksManager = new CymeRex.Plugins.PdksManagement.Holiday.srvcPdksManagement.PdksManagement();
-        srvcPdksManagement.SecurityHeader _SecurityHeader = new CymeRex.Plugins.PdksManagement.Holiday.srvcPdksManagement.SecurityHeader();
+        srvcPdksManagement.PdksManagement _srvPdksManager = new srvcPdksManagement.PdksManagement();
+        srvcPdksManagement.SecurityHeader _SecurityHeader = new srvcPdksManagement.SecurityHeader();
         public HolidayEdit()
         {
             InitializeComponent();
@@ -597,11 +595,11 @@ namespace CymeRex.Plugins.PdksManagement.Holiday
                 {
                     // The id returned for a new header must be stored before the detail calls
                     // below, because they are keyed on it.
-                    RowCurrent["HolidayId"] = _srvPdksManager.SET_PDKS_HOLIDAYS(RowCurrent["Description"].ToString(), Security.UserId, null);
+                    RowCurrent["HolidayId"] = _srvPdksManager.SET_PDKS_HOLIDAYS(RowCurrent["Description"].ToString(), Security.UserId, _Transcation);
                 }
                 else if (RowCurrent.RowState == DataRowState.Modified)
                 {
-                    _srvPdksManager.UPDATE_PDKS_HOLIDAYS(RowCurrent["HolidayId"].ToString(), RowCurrent["Description"].ToString(), Security.UserId, null);
+                    _srvPdksManager.UPDATE_PDKS_HOLIDAYS(RowCurrent["HolidayId"].ToString(), RowCurrent["Description"].ToString(), Security.UserId, _Transcation);
                 }
 
                 // Periods are replaced wholesale: all stored details for this id are removed, then

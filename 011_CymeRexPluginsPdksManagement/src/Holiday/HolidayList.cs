@@ -10,10 +10,8 @@ namespace CymeRex.Plugins.PdksManagement.Holiday
     using ApplicationManager.Attribute;
     using ApplicationManager.Controls;
     using GarriLio.DXUI;
-    using ApplicationManager.Util;
     using ApplicationManager.Enumerate;
     using ApplicationManager.Controls.UIControl;
-    using ApplicationManager.Security;
 
     #endregion
 

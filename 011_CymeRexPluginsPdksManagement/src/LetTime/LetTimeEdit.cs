@@ -488,7 +488,7 @@ namespace CymeRex.Plugins.PdksManagement.LetTime
                         // The report shares this screen's DataManager.
                         RptLetTimeList _list = new RptLetTimeList();
                         _list.DataManager = DataManager;
-                        CymeRex.ApplicationMainForm.LoadControl(_list, ModuleInfo.ModuleName);
+                        ApplicationMainForm.LoadControl(_list, ModuleInfo.ModuleName);
                     } break;
                 case "1003":
                     { 

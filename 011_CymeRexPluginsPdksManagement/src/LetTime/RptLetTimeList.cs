@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using ApplicationManager;
 using ApplicationManager.Attribute;
 using ApplicationManager.Controls;
-using ApplicationManager.Enum;
-using ApplicationManager.Global;
 using ApplicationManager.Interface;
 using GarriLio.Framework;
 using GarriLio.DXUI;

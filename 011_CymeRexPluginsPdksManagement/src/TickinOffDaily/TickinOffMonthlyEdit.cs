@@ -23,7 +23,7 @@ namespace CymeRex.Plugins.PdksManagement.TickinOffDaily
         DataSet _dsPdksDailyLets;
         DataSet _dsPdksLets;
         srvcPdksManagement.PdksManagement _srvPdksManagement = new srvcPdksManagement.PdksManagement();
-        SecurityHeader _PdksSecurityHeader = new SecurityHeader();
+        srvcPdksManagement.SecurityHeader _PdksSecurityHeader = new srvcPdksManagement.SecurityHeader();
 
         /// <summary>
         /// Every service call carries this header with the database and user. If reading Security

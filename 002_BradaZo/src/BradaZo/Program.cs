@@ -9,6 +9,7 @@ using System.Data.SqlClient;
 using BradaZo.QuavaNia;
 using AppManager.Messaging;
 using System.Globalization;
+using LicenseProvider;
 
 
 namespace BradaZo {
@@ -51,7 +52,7 @@ namespace BradaZo {
             }
 
 			string Server = Program.Settings.SQLServer_Name;
-			string Mode = Program.Settings.AuthenticationMode;
+			object Mode = Program.Settings.AuthenticationMode;
 			string Database = Program.Settings.DatabaseName;
 			string Password = Program.Settings.Password;
 			string UserName = Program.Settings.UserName;
@@ -61,8 +62,8 @@ namespace BradaZo {
 			SqlConnectionStringBuilder connBuilder = new SqlConnectionStringBuilder();
 			connBuilder.DataSource = Server ?? "";
 			connBuilder.InitialCatalog = Database ?? "";
-			// Mode must be an integer string; any nonzero value selects SQL login with a 60 second
-			// timeout, zero selects Windows authentication, and a non-numeric value throws.
+			// Mode holds the AUTHENTICATION value: 1 (SQLServer_And_AuthenticationMode) selects SQL
+			// login with a 60 second timeout, 0 selects Windows authentication.
 			if (Convert.ToBoolean(Convert.ToInt16(Mode))) {
 				connBuilder.UserID = UserName ?? "";
 				connBuilder.Password = Password ?? "";

@@ -24,16 +24,16 @@ namespace RemoteService
                 if (Kullanici_Adi != Program.Settings.WebUserName || Sifre != Program.Settings.WebPassword)
                     return new DURUM(0, 1000, "Kullanıcı Adı Yada Şifre Hatalı!");
 
-                SQLHelper helper = new SQLHelper(DatabaseManagement.Setting.SQLConnectionString);
-                srvcCustomerManagement.SecurityHeader sHeader = new RemoteService.srvcCustomerManagement.SecurityHeader();
-                srvcSmartCardManagement.SecurityHeader sHeader1 = new RemoteService.srvcSmartCardManagement.SecurityHeader();
-                srvcAccessManagement.SecurityHeader sHeader2 = new RemoteService.srvcAccessManagement.SecurityHeader();
-                srvcRefectoryManagement.SecurityHeader sHeader3 = new RemoteService.srvcRefectoryManagement.SecurityHeader();
+                SqlHelper helper = new SqlHelper(CymeRex.Plugins.DatabaseManagement.Setting.SQLConnectionString);
+                srvcCustomerManagement.SecurityHeader sHeader = new srvcCustomerManagement.SecurityHeader();
+                srvcSmartCardManagement.SecurityHeader sHeader1 = new srvcSmartCardManagement.SecurityHeader();
+                srvcAccessManagement.SecurityHeader sHeader2 = new srvcAccessManagement.SecurityHeader();
+                srvcRefectoryManagement.SecurityHeader sHeader3 = new srvcRefectoryManagement.SecurityHeader();
 
-                srvcCustomerManagement.CustomerManagement customerEngine = new RemoteService.srvcCustomerManagement.CustomerManagement();
-                srvcSmartCardManagement.SmartCardManagement smartCardEngine = new RemoteService.srvcSmartCardManagement.SmartCardManagement();
-                srvcAccessManagement.AccessManagement accessEngine = new RemoteService.srvcAccessManagement.AccessManagement();
-                srvcRefectoryManagement.RefectoryManagement refectoryEngine = new RemoteService.srvcRefectoryManagement.RefectoryManagement();
+                srvcCustomerManagement.CustomerManagement customerEngine = new srvcCustomerManagement.CustomerManagement();
+                srvcSmartCardManagement.SmartCardManagement smartCardEngine = new srvcSmartCardManagement.SmartCardManagement();
+                srvcAccessManagement.AccessManagement accessEngine = new srvcAccessManagement.AccessManagement();
+                srvcRefectoryManagement.RefectoryManagement refectoryEngine = new srvcRefectoryManagement.RefectoryManagement();
 
                 sHeader3.DataBase = sHeader2.DataBase = sHeader1.DataBase = sHeader.DataBase = Program.Settings.DatabaseName;
 
@@ -217,11 +217,11 @@ namespace RemoteService
 
                     sql = @"UPDATE CUSTOMER_LIST SET CustomerName=@CustomerName,CustomerLastName=@CustomerLastName,EndPermissionDate=@EndPermissionDate,Active=1,Deleted=0
                         WHERE CustomerId=@CustomerId";
-                    helper.ExecuteQuery(sql, new SqlParameter("@CustomerName", ToDbValue(personel.Adi)), new SqlParameter("@CustomerLastName", ToDbValue(personel.Soyadi)), new SqlParameter("@EndPermissionDate", ToDbValue(personel.KartinSonKulTarihi)), new SqlParameter("@CustomerId", ToDbValue(customerId)));
+                    helper.ExecuteQuery(sql, new SqlParameter[] { new SqlParameter("@CustomerName", ToDbValue(personel.Adi)), new SqlParameter("@CustomerLastName", ToDbValue(personel.Soyadi)), new SqlParameter("@EndPermissionDate", ToDbValue(personel.KartinSonKulTarihi)), new SqlParameter("@CustomerId", ToDbValue(customerId)) });
 
                     sql = @"UPDATE CUSTOMER_PUBLIC_DETAIL SET CustomerCompanyId=@CompanyId,CustomerGroupId=@GroupId,CustomerDepartmentId=@DepartmanId
                     WHERE CustomerId=@CustomerId";
-                    helper.ExecuteQuery(sql, new SqlParameter("@CompanyId", ToDbValue(companyId)), new SqlParameter("@GroupId", ToDbValue(groupId)), new SqlParameter("@DepartmanId", ToDbValue(departmanId)), new SqlParameter("@CustomerId", ToDbValue(customerId)));
+                    helper.ExecuteQuery(sql, new SqlParameter[] { new SqlParameter("@CompanyId", ToDbValue(companyId)), new SqlParameter("@GroupId", ToDbValue(groupId)), new SqlParameter("@DepartmanId", ToDbValue(departmanId)), new SqlParameter("@CustomerId", ToDbValue(customerId)) });
 
 
                     sql = @"
@@ -243,7 +243,7 @@ DELETE FROM CUSTOMER_PUBLIC_CUSTOMERSTASK Where CustomerId='" + customerId + @"'
                                    ,@UserId
                                    ,1
                                    ,0)";
-                    helper.ExecuteQuery(sql, new SqlParameter("@TaskId", gorevId), new SqlParameter("@UserId", Guid.Empty.ToString()), new SqlParameter("@CustomerId", ToDbValue(customerId)));
+                    helper.ExecuteQuery(sql, new SqlParameter[] { new SqlParameter("@TaskId", gorevId), new SqlParameter("@UserId", Guid.Empty.ToString()), new SqlParameter("@CustomerId", ToDbValue(customerId)) });
 
                     result = new DURUM(2, 0, "Personel Güncellendi");
                 }
@@ -370,17 +370,17 @@ DELETE FROM CUSTOMER_PUBLIC_CUSTOMERSTASK Where CustomerId='" + customerId + @"'
 
             try
             {
-                SQLHelper helper = new SQLHelper(DatabaseManagement.Setting.SQLConnectionString);
+                SqlHelper helper = new SqlHelper(CymeRex.Plugins.DatabaseManagement.Setting.SQLConnectionString);
 
-                srvcCustomerManagement.SecurityHeader sHeader = new RemoteService.srvcCustomerManagement.SecurityHeader();
-                srvcSmartCardManagement.SecurityHeader sHeader1 = new RemoteService.srvcSmartCardManagement.SecurityHeader();
-                srvcAccessManagement.SecurityHeader sHeader2 = new RemoteService.srvcAccessManagement.SecurityHeader();
-                srvcRefectoryManagement.SecurityHeader sHeader3 = new RemoteService.srvcRefectoryManagement.SecurityHeader();
+                srvcCustomerManagement.SecurityHeader sHeader = new srvcCustomerManagement.SecurityHeader();
+                srvcSmartCardManagement.SecurityHeader sHeader1 = new srvcSmartCardManagement.SecurityHeader();
+                srvcAccessManagement.SecurityHeader sHeader2 = new srvcAccessManagement.SecurityHeader();
+                srvcRefectoryManagement.SecurityHeader sHeader3 = new srvcRefectoryManagement.SecurityHeader();
 
-                srvcCustomerManagement.CustomerManagement customerEngine = new RemoteService.srvcCustomerManagement.CustomerManagement();
-                srvcSmartCardManagement.SmartCardManagement smartCardEngine = new RemoteService.srvcSmartCardManagement.SmartCardManagement();
-                srvcAccessManagement.AccessManagement accessEngine = new RemoteService.srvcAccessManagement.AccessManagement();
-                srvcRefectoryManagement.RefectoryManagement refectoryEngine = new RemoteService.srvcRefectoryManagement.RefectoryManagement();
+                srvcCustomerManagement.CustomerManagement customerEngine = new srvcCustomerManagement.CustomerManagement();
+                srvcSmartCardManagement.SmartCardManagement smartCardEngine = new srvcSmartCardManagement.SmartCardManagement();
+                srvcAccessManagement.AccessManagement accessEngine = new srvcAccessManagement.AccessManagement();
+                srvcRefectoryManagement.RefectoryManagement refectoryEngine = new srvcRefectoryManagement.RefectoryManagement();
 
                 sHeader3.DataBase = sHeader2.DataBase = sHeader1.DataBase = sHeader.DataBase = Program.Settings.DatabaseName;
 
@@ -479,11 +479,11 @@ DELETE FROM CUSTOMER_PUBLIC_CUSTOMERSTASK Where CustomerId='" + customerId + @"'
 
         private DeviceMessages GetMessageList(DataRow[] dtTELROZO, DataRow[] dtYKS, string CustomerId, string NameSurname, string CardId, long CardNumber, DateTime EndOfDate, bool IsDeleted)
         {
-            srvcAccessManagement.SecurityHeader sHeader2 = new RemoteService.srvcAccessManagement.SecurityHeader();
-            srvcRefectoryManagement.SecurityHeader sHeader3 = new RemoteService.srvcRefectoryManagement.SecurityHeader();
+            srvcAccessManagement.SecurityHeader sHeader2 = new srvcAccessManagement.SecurityHeader();
+            srvcRefectoryManagement.SecurityHeader sHeader3 = new srvcRefectoryManagement.SecurityHeader();
 
-            srvcAccessManagement.AccessManagement accessEngine = new RemoteService.srvcAccessManagement.AccessManagement();
-            srvcRefectoryManagement.RefectoryManagement refectoryEngine = new RemoteService.srvcRefectoryManagement.RefectoryManagement();
+            srvcAccessManagement.AccessManagement accessEngine = new srvcAccessManagement.AccessManagement();
+            srvcRefectoryManagement.RefectoryManagement refectoryEngine = new srvcRefectoryManagement.RefectoryManagement();
 
             sHeader3.DataBase = sHeader2.DataBase = Program.Settings.DatabaseName;
 

@@ -4,12 +4,8 @@ using System.Text;
 using System.Threading;
 using System.Diagnostics;
 using AppManager.AddIns;
-using AppManager.DataManager;
 using AppManager.Messaging;
-using AppManager.Communication;
-using XmlConfig;
 
-using EmConfigMng;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 

@@ -23,7 +23,7 @@ namespace BradaZo.QuavaNia
 {
     public class DeviceManager : IDisposable
     {
-        WebServiceHost webServiceHost = new WebServiceHost(typeof(BradaZo.QuavaNia.RemoteService.PrilerenWebService), "PrilerenWebService.asmx", Program.Settings.WebServicePort);
+        WebServiceHost webServiceHost = new WebServiceHost(typeof(RemoteService.PrilerenWebService), "PrilerenWebService.asmx", Program.Settings.WebServicePort);
         private EHBServerChannel m_ServerChannel;
 
         internal IDeviceDataProtocol DeviceDataProtocol
@@ -614,7 +614,7 @@ namespace BradaZo.QuavaNia
             if (databaseLastReadDate.AddHours(4) > DateTime.Now) return;
 
             AccessManagement oGetWaitDatabase = new AccessManagement();
-            SecurityHeader oWebHeader = new SecurityHeader();
+            srvcAccessManagement.SecurityHeader oWebHeader = new srvcAccessManagement.SecurityHeader();
             oWebHeader.DataBase = Program.Settings.DatabaseName;
             oGetWaitDatabase.SecurityHeaderValue = oWebHeader;
 

@@ -9,13 +9,11 @@ using System.Runtime.InteropServices;
 using System.ServiceProcess;
 using System.Threading;
 
-using EMFramework;
-using EMFramework.Security;
+using LicenseProvider;
 
 using AppManager;
 using AppManager.AddIns;
 using AppManager.Messaging;
-using BradaZo.QuavaNia.Service;
 
 namespace BradaZo.QuavaNia
 {
@@ -132,8 +130,8 @@ namespace BradaZo.QuavaNia
             Program.WriteEvent(1, "QuavaNia Başlatılıyor...", EventLogEntryType.Information);
 
             DateTime starttime = System.DateTime.Now;
-            srvcAccessManagement.AccessManagement appAcsManager = new BradaZo.QuavaNia.srvcAccessManagement.AccessManagement();
-            srvcAccessManagement.SecurityHeader ACSecurityHeader = new BradaZo.QuavaNia.srvcAccessManagement.SecurityHeader();
+            srvcAccessManagement.AccessManagement appAcsManager = new srvcAccessManagement.AccessManagement();
+            srvcAccessManagement.SecurityHeader ACSecurityHeader = new srvcAccessManagement.SecurityHeader();
 
             ACSecurityHeader.DataBase = Program.Settings.DatabaseName;
 

@@ -8,14 +8,10 @@ using System.Runtime.InteropServices;
 using System.ServiceProcess;
 
 using AppManager.Messaging;
-using EMFramework;
-using EMFramework.Security;
 using AppManager;
 using AppManager.AddIns;
 
 
-using BradaZo.QuavaNia.Properties;
-using BradaZo.QuavaNia.Service;
 
 namespace BradaZo.QuavaNia
 {
@@ -24,11 +20,11 @@ namespace BradaZo.QuavaNia
         Dictionary<string, AntipassbackCheck> antipassback = new Dictionary<string, AntipassbackCheck>();
 
 
-        srvcAccessManagement.AccessManagement appAcsManager = new BradaZo.QuavaNia.srvcAccessManagement.AccessManagement();
-        srvcRefectoryManagement.RefectoryManagement appRefectory = new BradaZo.QuavaNia.srvcRefectoryManagement.RefectoryManagement();
+        srvcAccessManagement.AccessManagement appAcsManager = new srvcAccessManagement.AccessManagement();
+        srvcRefectoryManagement.RefectoryManagement appRefectory = new srvcRefectoryManagement.RefectoryManagement();
 
-        srvcAccessManagement.SecurityHeader ACSecurityHeader = new BradaZo.QuavaNia.srvcAccessManagement.SecurityHeader();
-        srvcRefectoryManagement.SecurityHeader RFSecurityHeader = new BradaZo.QuavaNia.srvcRefectoryManagement.SecurityHeader();
+        srvcAccessManagement.SecurityHeader ACSecurityHeader = new srvcAccessManagement.SecurityHeader();
+        srvcRefectoryManagement.SecurityHeader RFSecurityHeader = new srvcRefectoryManagement.SecurityHeader();
 
 
         public QuavaNiaDataProtocol()
@@ -94,10 +90,10 @@ namespace BradaZo.QuavaNia
             // This local client and header hide the fields of the same names, so the
             // access-control check uses a fresh proxy per call while the refectory check reuses
             // the shared field.
-            srvcAccessManagement.AccessManagement appAcsManager = new BradaZo.QuavaNia.srvcAccessManagement.AccessManagement();
+            srvcAccessManagement.AccessManagement appAcsManager = new srvcAccessManagement.AccessManagement();
 
 
-            srvcAccessManagement.SecurityHeader ACSecurityHeader = new BradaZo.QuavaNia.srvcAccessManagement.SecurityHeader();
+            srvcAccessManagement.SecurityHeader ACSecurityHeader = new srvcAccessManagement.SecurityHeader();
 
             ACSecurityHeader.DataBase = Program.Settings.DatabaseName;
 

@@ -3,8 +3,8 @@ namespace AppManager.Messaging
     /// <summary>
     /// Where a DeviceMessage stands. Waiting is the state of a new message. 10 to 14 are named (the
     /// XML of a message holds names only): the device service reports a reader's connection (10
-    /// closed, 11 open) or DeviceState as 10 plus the value. Where the program names one state in two ways, both names stand for the same
-    /// number.
+    /// closed, 11 open) or DeviceState as 10 plus the value. Where the program names one state in
+    /// two ways, both names stand for the same number.
     /// </summary>
     public enum MessageState
     {

@@ -255,7 +255,7 @@ namespace CymeRex
             m_mainForm.Settings.SocketHostIp = IPAddress.Parse(setting.ACSManager_IP.Replace(" ", ""));
             m_mainForm.Settings.SocketHostPort = setting.ACSManager_PORT;
             m_mainForm.Security.Language = EMLanguage.English;
-            srvcReportManagement.ReportManagement.Language = m_mainForm.Security.Language;
+            srvcReportManagement.ReportManagement.Language = (srvcReportManagement.ReportManagement.EMLanguage)m_mainForm.Security.Language;
             m_mainForm.Settings.ReaderPort = setting.ComPort;
             m_mainForm.Settings.ReaderBaudRate = setting.BaudRate;
             m_mainForm.Settings.ReaderId = setting.ReaderId;

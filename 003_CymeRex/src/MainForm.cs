@@ -6,6 +6,7 @@ using System.IO;
 using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
+using ApplicationManager;
 using ApplicationManager.Controls;
 using System.Diagnostics;
 using LicenseProvider;
@@ -526,10 +527,10 @@ namespace CymeRex
         {
             // Only assemblies already in the AppDomain are searched, so a module works only if its
             // plugin was loaded by LoadPlugins. Matching is by file name only, and the first match
-            // ends the search.
+            // ends the search. Assemblies built in memory have no file and are passed over.
             foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
             {
-                if (System.IO.Path.GetFileName(a.Location) == _row["Assembly"].ToString())
+                if (!a.IsDynamic && System.IO.Path.GetFileName(a.Location) == _row["Assembly"].ToString())
                 {
                     Type type = a.GetType(_row["Type"].ToString());
 

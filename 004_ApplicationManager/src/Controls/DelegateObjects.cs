@@ -11,7 +11,8 @@ namespace ApplicationManager.Controls
     public delegate DialogResult DialogResultHandler(String _message,string _caption, MessageBoxButtons _buttons, MessageBoxIcon _icon);
 
     /// <summary>
-    /// Interface language codes; the numeric values are fixed.
+    /// Interface language codes; the numeric values are fixed. English and EnglishUnitedState are
+    /// other names of EU (English), so the language table has a column under each name.
     /// </summary>
     public enum EMLanguage
     {
@@ -19,8 +20,8 @@ namespace ApplicationManager.Controls
         EU = 1,
         DU = 2,
         RU = 3,
-        English = 4,
-        EnglishUnitedState = 5,
+        English = EU,
+        EnglishUnitedState = EU,
     }
 
     public delegate void LoadControlHandler(Object sender);

@@ -129,13 +129,16 @@ namespace ApplicationManager.Controls
             _control.ModuleInfo = info;
             _control.UpdateLanguage(Security.Language);
 
+            // The page is selected while still empty, so the toolbar waits for the screen to
+            // load its record before the screen sets it.
             WindowsControls.TabControl.TabPage page = new WindowsControls.TabControl.TabPage();
             page.Text = _text;
             page.CloseButton = true;
-            _control.Dock = DockStyle.Fill;
-            page.Controls.Add(_control);
             tabControlEx1.Tabs.Add(page);
             tabControlEx1.SelectedItem = page;
+            _control.Dock = DockStyle.Fill;
+            page.Controls.Add(_control);
+            GeneralMembers._ActiveControl = _control;
 
             _control.StartInitialize();
         }

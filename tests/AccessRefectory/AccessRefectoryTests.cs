@@ -113,14 +113,24 @@ namespace Telrozo.Tests
         }
 
         /// <summary>
-        /// Moves through the records of a screen until the name box shows the given name.
+        /// Moves through the records of a screen, one loaded after the other as a user does, until
+        /// the name box shows the given name. A screen with a grid has loaded a record once the
+        /// grid shows another table.
         /// </summary>
         static void Show(DXContainerControl screen, string nameBox, string name)
         {
+            Control[] grid = screen.Controls.Find("mrDataGridView1", true);
+            Action<Action> move = step =>
+            {
+                object before = grid.Length > 0 ? ((DataGridView)grid[0]).DataSource : null;
+                step();
+                if (grid.Length > 0)
+                    WaitFor(() => ((DataGridView)grid[0]).DataSource != before);
+            };
             if (Text(screen, nameBox) != name)
-                screen.StartFirstRecord();
+                move(screen.StartFirstRecord);
             while (Text(screen, nameBox) != name && screen.Data.Table.Rows.IndexOf(screen.Data) < screen.Data.Table.Rows.Count - 1)
-                screen.StartNextRecord();
+                move(screen.StartNextRecord);
             Assert.Equal(name, Text(screen, nameBox));
         }
 
@@ -267,7 +277,7 @@ namespace Telrozo.Tests
         [Fact]
         public void AWeeklyAccessTimetableIsSavedReopenedChangedAndDeleted()
         {
-            Func<DXContainerControl> open = () => Open<ShiftTableEdit>(s => s.Data != null);
+            Func<DXContainerControl> open = () => Open<ShiftTableEdit>(s => Find<DataGridView>(s, "mrDataGridView1").DataSource != null);
             WeeklyTable(open(), open, "txtShiftTableName", "ACCESSCONTROL_SHIFTTABLE", "ACCESSCONTROL_SHIFTTABLE_TIMES", "ShiftTableId", row => { });
         }
 
@@ -276,7 +286,7 @@ namespace Telrozo.Tests
         {
             var service = new srvcRefectoryManagement.RefectoryManagement { SecurityHeaderValue = new srvcRefectoryManagement.SecurityHeader { DataBase = TestDb.CompanyDatabase, UserId = AdminId } };
             string eatTime = service.SET_REFECTORY_EATTIME("Akşam Yemeği" + Run, "18:00", "19:00", "", AdminId, true, null).Tables[0].Rows[0]["EatTimeId"].ToString();
-            Func<DXContainerControl> open = () => Open<EatTableEdit>(s => s.Data != null);
+            Func<DXContainerControl> open = () => Open<EatTableEdit>(s => Find<DataGridView>(s, "mrDataGridView1").DataSource != null);
             WeeklyTable(open(), open, "txtEatTableName", "REFECTORY_EATTABLE", "REFECTORY_EATTABLE_TIMES", "EatTableId", row => row["EatTimeId"] = eatTime);
         }
     }

@@ -342,8 +342,9 @@ CREATE TABLE ACCESSCONTROL_READERS (
   RoleTime INT,
   IsAutoMoneyLoading TINYINT(1) DEFAULT 0,
   AutoMoneyZeroType INT,
-  Arg_1 VARCHAR(250),
-  Arg_2 VARCHAR(250),
+  -- Arg_1 (emergency input) and Arg_2 (reader version) are numbers: the device service reads them so.
+  Arg_1 INT,
+  Arg_2 INT,
   Arg_3 VARCHAR(250),
   Description VARCHAR(500),
   CreatedDate DATETIME DEFAULT CURRENT_TIMESTAMP,

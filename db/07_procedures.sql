@@ -539,7 +539,9 @@ BEGIN
   UPDATE SMARTCARD_CARDS SET CustomerId = p_CustomerId, IsUsing = 1, ModifiedDate = NOW(),
       CardLabel = IF(IFNULL(p_CardLabel, '') = '', CardLabel, p_CardLabel)
   WHERE CardId = v_CardId;
-  SELECT cc.*, s.CardNumber, s.CardLabel FROM SMARTCARD_CUSTOMERCARDS cc JOIN SMARTCARD_CARDS s ON s.CardId = cc.CardId
+  -- OperationType -1 (with its Error) would be a card that could not be given: here it always is.
+  SELECT cc.*, s.CardNumber, s.CardLabel, 1 AS OperationType, NULL AS Error
+  FROM SMARTCARD_CUSTOMERCARDS cc JOIN SMARTCARD_CARDS s ON s.CardId = cc.CardId
   WHERE cc.CustomerCardId = v_Id;
 END//
 

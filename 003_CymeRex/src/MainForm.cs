@@ -172,8 +172,9 @@ namespace CymeRex
             this.dxExplorerBarItem2.Text = GetControlText(this.GetType().Assembly.ManifestModule.Name, this.GetType().Name, "dxExplorerBarItem2", this.Security.Language);
 
             // Plugins must be loaded before any module is opened, because LoadModuleHandler only
-            // looks at assemblies that are already loaded.
-            LoadPlugins(Path.GetDirectoryName(Application.ExecutablePath) + "\\Plugins\\");
+            // looks at assemblies that are already loaded. The folder is joined with the system's
+            // separator: Mono drops a probing path written with '\' from a folder whose name has a dot.
+            LoadPlugins(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Plugins"));
 
 
             GarriLio.DXUI.DXExplorerBarItemCollection helpitems = new GarriLio.DXUI.DXExplorerBarItemCollection();

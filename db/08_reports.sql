@@ -34,7 +34,7 @@ SELECT a.TransactionId, a.CreatedDate, a.CustomerId, c.CustomerCode, c.NameLastN
        CONCAT_WS(' / ', lo.LocationName, t.TerminalName) AS RootName, a.TableNo AS PermissionNo,
        a.Direction, CASE a.Direction WHEN 1 THEN 'Giriş' WHEN 2 THEN 'Çıkış' ELSE 'Giriş-Çıkış' END AS DirectionName,
        a.WorkingType AS AccessControlTypeId, CASE a.WorkingType WHEN 1 THEN 'Online' ELSE 'Offline' END AS AccessControlTypeName,
-       e.ExcuseCode, e.ExcuseName, a.CardNumber
+       e.ExcuseCode, e.ExcuseName, a.CardNumber, r.IdentityNumber
 FROM CUSTOMER_ACCESS_TRANSACTIONS a
 JOIN V_CUSTOMER_PUBLIC_LIST c ON c.CustomerId = a.CustomerId
 LEFT JOIN ACCESSCONTROL_READERS r ON r.ReaderId = a.ReaderId

@@ -1,0 +1,225 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using ApplicationManager.Controls;
+using GarriLio.DXUI;
+using Microsoft.Reporting.WinForms;
+using Xunit;
+
+namespace Telrozo.Tests
+{
+    /// <summary>
+    /// The report screens of Report Management (013), opened in the main window as the client opens
+    /// them, signed in as the seeded administrator, on rows the services put into the database
+    /// db/start.sh loads. Runs under a display (Xvfb).
+    /// </summary>
+    public class ReportScreenTests : IDisposable
+    {
+        const string AdminId = "0f6b1c5a-7d2e-4c8b-9e3f-1a2b3c4d5e01";
+        const string WorkingYearId = "5c1f2d7e-0b3a-4e57-9a61-2f4d8c9e1a01";
+
+        readonly MainForm main;
+        readonly List<string> messages = new List<string>();
+        readonly System.Windows.Forms.Timer answering = new System.Windows.Forms.Timer { Interval = 50 };
+        readonly string run = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
+        string fileToSave;
+
+        public ReportScreenTests()
+        {
+            TestDb.Use();
+            Type members = typeof(DXContainerControl).Assembly.GetType("ApplicationManager.GeneralMembers");
+            members.GetField("_UserId", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, AdminId);
+            members.GetField("_DataBase", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, TestDb.CompanyDatabase);
+            main = new MainForm();
+            // Message boxes are answered OK and their text kept; a save dialog gets fileToSave; a
+            // print dialog is cancelled.
+            answering.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (form.GetType().Name == "MessageBoxForm")
+                    {
+                        messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form));
+                        form.DialogResult = DialogResult.OK;
+                    }
+                    else if (form.GetType().Name == "DialogForm" && form.Visible)
+                    {
+                        ComboBox name = All(form).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                        messages.Add(name == null ? "print dialog" : "save dialog");
+                        if (name == null || fileToSave == null)
+                            form.DialogResult = DialogResult.Cancel;
+                        else
+                        {
+                            name.Text = fileToSave;
+                            fileToSave = null;
+                            ((Button)form.AcceptButton).PerformClick();
+                        }
+                    }
+                }
+            };
+            answering.Start();
+            main.Show();
+        }
+
+        public void Dispose()
+        {
+            answering.Dispose();
+            main.Dispose();
+        }
+
+        static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in All(child))
+                    yield return grandChild;
+            }
+        }
+
+        static void WaitFor(Func<bool> done)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(30), "timed out");
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Thread.Sleep(100);
+            Application.DoEvents();
+        }
+
+        static T Find<T>(Control screen, string name) where T : Control
+        {
+            return (T)screen.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>Opens the screen in a tab, as the main window opens a module, and waits for its lists.</summary>
+        T Open<T>() where T : DXContainerControl, new()
+        {
+            T screen = new T();
+            DataTable texts = new DataTable("Language");
+            foreach (string column in new[] { "AssemblyName", "PluginType", "ControlName" }.Concat(Enum.GetNames(typeof(EMLanguage))))
+                texts.Columns.Add(column);
+            screen.Language = texts;
+            main.LoadControl(screen, typeof(T).Name);
+            WaitFor(() => Find<Control>(screen, "dxFindBar").Enabled);
+            return screen;
+        }
+
+        /// <summary>Picks the item with the text in the list, as the user does.</summary>
+        static void Pick(Control screen, string list, string text)
+        {
+            ComboBox box = Find<ComboBox>(screen, list);
+            box.SelectedIndex = box.FindStringExact(text);
+            Assert.NotEqual(-1, box.SelectedIndex);
+        }
+
+        /// <summary>Presses Find and gives the rows the viewer shows once the screen has loaded them.</summary>
+        static DataTable Report(DXContainerControl screen)
+        {
+            ReportViewer viewer = Find<ReportViewer>(screen, "rptView");
+            Button find = Find<Button>(screen, "btnFind");
+            find.PerformClick();
+            WaitFor(() => find.Enabled);
+            return viewer.LocalReport.DataSources.Count == 0 ? null : (DataTable)viewer.LocalReport.DataSources[0].Value;
+        }
+
+        /// <summary>Chooses the explorer bar item with the key, as its click does.</summary>
+        static void Press(DXContainerControl screen, string key)
+        {
+            DXExplorerBar bar = Find<DXExplorerBar>(screen, "dxExplorerBar1");
+            DXExplorerBarItem item = bar.Items.Cast<DXExplorerBarItem>().Single(i => i.Key == key);
+            MethodInfo handler = screen.GetType().GetMethod("dxExplorerBar1_SelectedChange", BindingFlags.Instance | BindingFlags.NonPublic);
+            handler.Invoke(screen, new object[] { bar, item });
+        }
+
+        static TService Service<TService>(object header) where TService : new()
+        {
+            TService service = new TService();
+            typeof(TService).GetProperty("SecurityHeaderValue").SetValue(service, header);
+            return service;
+        }
+
+        static srvcAccessManagement.AccessManagement Access()
+        {
+            return Service<srvcAccessManagement.AccessManagement>(new srvcAccessManagement.SecurityHeader { DataBase = TestDb.CompanyDatabase, UserId = AdminId });
+        }
+
+        static srvcCustomerManagement.CustomerManagement Customers()
+        {
+            return Service<srvcCustomerManagement.CustomerManagement>(new srvcCustomerManagement.SecurityHeader { DataBase = TestDb.CompanyDatabase, UserId = AdminId });
+        }
+
+        /// <summary>A reader under a new location, terminal and connection, made as the access screens make them.</summary>
+        string Reader(string name)
+        {
+            var access = Access();
+            string location = access.SET_ACCESSCONTROL_LOCATIONS("L" + run, "", AdminId, true, null);
+            string terminal = Guid.NewGuid().ToString();
+            access.SET_ACCESSCONTROL_TERMINALS(location, terminal, "", "T" + run, "", AdminId, true, null);
+            string connection = Guid.NewGuid().ToString();
+            access.SET_ACCESSCONTROL_CONNECTIONS(connection, terminal, 0, "", "127.0.0.1", 0, "C" + run, "", AdminId, true, null);
+            return access.SET_ACCESSCONTROL_READER(name, connection, "10", 0, 1, 1, 0, 1, 0, 0, 0, false, 0, "", AdminId, true, "", "", "", null);
+        }
+
+        string Company(string name)
+        {
+            return Customers().SET_CUSTOMER_PUBLIC_COMPANY(WorkingYearId, name, name, "", AdminId, true, null);
+        }
+
+        /// <summary>A person in the company with a card, made as the customer and card screens make them.</summary>
+        string Person(string name, string company, string card)
+        {
+            var customers = Customers();
+            string id = customers.SET_CUSTOMER_PUPLIC_LIST(WorkingYearId, name, run, 1, DateTime.Today.AddYears(1), name + run, 1, null, "", AdminId, true, null);
+            customers.SET_CUSTOMER_PUBLIC_DETAIL(WorkingYearId, id, company, null, null, null);
+            var cards = Service<srvcSmartCardManagement.SmartCardManagement>(new srvcSmartCardManagement.SecurityHeader { DataBase = TestDb.CompanyDatabase, UserId = AdminId });
+            cards.UPDATE_SMARTCARD_CUSTOMERCARD(id, null, card, "label", "", AdminId);
+            return id;
+        }
+
+        /// <summary>A pass the device service logs for the card at the reader.</summary>
+        static void Pass(string reader, string card, DateTime when, int direction)
+        {
+            Access().SET_ACCESSCONTROL_TRANSACTION(reader, 1, 0, direction, 1, 0, 1, 0, null, 1, 0, 0, card, when, null);
+        }
+
+        [Fact]
+        public void ThePassLogShowsThePassesOfACompanyAtAReaderAndDumpsThemInTheDeviceFormat()
+        {
+            DateTime day = DateTime.Today.AddDays(-3);
+            string reader = Reader("Gate" + run);
+            string company = Company("Acme" + run), other = Company("Other" + run);
+            Person("Ann", company, "A" + run);
+            Person("Bob", company, "B" + run);
+            Person("Cem", other, "C" + run);
+            Pass(reader, "A" + run, day.AddHours(8), 1);
+            Pass(reader, "B" + run, day.AddHours(9), 1);
+            Pass(reader, "C" + run, day.AddHours(9.5), 1);
+
+            var screen = Open<CymeRex.Plugins.ReportManagement.AccessReports.AccessTransactionList.RptAccessTransactionList>();
+            Find<DateTimePicker>(screen, "dtStartTime").Value = day;
+            Find<DateTimePicker>(screen, "dtEndTime").Value = day.AddDays(1);
+            Pick(screen, "cboCompanyId", "Acme" + run);
+            DataTable rows = Report(screen);
+
+            Assert.Equal(new[] { "Ann " + run, "Bob " + run }, rows.Rows.Cast<DataRow>().Select(r => r["NameLastName"].ToString()));
+            Assert.All(rows.Rows.Cast<DataRow>(), r => Assert.Equal("Gate" + run, r["ReaderName"]));
+
+            string file = Path.Combine(Path.GetTempPath(), "telrozo-passes-" + run + ".txt");
+            fileToSave = file;
+            Press(screen, "1006");
+            Assert.Equal(new[] { "0A," + day.AddHours(8).ToString("ddMMyyHHmmss") + ",A" + run + ",0", "0A," + day.AddHours(9).ToString("ddMMyyHHmmss") + ",B" + run + ",0" }, File.ReadAllLines(file));
+            Assert.Equal(new[] { "save dialog" }, messages);
+        }
+    }
+}

@@ -30,6 +30,7 @@ namespace Telrozo.Tests
         readonly System.Windows.Forms.Timer answering = new System.Windows.Forms.Timer { Interval = 50 };
         readonly string run = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
         string fileToSave;
+        readonly Dictionary<string, string> cardIds = new Dictionary<string, string>();
 
         public ReportScreenTests()
         {
@@ -111,7 +112,7 @@ namespace Telrozo.Tests
                 texts.Columns.Add(column);
             screen.Language = texts;
             main.LoadControl(screen, typeof(T).Name);
-            WaitFor(() => Find<Control>(screen, "dxFindBar").Enabled);
+            WaitFor(() => screen.Controls.Find("dxFindBar", true).All(bar => bar.Enabled));
             return screen;
         }
 
@@ -131,6 +132,19 @@ namespace Telrozo.Tests
             find.PerformClick();
             WaitFor(() => find.Enabled);
             return viewer.LocalReport.DataSources.Count == 0 ? null : (DataTable)viewer.LocalReport.DataSources[0].Value;
+        }
+
+        /// <summary>The rows of a screen that loads its report as it opens.</summary>
+        static DataTable Shown(DXContainerControl screen)
+        {
+            LocalReport report = Find<ReportViewer>(screen, "rptView").LocalReport;
+            WaitFor(() => report.DataSources.Count > 0 && report.DataSources[0].Value != null && screen.Cursor == Cursors.Default);
+            return (DataTable)report.DataSources[0].Value;
+        }
+
+        string[] Names(DataTable rows, string column = "NameLastName")
+        {
+            return rows.Rows.Cast<DataRow>().Select(r => r[column].ToString()).Where(n => n.EndsWith(" " + run)).ToArray();
         }
 
         /// <summary>Chooses the explorer bar item with the key, as its click does.</summary>
@@ -177,13 +191,13 @@ namespace Telrozo.Tests
         }
 
         /// <summary>A person in the company with a card, made as the customer and card screens make them.</summary>
-        string Person(string name, string company, string card)
+        string Person(string name, string company, string card, int type = 1, bool active = true)
         {
             var customers = Customers();
-            string id = customers.SET_CUSTOMER_PUPLIC_LIST(WorkingYearId, name, run, 1, DateTime.Today.AddYears(1), name + run, 1, null, "", AdminId, true, null);
+            string id = customers.SET_CUSTOMER_PUPLIC_LIST(WorkingYearId, name, run, type, DateTime.Today.AddYears(1), name + run, 1, null, "", AdminId, active, null);
             customers.SET_CUSTOMER_PUBLIC_DETAIL(WorkingYearId, id, company, null, null, null);
             var cards = Service<srvcSmartCardManagement.SmartCardManagement>(new srvcSmartCardManagement.SecurityHeader { DataBase = TestDb.CompanyDatabase, UserId = AdminId });
-            cards.UPDATE_SMARTCARD_CUSTOMERCARD(id, null, card, "label", "", AdminId);
+            cardIds[id] = cards.UPDATE_SMARTCARD_CUSTOMERCARD(id, null, card, "label", "", AdminId).Tables[0].Rows[0]["CardId"].ToString();
             return id;
         }
 
@@ -220,6 +234,25 @@ namespace Telrozo.Tests
             Press(screen, "1006");
             Assert.Equal(new[] { "0A," + day.AddHours(8).ToString("ddMMyyHHmmss") + ",A" + run + ",0", "0A," + day.AddHours(9).ToString("ddMMyyHHmmss") + ",B" + run + ",0" }, File.ReadAllLines(file));
             Assert.Equal(new[] { "save dialog" }, messages);
+        }
+    
+        [Fact]
+        public void TheCustomerListsSplitActiveFromPassiveAndThePermissionListNamesTheReader()
+        {
+            string company = Company("Staff" + run), reader = Reader("Door" + run);
+            string ann = Person("Ann", company, "A" + run, 4);
+            Person("Bob", company, "B" + run, 4, false);
+            var access = Access();
+            string table = access.SET_ACCESSCONTROL_SHIFTTABLE("S" + run, AdminId, true, null).Tables[0].Rows[0]["ShiftTableId"].ToString();
+            access.SET_ACCESSCONTROL_SHIFTTABLE_PERMISS(table, reader, ann, cardIds[ann], 0, false, null, AdminId, null);
+
+            Assert.Equal(new[] { "Ann " + run }, Names(Shown(Open<CymeRex.Plugins.ReportManagement.CustomerReports.ActiveCustomerList.RptActiveCustomerList>())));
+            Assert.Equal(new[] { "Bob " + run }, Names(Shown(Open<CymeRex.Plugins.ReportManagement.CustomerReports.PasifCustomerList.RptPasifCustomerList>())));
+
+            DataRow permission = Report(Open<CymeRex.Plugins.ReportManagement.CustomerReports.CustomerList.RptAccessPermissionList>()).Select("CustomerId='" + ann + "'").Single();
+            Assert.Equal("Door" + run, permission["ReaderName"]);
+            Assert.Equal("S" + run, permission["Permissions"]);
+            Assert.Empty(messages);
         }
     }
 }

@@ -131,7 +131,8 @@ namespace Telrozo.Tests
             Button find = Find<Button>(screen, "btnFind");
             find.PerformClick();
             WaitFor(() => find.Enabled);
-            return viewer.LocalReport.DataSources.Count == 0 ? null : (DataTable)viewer.LocalReport.DataSources[0].Value;
+            object rows = viewer.LocalReport.DataSources.Count == 0 ? null : viewer.LocalReport.DataSources[0].Value;
+            return rows as DataTable ?? ((DataView)rows).ToTable();
         }
 
         /// <summary>The rows of a screen that loads its report as it opens.</summary>
@@ -252,6 +253,31 @@ namespace Telrozo.Tests
             DataRow permission = Report(Open<CymeRex.Plugins.ReportManagement.CustomerReports.CustomerList.RptAccessPermissionList>()).Select("CustomerId='" + ann + "'").Single();
             Assert.Equal("Door" + run, permission["ReaderName"]);
             Assert.Equal("S" + run, permission["Permissions"]);
+            Assert.Empty(messages);
+        }
+    
+        [Fact]
+        public void TheVisitorBookListsTheVisitorsOfTheDateRange()
+        {
+            string host = Person("Hal", Company("Host" + run), "H" + run);
+            var guests = Service<srvcGuestManagement.GuestManagement>(new srvcGuestManagement.SecurityHeader { DataBase = TestDb.CompanyDatabase, UserId = AdminId });
+            foreach (string name in new[] { "Vic", "Val" })
+            {
+                string guest = guests.SET_GUEST_LIST(WorkingYearId, name, run, name + run, DateTime.Today.AddDays(1), 1, null, "", AdminId, true, false, null);
+                guests.SET_GUEST_DETAIL(guest, host, "1234", null, null, null, "Visit" + run, "34 AB " + name, 5, null);
+            }
+
+            var screen = Open<CymeRex.Plugins.ReportManagement.GuestReport.GuestRegister.RptGuestRegister>();
+            Find<DateTimePicker>(screen, "dtStartTime").Value = DateTime.Today;
+            Find<DateTimePicker>(screen, "dtEndTime").Value = DateTime.Today.AddDays(1).AddSeconds(-1);
+            Find<TextBox>(screen, "txtCompany").Text = "Visit" + run;
+            DataTable rows = Report(screen);
+            Assert.Equal(new[] { "Val " + run, "Vic " + run }, Names(rows).OrderBy(n => n));
+            Assert.All(rows.Rows.Cast<DataRow>(), r => Assert.Equal("Hal " + run, r["forWhoName"]));
+
+            Find<DateTimePicker>(screen, "dtStartTime").Value = DateTime.Today.AddDays(-9);
+            Find<DateTimePicker>(screen, "dtEndTime").Value = DateTime.Today.AddDays(-8);
+            Assert.Empty(Report(screen).Rows);
             Assert.Empty(messages);
         }
     }

@@ -11,6 +11,7 @@ using CymeRex.Plugins.AccessManagement.ShiftTable;
 using CymeRex.Plugins.AccessManagement.ShiftTime;
 using CymeRex.Plugins.RefectoryManagement.EatTable;
 using CymeRex.Plugins.RefectoryManagement.EatTime;
+using CymeRex.Plugins.RefectoryManagement.Location;
 using Xunit;
 
 namespace Telrozo.Tests
@@ -115,7 +116,7 @@ namespace Telrozo.Tests
         /// <summary>
         /// Moves through the records of a screen, one loaded after the other as a user does, until
         /// the name box shows the given name. A screen with a grid has loaded a record once the
-        /// grid shows another table.
+        /// grid shows another table, and its name box the record's name.
         /// </summary>
         static void Show(DXContainerControl screen, string nameBox, string name)
         {
@@ -126,6 +127,7 @@ namespace Telrozo.Tests
                 step();
                 if (grid.Length > 0)
                     WaitFor(() => ((DataGridView)grid[0]).DataSource != before);
+                WaitFor(() => Text(screen, nameBox) == screen.Data[nameBox.Substring(3)].ToString());
             };
             if (Text(screen, nameBox) != name)
                 move(screen.StartFirstRecord);
@@ -288,6 +290,111 @@ namespace Telrozo.Tests
             string eatTime = service.SET_REFECTORY_EATTIME("Akşam Yemeği" + Run, "18:00", "19:00", "", AdminId, true, null).Tables[0].Rows[0]["EatTimeId"].ToString();
             Func<DXContainerControl> open = () => Open<EatTableEdit>(s => Find<DataGridView>(s, "mrDataGridView1").DataSource != null);
             WeeklyTable(open(), open, "txtEatTableName", "REFECTORY_EATTABLE", "REFECTORY_EATTABLE_TIMES", "EatTableId", row => row["EatTimeId"] = eatTime);
+        }
+
+        /// <summary>
+        /// Brings a page of the screen's tab control to the front, as a click on its header does.
+        /// </summary>
+        static void Tab(Control screen, int index)
+        {
+            Find<WindowsControls.TabControl.TabControlEx>(screen, "tabControlEx1").SelectedIndex = index;
+        }
+
+        static void Menu(TreeNode node, string item)
+        {
+            node.TreeView.SelectedNode = node;
+            node.ContextMenuStrip.Items[item].PerformClick();
+        }
+
+        [Fact]
+        public void ASiteWithATerminalAConnectionAndTwoReadersIsSavedAndItsTerminalRenamed()
+        {
+            string site = "Merkez" + Run;
+            Func<LocationEdit> open = () => Open<LocationEdit>(s => Find<ComboBox>(s, "cboComPort").DataSource != null);
+            LocationEdit screen = open();
+            screen.StartNewRecord();
+            WaitFor(() => Find<TreeView>(screen, "treeView1").Nodes.Count == 0 && Find<ComboBox>(screen, "cboComPort").DataSource != null);
+            TreeView tree = Find<TreeView>(screen, "treeView1");
+            Tab(screen, 0);
+            Find<TextBox>(screen, "txtLocationName").Text = site;
+            Tab(screen, 1);
+            tree.ContextMenuStrip.Items["toolStripMenuItem3"].PerformClick();
+            TreeNode terminal = tree.SelectedNode;
+            Find<TextBox>(screen, "txtTerminalName").Text = "Kapı" + Run;
+            Menu(terminal, "mnuToolStripConnection");
+            TreeNode connection = tree.SelectedNode;
+            Find<ComboBox>(screen, "cboProtocol").SelectedIndex = 1;
+            Find<TextBox>(screen, "txtConnectionName").Text = "Turnike";
+            Find<TextBox>(screen, "txtTCPIP").Text = "127.0.0.1";
+            Find<TextBox>(screen, "txtTcpIpPort").Text = "4370";
+            foreach (string reader in new[] { "Giriş Okuyucu", "Çıkış Okuyucu" })
+            {
+                Menu(connection, "mnuCnnReader");
+                Find<TextBox>(screen, "txtGroupName").Text = reader;
+                Find<TextBox>(screen, "txtIdentityNumber").Text = reader == "Giriş Okuyucu" ? "1" : "2";
+            }
+            Assert.True(Find<Control>(screen, "pnlReader").Visible);
+            screen.StartUpdateRecord();
+            WaitFor(() => screen.IsDisposed);
+
+            string locationId = Rows("SELECT * FROM ACCESSCONTROL_LOCATIONS WHERE Deleted=0").Select("LocationName='" + site + "'").Single()["LocationId"].ToString();
+            DataRow stored = Rows("SELECT * FROM ACCESSCONTROL_TERMINALS WHERE Deleted=0").Select("LocationId='" + locationId + "'").Single();
+            DataRow link = Rows("SELECT * FROM ACCESSCONTROL_CONNECTIONS WHERE Deleted=0").Select("TerminalId='" + stored["TerminalId"] + "'").Single();
+            Assert.Equal(new object[] { "Kapı" + Run, 2, "127.0.0.1", 4370 }, new[] { stored["TerminalName"], link["Protocol"], link["TCP/IP"], link["TCPIPPort"] });
+            Func<DataRow[]> readers = () => Rows("SELECT * FROM ACCESSCONTROL_READERS WHERE Deleted=0").Select("ConnectionId='" + link["ConnectionId"] + "'", "IdentityNumber");
+            Assert.Equal(new[] { "Giriş Okuyucu", "Çıkış Okuyucu" }, readers().Select(r => r["ReaderName"]));
+
+            screen = open();
+            Tab(screen, 0);
+            Show(screen, "txtLocationName", site);
+            Tab(screen, 1);
+            WaitFor(() => Find<TreeView>(screen, "treeView1").Nodes.Count == 1);
+            tree = Find<TreeView>(screen, "treeView1");
+            tree.SelectedNode = tree.Nodes[0];
+            Find<TextBox>(screen, "txtTerminalName").Text = "Ana Kapı" + Run;
+            Assert.Equal("Ana Kapı" + Run, tree.Nodes[0].Text);
+            screen.StartUpdateRecord();
+            WaitFor(() => screen.IsDisposed);
+            Assert.Equal("Ana Kapı" + Run, Rows("SELECT * FROM ACCESSCONTROL_TERMINALS").Select("TerminalId='" + stored["TerminalId"] + "'").Single()["TerminalName"]);
+        }
+
+        [Fact]
+        public void TheTerminalPickerListsTheSitesAndReturnsTheConnectionPicked()
+        {
+            var service = new srvcAccessManagement.AccessManagement { SecurityHeaderValue = new srvcAccessManagement.SecurityHeader { DataBase = TestDb.CompanyDatabase, UserId = AdminId } };
+            string site = "Depo" + Run, terminalId = Guid.NewGuid().ToString(), connectionId = Guid.NewGuid().ToString();
+            string locationId = service.SET_ACCESSCONTROL_LOCATIONS(site, "", AdminId, true, null);
+            service.SET_ACCESSCONTROL_TERMINALS(locationId, terminalId, "", "Rampa", "", AdminId, true, null);
+            service.SET_ACCESSCONTROL_CONNECTIONS(connectionId, terminalId, 2, "1", "127.0.0.1", 4370, "Rampa Bağlantısı", "", AdminId, true, null);
+
+            // As the plug-ins open a picker of another plug-in: by assembly and type name.
+            var picker = (ApplicationManager.Interface.ISelectRecord)Activator.CreateInstance(AppDomain.CurrentDomain, "Access Management, Culture=neutral, PublicKeyToken=null", "CymeRex.Plugins.AccessManagement.SelectControl.SelectTerminal").Unwrap();
+            DataRow picked = null;
+            picker.SelectedRecord += (sender, e) => picked = (DataRow)sender;
+            List<string> listed = new List<string>();
+            System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 100 };
+            user.Tick += delegate
+            {
+                Form form = (Form)picker;
+                if (!form.Visible)
+                    return;
+                user.Stop();
+                TreeView tree = Find<TreeView>(form, "treeView1");
+                TreeNode siteNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == site);
+                listed.Add(siteNode.Text);
+                listed.Add(siteNode.Nodes[0].Text);
+                listed.Add(siteNode.Nodes[0].Nodes[0].Text);
+                tree.SelectedNode = siteNode.Nodes[0];
+                Find<Button>(form, "button1").PerformClick();
+                Assert.Null(picked);
+                tree.SelectedNode = siteNode.Nodes[0].Nodes[0];
+                Find<Button>(form, "button1").PerformClick();
+            };
+            user.Start();
+            picker.ShowModal(CymeRex.Plugins.RefectoryManagement.Location.LocationEdit.Terminals.NodeType.Connection);
+            user.Dispose();
+            Assert.Equal(new[] { site, "Rampa", "Rampa Bağlantısı" }, listed);
+            Assert.Equal(connectionId, picked["ConnectionId"].ToString());
         }
     }
 }

@@ -125,13 +125,14 @@ namespace Telrozo.Tests
         }
 
         /// <summary>Presses Find and gives the rows the viewer shows once the screen has loaded them.</summary>
-        static DataTable Report(DXContainerControl screen)
+        DataTable Report(DXContainerControl screen)
         {
             ReportViewer viewer = Find<ReportViewer>(screen, "rptView");
             Button find = Find<Button>(screen, "btnFind");
             find.PerformClick();
             WaitFor(() => find.Enabled);
             object rows = viewer.LocalReport.DataSources.Count == 0 ? null : viewer.LocalReport.DataSources[0].Value;
+            Assert.True(rows != null, string.Join(" | ", messages));
             return rows as DataTable ?? ((DataView)rows).ToTable();
         }
 
@@ -278,6 +279,34 @@ namespace Telrozo.Tests
             Find<DateTimePicker>(screen, "dtStartTime").Value = DateTime.Today.AddDays(-9);
             Find<DateTimePicker>(screen, "dtEndTime").Value = DateTime.Today.AddDays(-8);
             Assert.Empty(Report(screen).Rows);
+            Assert.Empty(messages);
+        }
+    
+        [Fact]
+        public void ThePdksGeneralReportGivesEachPersonADailyRowOfTheTwoDays()
+        {
+            var pdks = Service<srvcPdksManagement.PdksManagement>(new srvcPdksManagement.SecurityHeader { DataBase = TestDb.CompanyDatabase, UserId = AdminId });
+            DateTime first = new DateTime(2026, 2, 2);
+            string company = Company("Works" + run);
+            string shift = pdks.SET_PDKS_TICKINGOFF_DAILY("Day" + run, null, null, "08:00", "17:00", "00:10", "00:15", "", AdminId, true, null);
+            foreach (string name in new[] { "Ann", "Bob" })
+            {
+                string person = Person(name, company, name + run);
+                for (int day = 0; day < 2; day++)
+                {
+                    pdks.SET_PDKS_CUSTOMER_ROTATIONS(person, first.AddDays(day), shift, "", AdminId, null);
+                    pdks.SET_PDKS_TRANSACTION_LIST(person, null, first.AddDays(day), first.AddDays(day).AddHours(8), first.AddDays(day).AddHours(17), false, false, "", AdminId, null);
+                }
+            }
+
+            var screen = Open<CymeRex.Plugins.ReportManagement.PdksReports.AccessControlReports.GeneralReport.RptGeneralReport>();
+            Find<DateTimePicker>(screen, "dtStartTime").Value = first;
+            Find<DateTimePicker>(screen, "dtEndTime").Value = first.AddDays(1);
+            Find<TextBox>(screen, "txtFNameLastName").Text = run;
+            DataTable rows = Report(screen);
+
+            Assert.Equal(new[] { "Ann " + run, "Ann " + run, "Bob " + run, "Bob " + run }, Names(rows).OrderBy(n => n));
+            Assert.Equal(new[] { first, first.AddDays(1) }, rows.Select("NameLastName='Ann " + run + "'", "TransactionDate").Select(r => (DateTime)r["TransactionDate"]));
             Assert.Empty(messages);
         }
     }

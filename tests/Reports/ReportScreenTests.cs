@@ -309,5 +309,36 @@ namespace Telrozo.Tests
             Assert.Equal(new[] { first, first.AddDays(1) }, rows.Select("NameLastName='Ann " + run + "'", "TransactionDate").Select(r => (DateTime)r["TransactionDate"]));
             Assert.Empty(messages);
         }
+    
+        [Fact]
+        public void TheRefectoryReportCountsTheMealsOfACompanyPerPersonAndPrintsAndExportsThem()
+        {
+            DateTime day = DateTime.Today.AddDays(-2);
+            string company = Company("Meals" + run), reader = Reader("Hall" + run);
+            Person("Ann", company, "A" + run);
+            Person("Bob", company, "B" + run);
+            foreach (var meal in new[] { Tuple.Create("A", 0.5), Tuple.Create("A", 1.5), Tuple.Create("B", 0.5), Tuple.Create("B", 9.0) })
+                Access().SET_ACCESSCONTROL_TRANSACTION(reader, 1, 1, 1, 1, 0, 1, 0, null, 1, 1, 0, meal.Item1 + run, day.AddHours(12).AddDays(meal.Item2), null);
+
+            var screen = Open<CymeRex.Plugins.ReportManagement.RefectoryReports.RefectoryTransactionCompanyList.RptRefectoryTransactionCompanyList>();
+            Find<DateTimePicker>(screen, "dtStartTime").Value = day;
+            Find<DateTimePicker>(screen, "dtEndTime").Value = day.AddDays(1);
+            Pick(screen, "cboCompanyId", "Meals" + run);
+            DataTable rows = Report(screen);
+            Assert.Equal(new[] { "Ann " + run + " 2", "Bob " + run + " 1" }, Names(rows).GroupBy(n => n).Select(g => g.Key + " " + g.Count()).OrderBy(n => n));
+            Assert.All(rows.Rows.Cast<DataRow>(), r => Assert.Equal("Meals" + run, r["CompanyName"]));
+
+            Press(screen, "1002");
+            foreach (string extension in new[] { ".xls", ".pdf" })
+            {
+                string file = Path.Combine(Path.GetTempPath(), "telrozo-meals-" + run + extension);
+                fileToSave = file;
+                Press(screen, extension == ".xls" ? "1004" : "1005");
+                string text = File.ReadAllText(file, Encoding.GetEncoding(1252));
+                Assert.Equal(3, text.Split(new[] { " " + run }, StringSplitOptions.None).Length - 1);
+                File.Delete(file);
+            }
+            Assert.Equal(new[] { "print dialog", "save dialog", "save dialog" }, messages);
+        }
     }
 }

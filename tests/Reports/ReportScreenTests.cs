@@ -317,8 +317,8 @@ namespace Telrozo.Tests
             string company = Company("Meals" + run), reader = Reader("Hall" + run);
             Person("Ann", company, "A" + run);
             Person("Bob", company, "B" + run);
-            foreach (var meal in new[] { Tuple.Create("A", 0.5), Tuple.Create("A", 1.5), Tuple.Create("B", 0.5), Tuple.Create("B", 9.0) })
-                Access().SET_ACCESSCONTROL_TRANSACTION(reader, 1, 1, 1, 1, 0, 1, 0, null, 1, 1, 0, meal.Item1 + run, day.AddHours(12).AddDays(meal.Item2), null);
+            foreach (var meal in new[] { Tuple.Create("A", 0.5), Tuple.Create("A", 1.5), Tuple.Create("B", 0.5), Tuple.Create("B", 9.5) })
+                Access().SET_ACCESSCONTROL_TRANSACTION(reader, 1, 1, 1, 1, 0, 1, 0, null, 1, 1, 0, meal.Item1 + run, day.AddDays(meal.Item2), null);
 
             var screen = Open<CymeRex.Plugins.ReportManagement.RefectoryReports.RefectoryTransactionCompanyList.RptRefectoryTransactionCompanyList>();
             Find<DateTimePicker>(screen, "dtStartTime").Value = day;

@@ -44,6 +44,18 @@ namespace CymeRex.Plugins.SystemManagement.ModuleGroups
                 di.Text = GetControlText(Language, "DxExplorerBar", "ItemMessage", di.Key, Security.Language);
             }
         }
+        public override void Initialize()
+        {
+            // Opened from the main window, the screen shows the first module group; the navigation
+            // buttons walk through the others.
+            DataTable _groups = _srvSystemManager.GetModuleGroups(null, null, null, null).Tables[0];
+            Data = _groups.Rows.Count > 0 ? _groups.Rows[0] : _groups.NewRow();
+        }
+        protected override void FinishInitialize()
+        {
+            DataManager = (CurrencyManager)BindingContext[Data.Table];
+            StartLoadRecord();
+        }
         public override void LoadRecord()
         {
             try
@@ -81,7 +93,7 @@ namespace CymeRex.Plugins.SystemManagement.ModuleGroups
             cmbProgramGroups.DataSource = _dsprogramGroups.Tables[0];
 
             if (Data["ProgramGroupId"] != System.DBNull.Value)
-                cmbProgramGroups.SelectedValue = Data["ProgramGroupId"].ToString();
+                cmbProgramGroups.SelectedValue = Data["ProgramGroupId"];
             else
                 cmbProgramGroups.SelectedIndex = -1;
 

@@ -354,6 +354,20 @@ namespace CymeRex.Plugins.SystemManagement.ProgramGroups
             }
         }
 
+        public override void Initialize()
+        {
+            // Opened from the main window, the screen shows the first program group; the
+            // navigation buttons walk through the others.
+            DataTable _groups = _srvSystemManager.GetProgramGroups(null, null, null, null).Tables[0];
+            Data = _groups.Rows.Count > 0 ? _groups.Rows[0] : _groups.NewRow();
+        }
+
+        protected override void FinishInitialize()
+        {
+            DataManager = (CurrencyManager)BindingContext[Data.Table];
+            StartLoadRecord();
+        }
+
         /// <summary>
         /// 
         /// <para>Aktif kaydı getirip arayüze yükler</para>

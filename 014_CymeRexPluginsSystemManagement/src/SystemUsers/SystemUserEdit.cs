@@ -184,9 +184,10 @@ namespace CymeRex.Plugins.SystemManagement.SystemUsers
                 StartUpdateRecord();
         }
 
-        private MrTextBox AddField(string label, int top)
+        private MrTextBox AddField(string name, string label, int top)
         {
             MrTextBox text = new MrTextBox();
+            text.Name = name;
             text.Location = new Point(118, top);
             text.Size = new Size(300, 21);
             mrPanel1.Controls.Add(new MrLabel { Text = label, ForeColor = Color.White, TextAlign = ContentAlignment.MiddleRight, Location = new Point(3, top + 3), Size = new Size(109, 13) });
@@ -213,12 +214,12 @@ namespace CymeRex.Plugins.SystemManagement.SystemUsers
             this.dxExplorerBar1.SelectedChange += new DXExplorerHandler(this.dxExplorerBar1_SelectedChange);
             this.mrPanel1.Font = new Font("Verdana", 8.25F);
             this.mrPanel1.Name = "mrPanel1";
-            this.txtName = AddField("Adı", 20);
-            this.txtLastName = AddField("Soyadı", 47);
-            this.txtUserName = AddField("Kullanıcı Adı", 74);
-            this.txtPassword = AddField("Şifre", 101);
+            this.txtName = AddField("txtName", "Adı", 20);
+            this.txtLastName = AddField("txtLastName", "Soyadı", 47);
+            this.txtUserName = AddField("txtUserName", "Kullanıcı Adı", 74);
+            this.txtPassword = AddField("txtPassword", "Şifre", 101);
             this.txtPassword.PasswordChar = '*';
-            this.txtEmail = AddField("Email", 128);
+            this.txtEmail = AddField("txtEmail", "Email", 128);
             this.chkActive.ForeColor = Color.White;
             this.chkActive.Location = new Point(118, 155);
             this.chkActive.Name = "chkActive";

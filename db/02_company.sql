@@ -329,6 +329,8 @@ CREATE TABLE ACCESSCONTROL_CONNECTIONS (
 
 CREATE TABLE ACCESSCONTROL_READERS (
   ReaderId CHAR(36) PRIMARY KEY,
+  -- The reader's own number, given by the database: the report screens filter passes by it.
+  PermissionNo INT NOT NULL AUTO_INCREMENT UNIQUE,
   ConnectionId CHAR(36),
   ReaderName VARCHAR(200),
   ReaderType INT,

@@ -21,7 +21,7 @@ LEFT JOIN CUSTOMER_WORKING_INFO w ON w.CustomerId = l.CustomerId//
 -- ---------------------------------------------------------------- passes
 
 -- Passes of customers through readers (ReaderTypeId '' or -1: every reader; PermissionNumbers
--- '' or 0: every table, else a comma list of table numbers).
+-- '' or 0: every reader, else a comma list of the readers' PermissionNo).
 CREATE OR REPLACE PROCEDURE SP_GET_CUSTOMER_ACCESSCONTROL_TRANSACTION(p_CustomerId VARCHAR(50), p_NameLastName VARCHAR(250),
     p_CustomerCode VARCHAR(50), p_ReaderId VARCHAR(50), p_ReaderTypeId VARCHAR(10), p_PermissionNumbers VARCHAR(250),
     p_CompanyId VARCHAR(50), p_CompanyName VARCHAR(250), p_GroupId VARCHAR(50), p_GroupName VARCHAR(250),
@@ -31,7 +31,7 @@ SELECT a.TransactionId, a.CreatedDate, a.CustomerId, c.CustomerCode, c.NameLastN
        c.CustomerCompanyId, c.CompanyName, c.CustomerGroupId, c.GroupName, c.CustomerDepartmentId, c.DepartmentName,
        a.ReaderId, r.ReaderName, a.ReaderType AS ReaderTypeId,
        CASE a.ReaderType WHEN 1 THEN 'Yemekhane' ELSE 'Geçiş Kontrol' END AS ReaderTypeName,
-       CONCAT_WS(' / ', lo.LocationName, t.TerminalName) AS RootName, a.TableNo AS PermissionNo,
+       CONCAT_WS(' / ', lo.LocationName, t.TerminalName) AS RootName, r.PermissionNo,
        a.Direction, CASE a.Direction WHEN 1 THEN 'Giriş' WHEN 2 THEN 'Çıkış' ELSE 'Giriş-Çıkış' END AS DirectionName,
        a.WorkingType AS AccessControlTypeId, CASE a.WorkingType WHEN 1 THEN 'Online' ELSE 'Offline' END AS AccessControlTypeName,
        e.ExcuseCode, e.ExcuseName, a.CardNumber, r.IdentityNumber
@@ -48,7 +48,7 @@ WHERE IFNULL(a.ReaderType, 0) <> 1
   AND (IFNULL(p_CustomerCode, '') = '' OR c.CustomerCode LIKE CONCAT('%', p_CustomerCode, '%'))
   AND (IFNULL(p_ReaderId, '') = '' OR a.ReaderId = p_ReaderId)
   AND (IFNULL(p_ReaderTypeId, '') IN ('', '-1') OR a.ReaderType = p_ReaderTypeId)
-  AND (IFNULL(p_PermissionNumbers, '') IN ('', '0') OR FIND_IN_SET(a.TableNo, REPLACE(p_PermissionNumbers, ' ', '')))
+  AND (IFNULL(p_PermissionNumbers, '') IN ('', '0') OR FIND_IN_SET(r.PermissionNo, REPLACE(p_PermissionNumbers, ' ', '')))
   AND (IFNULL(p_CompanyId, '') = '' OR c.CustomerCompanyId = p_CompanyId)
   AND (IFNULL(p_CompanyName, '') = '' OR c.CompanyName LIKE CONCAT('%', p_CompanyName, '%'))
   AND (IFNULL(p_GroupId, '') = '' OR c.CustomerGroupId = p_GroupId)
@@ -85,7 +85,8 @@ WHERE c.Deleted = 0 AND c.CustomerTypeId <> 5
   AND NOT EXISTS (SELECT 1 FROM CUSTOMER_ACCESS_TRANSACTIONS a WHERE a.CustomerId = c.CustomerId
       AND (IFNULL(p_ReaderId, '') = '' OR a.ReaderId = p_ReaderId)
       AND (IFNULL(p_ReaderTypeId, '') IN ('', '-1') OR a.ReaderType = p_ReaderTypeId)
-      AND (IFNULL(p_PermissionNumbers, '') IN ('', '0') OR FIND_IN_SET(a.TableNo, REPLACE(p_PermissionNumbers, ' ', '')))
+      AND (IFNULL(p_PermissionNumbers, '') IN ('', '0') OR FIND_IN_SET((SELECT PermissionNo
+           FROM ACCESSCONTROL_READERS WHERE ReaderId = a.ReaderId), REPLACE(p_PermissionNumbers, ' ', '')))
       AND (FN_TO_DATE(p_StartCreatedDate) IS NULL OR a.CreatedDate >= FN_TO_DATE(p_StartCreatedDate))
       AND (FN_TO_DATE(p_EndCreatedDate) IS NULL OR a.CreatedDate <= FN_TO_DATE(p_EndCreatedDate)))
 ORDER BY c.CustomerName, c.CustomerLastName//
@@ -102,7 +103,7 @@ SELECT a.TransactionId, DATE(a.CreatedDate) AS CreatedDate, a.CreatedDate AS Cre
        (SELECT GROUP_CONCAT(tk.TaskName SEPARATOR ', ') FROM CUSTOMER_PUBLIC_CUSTOMERSTASK k
         JOIN CUSTOMER_PUBLIC_TASKS tk ON tk.TaskId = k.TaskId WHERE k.CustomerId = a.CustomerId AND k.Deleted = 0) AS Tasks,
        a.ReaderId, r.ReaderName, a.ReaderType AS ReaderTypeId, 'Yemekhane' AS ReaderTypeName,
-       CONCAT_WS(' / ', lo.LocationName, t.TerminalName) AS RootName, a.TableId, a.TableNo, a.TableNo AS PermissionNo,
+       CONCAT_WS(' / ', lo.LocationName, t.TerminalName) AS RootName, a.TableId, a.TableNo, r.PermissionNo,
        a.ShiftNo, e.EatTimeName, a.Direction,
        CASE a.Direction WHEN 1 THEN 'Giriş' WHEN 2 THEN 'Çıkış' ELSE 'Giriş-Çıkış' END AS DirectionName,
        a.WorkingType AS AccessControlTypeId, CASE a.WorkingType WHEN 1 THEN 'Online' ELSE 'Offline' END AS AccessControlTypeName
@@ -118,7 +119,7 @@ WHERE a.ReaderType = 1
   AND (IFNULL(p_NameLastName, '') = '' OR c.NameLastName LIKE CONCAT('%', p_NameLastName, '%'))
   AND (IFNULL(p_CustomerCode, '') = '' OR c.CustomerCode LIKE CONCAT('%', p_CustomerCode, '%'))
   AND (IFNULL(p_ReaderId, '') = '' OR a.ReaderId = p_ReaderId)
-  AND (IFNULL(p_PermissionNumbers, '') IN ('', '0') OR FIND_IN_SET(a.TableNo, REPLACE(p_PermissionNumbers, ' ', '')))
+  AND (IFNULL(p_PermissionNumbers, '') IN ('', '0') OR FIND_IN_SET(r.PermissionNo, REPLACE(p_PermissionNumbers, ' ', '')))
   AND (IFNULL(p_CompanyId, '') = '' OR c.CustomerCompanyId = p_CompanyId)
   AND (IFNULL(p_CompanyName, '') = '' OR c.CompanyName LIKE CONCAT('%', p_CompanyName, '%'))
   AND (IFNULL(p_GroupId, '') = '' OR c.CustomerGroupId = p_GroupId)
@@ -139,7 +140,7 @@ CREATE OR REPLACE PROCEDURE SP_GET_GUEST_ACCESSCONTROL_TRANSACTION(p_CustomerId 
     p_StartCreatedDate VARCHAR(64), p_EndCreatedDate VARCHAR(64), p_Active VARCHAR(10))
 SELECT a.TransactionId, a.CreatedDate, a.CustomerId, l.CustomerCode, CONCAT(l.CustomerName, ' ', l.CustomerLastName) AS NameLastName,
        g.CompanyName, g.PlakaNo, CONCAT(w.CustomerName, ' ', w.CustomerLastName) AS forWhoName, a.ReaderId, r.ReaderName,
-       a.ReaderType AS ReaderTypeId, a.TableNo AS PermissionNo, a.Direction,
+       a.ReaderType AS ReaderTypeId, r.PermissionNo, a.Direction,
        CASE a.Direction WHEN 1 THEN 'Giriş' WHEN 2 THEN 'Çıkış' ELSE 'Giriş-Çıkış' END AS DirectionName, a.CardNumber
 FROM CUSTOMER_ACCESS_TRANSACTIONS a
 JOIN CUSTOMER_LIST l ON l.CustomerId = a.CustomerId AND l.CustomerTypeId = 5
@@ -152,7 +153,7 @@ WHERE (IFNULL(p_CustomerId, '') = '' OR a.CustomerId = p_CustomerId)
   AND (IFNULL(p_CustomerCode, '') = '' OR l.CustomerCode LIKE CONCAT('%', p_CustomerCode, '%'))
   AND (IFNULL(p_ReaderId, '') = '' OR a.ReaderId = p_ReaderId)
   AND (IFNULL(p_ReaderTypeId, '') IN ('', '-1') OR a.ReaderType = p_ReaderTypeId)
-  AND (IFNULL(p_PermissionNumbers, '') IN ('', '0') OR FIND_IN_SET(a.TableNo, REPLACE(p_PermissionNumbers, ' ', '')))
+  AND (IFNULL(p_PermissionNumbers, '') IN ('', '0') OR FIND_IN_SET(r.PermissionNo, REPLACE(p_PermissionNumbers, ' ', '')))
   AND (FN_TO_DATE(p_StartCreatedDate) IS NULL OR a.CreatedDate >= FN_TO_DATE(p_StartCreatedDate))
   AND (FN_TO_DATE(p_EndCreatedDate) IS NULL OR a.CreatedDate <= FN_TO_DATE(p_EndCreatedDate))
   AND (FN_TO_BIT(p_Active) IS NULL OR l.Active = FN_TO_BIT(p_Active))
@@ -162,7 +163,7 @@ ORDER BY a.CreatedDate//
 CREATE OR REPLACE PROCEDURE SP_RPT_GET_ACCESSCONTROL_PERMISSION(p_ReaderId VARCHAR(50), p_ReaderTypeId VARCHAR(10),
     p_PermissionNumbers VARCHAR(250), p_Active VARCHAR(10))
 SELECT r.ReaderId, r.ReaderName, r.ReaderType, CONCAT_WS(' / ', lo.LocationName, t.TerminalName) AS RootName,
-       s.ShiftTableNo AS PermissionNo, s.ShiftTableName AS Permissions, c.CustomerId, c.CustomerCode, c.CustomerName,
+       r.PermissionNo, s.ShiftTableName AS Permissions, c.CustomerId, c.CustomerCode, c.CustomerName,
        c.NameLastName, c.CustomerTypeId, c.CompanyName, c.GroupName, c.DepartmentName
 FROM ACCESSCONTROL_SHIFTTABLE_PERMISSIONS p
 JOIN ACCESSCONTROL_READERS r ON r.ReaderId = p.ReaderId AND r.Deleted = 0
@@ -173,14 +174,14 @@ LEFT JOIN ACCESSCONTROL_TERMINALS t ON t.TerminalId = cn.TerminalId
 LEFT JOIN ACCESSCONTROL_LOCATIONS lo ON lo.LocationId = t.LocationId
 WHERE p.Deleted = 0 AND (IFNULL(p_ReaderId, '') = '' OR p.ReaderId = p_ReaderId)
   AND (IFNULL(p_ReaderTypeId, '') IN ('', '-1') OR r.ReaderType = p_ReaderTypeId)
-  AND (IFNULL(p_PermissionNumbers, '') IN ('', '0') OR FIND_IN_SET(s.ShiftTableNo, REPLACE(p_PermissionNumbers, ' ', '')))
+  AND (IFNULL(p_PermissionNumbers, '') IN ('', '0') OR FIND_IN_SET(r.PermissionNo, REPLACE(p_PermissionNumbers, ' ', '')))
   AND (FN_TO_BIT(p_Active) IS NULL OR c.Active = FN_TO_BIT(p_Active))
 ORDER BY r.ReaderName, c.CustomerName, c.CustomerLastName//
 
 CREATE OR REPLACE PROCEDURE SP_RPT_GET_REFECTORY_PERMISSION(p_ReaderId VARCHAR(50), p_ReaderTypeId VARCHAR(10),
     p_PermissionNumbers VARCHAR(250), p_Active VARCHAR(10))
 SELECT r.ReaderId, r.ReaderName, r.ReaderType, CONCAT_WS(' / ', lo.LocationName, t.TerminalName) AS RootName,
-       e.EatTableNo AS PermissionNo, e.EatTableName AS Permissions, c.CustomerId, c.CustomerCode, c.CustomerName,
+       r.PermissionNo, e.EatTableName AS Permissions, c.CustomerId, c.CustomerCode, c.CustomerName,
        c.NameLastName, c.CustomerTypeId, c.CompanyName, c.GroupName, c.DepartmentName
 FROM REFECTORY_EATTABLE_PERMISSIONS p
 JOIN ACCESSCONTROL_READERS r ON r.ReaderId = p.ReaderId AND r.Deleted = 0
@@ -191,7 +192,7 @@ LEFT JOIN ACCESSCONTROL_TERMINALS t ON t.TerminalId = cn.TerminalId
 LEFT JOIN ACCESSCONTROL_LOCATIONS lo ON lo.LocationId = t.LocationId
 WHERE p.Deleted = 0 AND (IFNULL(p_ReaderId, '') = '' OR p.ReaderId = p_ReaderId)
   AND (IFNULL(p_ReaderTypeId, '') IN ('', '-1') OR r.ReaderType = p_ReaderTypeId)
-  AND (IFNULL(p_PermissionNumbers, '') IN ('', '0') OR FIND_IN_SET(e.EatTableNo, REPLACE(p_PermissionNumbers, ' ', '')))
+  AND (IFNULL(p_PermissionNumbers, '') IN ('', '0') OR FIND_IN_SET(r.PermissionNo, REPLACE(p_PermissionNumbers, ' ', '')))
   AND (FN_TO_BIT(p_Active) IS NULL OR c.Active = FN_TO_BIT(p_Active))
 ORDER BY r.ReaderName, c.CustomerName, c.CustomerLastName//
 
@@ -223,7 +224,8 @@ FROM (SELECT a.CustomerId, c.CustomerCode, c.NameLastName, c.CustomerCompanyId A
         AND (IFNULL(p_CustomerCode, '') = '' OR c.CustomerCode LIKE CONCAT('%', p_CustomerCode, '%'))
         AND (IFNULL(p_ReaderId, '') = '' OR a.ReaderId = p_ReaderId)
         AND (IFNULL(p_ReaderTypeId, '') IN ('', '-1') OR a.ReaderType = p_ReaderTypeId)
-        AND (IFNULL(p_PermissionNumbers, '') IN ('', '0') OR FIND_IN_SET(a.TableNo, REPLACE(p_PermissionNumbers, ' ', '')))
+        AND (IFNULL(p_PermissionNumbers, '') IN ('', '0') OR FIND_IN_SET((SELECT PermissionNo
+             FROM ACCESSCONTROL_READERS WHERE ReaderId = a.ReaderId), REPLACE(p_PermissionNumbers, ' ', '')))
         AND (IFNULL(p_CompanyId, '') = '' OR c.CustomerCompanyId = p_CompanyId)
         AND (IFNULL(p_CompanyName, '') = '' OR c.CompanyName LIKE CONCAT('%', p_CompanyName, '%'))
         AND (IFNULL(p_GroupId, '') = '' OR c.CustomerGroupId = p_GroupId)

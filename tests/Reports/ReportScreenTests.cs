@@ -20,7 +20,7 @@ namespace Telrozo.Tests
     /// them, signed in as the seeded administrator, on rows the services put into the database
     /// db/start.sh loads. Runs under a display (Xvfb).
     /// </summary>
-    public class ReportScreenTests : IDisposable
+    public partial class ReportScreenTests : IDisposable
     {
         const string AdminId = "0f6b1c5a-7d2e-4c8b-9e3f-1a2b3c4d5e01";
         const string WorkingYearId = "5c1f2d7e-0b3a-4e57-9a61-2f4d8c9e1a01";

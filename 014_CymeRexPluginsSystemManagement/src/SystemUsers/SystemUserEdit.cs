@@ -99,6 +99,17 @@ namespace CymeRex.Plugins.SystemManagement.SystemUsers
                 DescriptionText = GetControlText(Language, "GeneralMessage", "AddRecordMessage", "1002", Security.Language);
             else
                 DescriptionText = Data["UserName"].ToString();
+            RefreshState();
+        }
+
+        /// <summary>
+        /// A user is only saved here; the list adds, opens and deletes.
+        /// </summary>
+        public override void RefreshState()
+        {
+            Toolbarsettings.DisableAllButton();
+            Toolbarsettings.SaveButton = true;
+            Toolbarsettings.SetToolBarSetting();
         }
 
         public override void StartUpdateRecord()
@@ -180,7 +191,7 @@ namespace CymeRex.Plugins.SystemManagement.SystemUsers
         private void dxExplorerBar1_SelectedChange(DXExplorerBar _bar, DXExplorerBarItem _item)
         {
             //save
-            if (_item.Key == "1000")
+            if (_item.Key == "1000" && Toolbarsettings.SaveButton)
                 StartUpdateRecord();
         }
 
@@ -190,7 +201,7 @@ namespace CymeRex.Plugins.SystemManagement.SystemUsers
             text.Name = name;
             text.Location = new Point(118, top);
             text.Size = new Size(300, 21);
-            mrPanel1.Controls.Add(new MrLabel { Text = label, ForeColor = Color.White, TextAlign = ContentAlignment.MiddleRight, Location = new Point(3, top + 3), Size = new Size(109, 13) });
+            mrPanel1.Controls.Add(new MrLabel { Text = label, ForeColor = Color.White, TextAlign = ContentAlignment.MiddleRight, Location = new Point(3, top + 1), Size = new Size(109, 18) });
             mrPanel1.Controls.Add(text);
             return text;
         }

@@ -403,11 +403,13 @@ WHERE t.Deleted = 0 AND (IFNULL(p_TaskId, '') = '' OR t.TaskId = p_TaskId)
   AND (FN_TO_BIT(p_Active) IS NULL OR t.Active = FN_TO_BIT(p_Active))
 ORDER BY t.TaskName//
 
+-- Every job title with the customer's assignment (none for a new customer): the personnel card
+-- lists them all and saves the ones checked active.
 CREATE OR REPLACE PROCEDURE SP_GET_CUSTOMER_PUBLIC_CUSTOMERTASKS(p_CustomerId VARCHAR(50), p_Active VARCHAR(10))
-SELECT k.*, t.TaskCode, t.TaskName FROM CUSTOMER_PUBLIC_CUSTOMERSTASK k
-JOIN CUSTOMER_PUBLIC_TASKS t ON t.TaskId = k.TaskId
-WHERE k.Deleted = 0 AND (IFNULL(p_CustomerId, '') = '' OR k.CustomerId = p_CustomerId)
-  AND (FN_TO_BIT(p_Active) IS NULL OR k.Active = FN_TO_BIT(p_Active))
+SELECT k.CustomerTaskId, k.CustomerId, t.TaskId, t.TaskCode, t.TaskName, IFNULL(k.Active, 0) AS Active
+FROM CUSTOMER_PUBLIC_TASKS t
+LEFT JOIN CUSTOMER_PUBLIC_CUSTOMERSTASK k ON k.TaskId = t.TaskId AND k.Deleted = 0 AND k.CustomerId = p_CustomerId
+WHERE t.Deleted = 0 AND (FN_TO_BIT(p_Active) IS NULL OR IFNULL(k.Active, 0) = FN_TO_BIT(p_Active))
 ORDER BY t.TaskName//
 
 -- Customers with their working year's company, group and department. The seventh argument

@@ -99,6 +99,7 @@ namespace CymeRex.Plugins.CustomerManagement.Companies
             this.dxExplorerBar1.Items.AddRange(new GarriLio.DXUI.DXExplorerBarItem[] {
             dxExplorerBarItem1,
             dxExplorerBarItem2});
+            this.dxExplorerBar1.Items.Add(new GarriLio.DXUI.DXExplorerBarItem { Key = "1002", Text = "Yazdır" });
             this.dxExplorerBar1.Location = new System.Drawing.Point(10, 20);
             this.dxExplorerBar1.Name = "dxExplorerBar1";
             this.dxExplorerBar1.RenderMode = GarriLio.DXUI.Interface.DXRenderMode.OFFICE_2007_BLACK;

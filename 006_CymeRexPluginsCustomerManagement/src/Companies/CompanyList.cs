@@ -200,6 +200,7 @@ namespace CymeRex.Plugins.CustomerManagement.Companies
             if (_ds != null)
             {
                 dataGridView1.DataSource = _ds.Tables[0];
+                DataManager = (CurrencyManager)dataGridView1.BindingContext[_ds.Tables[0]];
                 RefreshState();
             }
         }

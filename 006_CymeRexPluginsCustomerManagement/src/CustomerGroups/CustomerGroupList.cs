@@ -228,6 +228,7 @@ namespace CymeRex.Plugins.CustomerManagement.CustomerGroups
             if (_ds != null)
             {
                 dataGridView1.DataSource = _ds.Tables[0];
+                DataManager = (CurrencyManager)dataGridView1.BindingContext[_ds.Tables[0]];
                 RefreshState();
             }
         }

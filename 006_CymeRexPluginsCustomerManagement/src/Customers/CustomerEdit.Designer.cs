@@ -234,7 +234,9 @@ namespace CymeRex.Plugins.CustomerManagement.Customers
 
         static WindowsControls.TabControl.TabPage Tab(TabControlEx tabs, string name, string text)
         {
-            WindowsControls.TabControl.TabPage page = new WindowsControls.TabControl.TabPage { Name = name, Text = text, Dock = DockStyle.Fill, CloseButton = false };
+            // A page is parented only while it is shown; its own binding context lets the lists on
+            // it fill before that.
+            WindowsControls.TabControl.TabPage page = new WindowsControls.TabControl.TabPage { Name = name, Text = text, Dock = DockStyle.Fill, CloseButton = false, BindingContext = new BindingContext() };
             tabs.Tabs.Add(page);
             return page;
         }

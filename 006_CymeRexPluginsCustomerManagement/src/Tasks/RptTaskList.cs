@@ -25,6 +25,7 @@ namespace CymeRex.Plugins.CustomerManagement.Tasks
         public RptTaskList()
         {
             Font itemFont = new Font("Verdana", 8F);
+            dxExplorerBar1.Name = "dxExplorerBar1";
             dxExplorerBar1.Text = "İşlemler";
             dxExplorerBar1.Location = new Point(10, 20);
             dxExplorerBar1.Size = new Size(179, 120);

@@ -11,9 +11,13 @@ FROM SYSTEM_USERS_ROLES ur JOIN SYSTEM_USERROLES r ON r.RoleId = ur.RoleId AND r
 WHERE ur.UserId = p_UserId AND ur.Deleted = 0 AND (p_Active IS NULL OR ur.Active = p_Active)//
 
 -- Every module, with the role's rights on it where the role has them (RoleId empty where not).
+-- FN_BIT keeps a right a bit (read as bool) where the role has none on the module.
+CREATE OR REPLACE FUNCTION FN_BIT(b INT) RETURNS TINYINT(1) DETERMINISTIC RETURN b//
+
 CREATE OR REPLACE PROCEDURE SP_GetRoleSecurity(p_RoleId VARCHAR(50), p_Active TINYINT)
-SELECT s.RoleSecurityId, s.RoleId, m.ModuleId, m.ModuleName, g.GroupName, s.IsRead, s.IsWrite,
-       s.IsDelete, s.Active
+SELECT s.RoleSecurityId, s.RoleId, m.ModuleId, m.ModuleName, g.GroupName, FN_BIT(IFNULL(s.IsRead, 0)) AS IsRead,
+       FN_BIT(IFNULL(s.IsWrite, 0)) AS IsWrite, FN_BIT(IFNULL(s.IsDelete, 0)) AS IsDelete,
+       FN_BIT(IFNULL(s.Active, 1)) AS Active
 FROM SYSTEM_MODULES m
 JOIN SYSTEM_MODULEGROUPS g ON g.ModuleGroupId = m.ModuleGroupId AND g.Deleted = 0
 LEFT JOIN SYSTEM_USERROLES_SECURITY s ON s.ModuleId = m.ModuleId AND s.RoleId = p_RoleId AND s.Deleted = 0

@@ -64,6 +64,12 @@ namespace Telrozo.Tests
         class ListScreen : DXContainerControl
         {
             public object Saved;
+            public bool Started, RefreshedBeforeStart;
+
+            public override void StartInitialize() { Started = true; base.StartInitialize(); }
+
+            // The lists set the toolbar from the rows they load at the start.
+            public override void RefreshState() { RefreshedBeforeStart |= !Started; }
 
             public void Open(DXContainerControl edit, DataRow row) { LoadControl(edit, row, LoadControlState.NewRecord); }
 
@@ -144,6 +150,7 @@ namespace Telrozo.Tests
                 main.Show();
                 ListScreen list = new ListScreen();
                 main.LoadControl(list, "List");
+                Assert.False(list.RefreshedBeforeStart);
                 DataTable table = new DataTable();
                 table.Columns.Add("UserName");
                 DataRow row = table.NewRow();

@@ -1,0 +1,182 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CymeRex.Plugins.PdksManagement.Holiday;
+using CymeRex.Plugins.PdksManagement.LetTime;
+using CymeRex.Plugins.PdksManagement.TickinOffDaily;
+using Xunit;
+
+namespace Telrozo.Tests
+{
+    /// <summary>
+    /// The PDKS screens (holidays, leave types, daily work plans), opened from the signed-in
+    /// client's menu and worked through their explorer bars, on the database db/start.sh loads.
+    /// Runs under a display (Xvfb).
+    /// </summary>
+    public class PdksScreenTests
+    {
+        readonly string run = Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        static DataTable Grid(Control screen, string name = "dataGridView1")
+        {
+            DataGridView grid = ClientSession.Field<DataGridView>(screen, name);
+            ClientSession.WaitFor(() => grid.DataSource != null);
+            return (DataTable)grid.DataSource;
+        }
+
+        static void Current(ApplicationManager.Controls.DXContainerControl list, string column, string value)
+        {
+            DataTable table = Grid(list);
+            list.DataManager.Position = table.Rows.IndexOf(table.Select(column + "='" + value + "'")[0]);
+        }
+
+        static int Count(string sql, params object[] values)
+        {
+            return TestDb.Query(sql, values.Select((v, i) => new SqlParameter("@p" + i, v)).ToArray()).Rows.Count;
+        }
+
+        [Fact]
+        public void AHolidayWithTwoRangesIsAddedReopenedChangedAndDeleted()
+        {
+            using (ClientSession client = new ClientSession())
+            {
+                HolidayList list = client.Open<HolidayList>("Tatil Günleri Tanımlama");
+                Grid(list);
+
+                ClientSession.Press(list, "1003");
+                HolidayEdit edit = client.Opened<HolidayEdit>();
+                DataTable ranges = Grid(edit, "gridControlLetTimes");
+                ClientSession.Field<TextBox>(edit, "txtDescription").Text = "Bayram " + run;
+                ranges.Rows.Add(null, null, "Arife", new DateTime(2030, 6, 1), new DateTime(2030, 6, 1));
+                ranges.Rows.Add(null, null, "Bayram", new DateTime(2030, 6, 2), new DateTime(2030, 6, 4));
+                ClientSession.Press(edit, "1000");
+                ClientSession.WaitFor(() => edit.IsDisposed);
+                const string details = "select * from TELROZO.PDKS_HOLIDAYS h join TELROZO.PDKS_HOLIDAYS_DETAIL d on d.HolidayId = h.HolidayId where h.Description = @p0";
+                Assert.Equal(2, Count(details, "Bayram " + run));
+
+                Current(list, "Description", "Bayram " + run);
+                list.StartOpenRecord();
+                edit = client.Opened<HolidayEdit>();
+                ranges = Grid(edit, "gridControlLetTimes");
+                ClientSession.WaitFor(() => ranges.Rows.Count == 2);
+                ranges.Select("Description='Arife'")[0].Delete();
+                ClientSession.Field<TextBox>(edit, "txtDescription").Text = "Kurban " + run;
+                ClientSession.Press(edit, "1000");
+                ClientSession.WaitFor(() => edit.IsDisposed);
+                Assert.Equal(1, Count(details + " and d.StartHoliday = '2030-06-02'", "Kurban " + run));
+                Assert.Equal(1, Count(details, "Kurban " + run));
+
+                Current(list, "Description", "Kurban " + run);
+                ClientSession.Press(list, "1001");
+                ClientSession.WaitFor(() => Count("select * from TELROZO.PDKS_HOLIDAYS where Description = @p0", "Kurban " + run) == 0);
+            }
+        }
+
+        [Fact]
+        public void TwoLeaveTypesAreAddedChangedDeletedAndTheirListPrintedAndExported()
+        {
+            using (ClientSession client = new ClientSession())
+            {
+                LetTimeList list = client.Open<LetTimeList>("İzin Tanımlama");
+                Grid(list);
+                foreach (string name in new[] { "Yıllık " + run, "Mazeret " + run })
+                {
+                    ClientSession.Press(list, "1003");
+                    LetTimeEdit edit = client.Opened<LetTimeEdit>();
+                    ClientSession.WaitFor(() => ClientSession.Field<ComboBox>(edit, "cboPayroll").DataSource != null);
+                    ClientSession.Field<TextBox>(edit, "txtSimpleEatTimeName").Text = name;
+                    ClientSession.Field<ComboBox>(edit, "cboIsPrice").SelectedIndex = name.StartsWith("Yıllık") ? 0 : 1;
+                    ClientSession.Field<ComboBox>(edit, "cboIzinSuresi").SelectedIndex = 1;
+                    ClientSession.Field<ComboBox>(edit, "cboAccountType").SelectedIndex = 2;
+                    ClientSession.Field<ComboBox>(edit, "cboPayroll").SelectedValue = 1;
+                    ClientSession.Press(edit, "1000");
+                    ClientSession.WaitFor(() => edit.IsDisposed);
+                }
+                const string paid = "select * from TELROZO.PDKS_LETTIMES where LetTimeName = @p0 and IsPrice = @p1 and IsDaily = 1 and AccountType = 2 and Payroll = 1";
+                Assert.Equal(1, Count(paid, "Yıllık " + run, 1));
+                Assert.Equal(1, Count(paid, "Mazeret " + run, 0));
+
+                Current(list, "LetTimeName", "Mazeret " + run);
+                list.StartOpenRecord();
+                LetTimeEdit change = client.Opened<LetTimeEdit>();
+                ClientSession.WaitFor(() => ClientSession.Field<TextBox>(change, "txtSimpleEatTimeName").Text == "Mazeret " + run);
+                ClientSession.Field<ComboBox>(change, "cboIzinSuresi").SelectedIndex = 0;
+                ClientSession.Press(change, "1000");
+                ClientSession.WaitFor(() => change.IsDisposed);
+                Assert.Equal(1, Count("select * from TELROZO.PDKS_LETTIMES where LetTimeName = @p0 and IsDaily = 0", "Mazeret " + run));
+
+                ClientSession.Press(list, "1002");
+                RptLetTimeList report = client.Opened<RptLetTimeList>();
+                Microsoft.Reporting.WinForms.LocalReport printed = ClientSession.Field<Microsoft.Reporting.WinForms.ReportViewer>(report, "rptView").LocalReport;
+                ClientSession.WaitFor(() => printed.DataSources.Count > 0 && printed.DataSources[0].Value != null);
+                Assert.Equal(2, ((DataView)printed.DataSources[0].Value).Table.Select("LetTimeName like '% " + run + "'").Length);
+                ClientSession.Press(report, "1002");
+                ClientSession.WaitFor(() => client.Messages.Contains("print dialog"));
+                string file = Path.Combine(Path.GetTempPath(), "izinler-" + run + ".xls");
+                client.FileToSave = file;
+                ClientSession.Press(report, "1004");
+                Assert.Contains("Yıllık " + run, File.ReadAllText(file));
+                File.Delete(file);
+
+                Current(list, "LetTimeName", "Yıllık " + run);
+                ClientSession.Press(list, "1001");
+                ClientSession.WaitFor(() => Grid(list).Select("LetTimeName='Yıllık " + run + "'").Length == 0);
+                Assert.Equal(0, Count("select * from TELROZO.PDKS_LETTIMES where LetTimeName = @p0 and Deleted = 0", "Yıllık " + run));
+            }
+        }
+
+        [Fact]
+        public void ADailyWorkPlanWithABreakAndAPayrollRuleIsAddedReopenedChangedAndDeleted()
+        {
+            using (ClientSession client = new ClientSession())
+            {
+                TickinOffMonthlyList list = client.Open<TickinOffMonthlyList>("PDKS-Çalışma Planı");
+                Grid(list);
+
+                ClientSession.Press(list, "1003");
+                TickinOffMonthlyEdit edit = client.Opened<TickinOffMonthlyEdit>();
+                DataTable breaks = Grid(edit, "gridcontrolDailyLets");
+                DataTable rules = Grid(edit, "gridControlPayroll");
+                ClientSession.Field<WindowsControls.TabControl.TabControlEx>(edit, "tabControlEx1").SelectedIndex = 0;
+                ClientSession.Field<TextBox>(edit, "txtDailyTickingoffName").Text = "Gündüz " + run;
+                ClientSession.Field<DateTimePicker>(edit, "dtStartWorkingTime").Value = DateTime.Today.AddHours(7.5);
+                DataRow pause = breaks.NewRow();
+                pause["Description"] = "Öğle";
+                pause["StartTime"] = DateTime.Today.AddHours(12);
+                pause["EndTime"] = DateTime.Today.AddHours(13);
+                breaks.Rows.Add(pause);
+                DataRow rule = rules.NewRow();
+                rule["PayrollId"] = 1;
+                rule["StartTime"] = DateTime.Today.AddHours(17);
+                rule["EndTime"] = DateTime.Today.AddHours(20);
+                rule["AddTime"] = DateTime.Today;
+                rule["Multiplier"] = 2;
+                rule["Price"] = 0;
+                rules.Rows.Add(rule);
+                ClientSession.Press(edit, "1000");
+                ClientSession.WaitFor(() => edit.IsDisposed);
+                const string plan = "select * from TELROZO.PDKS_TICKINGOFF_DAILY t join TELROZO.PDKS_TICKINGOFF_DAILY_LETS l on l.DailyTickingoffId = t.DailyTickingoffId "
+                    + "join TELROZO.PDKS_TICKINGOFF_DAILY_PAYROLL p on p.DailyTickingoffId = t.DailyTickingoffId where t.DailyTickingoffName = @p0 and t.StartWorkingTime like '07:30%' and p.Multiplier = @p1";
+                Assert.Equal(1, Count(plan, "Gündüz " + run, 2));
+
+                Current(list, "DailyTickingoffName", "Gündüz " + run);
+                list.StartOpenRecord();
+                edit = client.Opened<TickinOffMonthlyEdit>();
+                rules = Grid(edit, "gridControlPayroll");
+                ClientSession.WaitFor(() => rules.Rows.Count == 1);
+                ClientSession.Field<WindowsControls.TabControl.TabControlEx>(edit, "tabControlEx1").SelectedIndex = 0;
+                rules.Rows[0]["Multiplier"] = 3;
+                ClientSession.Press(edit, "1000");
+                ClientSession.WaitFor(() => edit.IsDisposed);
+                Assert.Equal(1, Count(plan, "Gündüz " + run, 3));
+
+                Current(list, "DailyTickingoffName", "Gündüz " + run);
+                ClientSession.Press(list, "1001");
+                ClientSession.WaitFor(() => Grid(list).Select("DailyTickingoffName='Gündüz " + run + "'").Length == 0);
+                Assert.Equal(0, Count("select * from TELROZO.PDKS_TICKINGOFF_DAILY where DailyTickingoffName = @p0 and Deleted = 0", "Gündüz " + run));
+            }
+        }
+    }
+}

@@ -2,10 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using ApplicationManager.Controls;
 using ApplicationManager.Enumerate;
+using WindowsControls.TabControl;
 using Xunit;
 
 namespace Telrozo.Tests
@@ -65,11 +69,12 @@ namespace Telrozo.Tests
         {
             public object Saved;
             public bool Started, RefreshedBeforeStart;
+            public int Refreshed;
 
             public override void StartInitialize() { Started = true; base.StartInitialize(); }
 
             // The lists set the toolbar from the rows they load at the start.
-            public override void RefreshState() { RefreshedBeforeStart |= !Started; }
+            public override void RefreshState() { RefreshedBeforeStart |= !Started; Refreshed++; }
 
             public void Open(DXContainerControl edit, DataRow row) { LoadControl(edit, row, LoadControlState.NewRecord); }
 
@@ -163,6 +168,17 @@ namespace Telrozo.Tests
                 Assert.Equal(LoadControlState.New, edit.State);
                 edit.Save();
                 Assert.Same(row, list.Saved);
+
+                // The edit's tab closed with its close button gives the toolbar back to the list.
+                TabControlEx tabs = main.Controls.OfType<TabControlEx>().Single();
+                Application.DoEvents();
+                Rectangle tab = tabs.Tabs[2].TabRectangle;
+                int refreshed = list.Refreshed;
+                typeof(TabControlEx).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(tabs, new object[] { new MouseEventArgs(MouseButtons.Left, 1, tab.Right - 26, tab.Y + 8, 0) });
+                Assert.Equal(2, tabs.Tabs.Count);
+                Assert.True(edit.IsDisposed);
+                Assert.True(list.Refreshed > refreshed);
             }
         }
     }

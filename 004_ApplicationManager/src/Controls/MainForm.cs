@@ -180,6 +180,9 @@ namespace ApplicationManager.Controls
             WindowsControls.TabControl.TabPage page = (WindowsControls.TabControl.TabPage)sender;
             tabControlEx1.Tabs.Remove(page);
             page.Dispose();
+            // Removing the page shows its neighbour without raising SelectedIndexChanged; the
+            // toolbar goes to the screen now shown, not to the closed one.
+            tabControlEx1_SelectedIndexChanged(tabControlEx1, EventArgs.Empty);
         }
 
         void ToolBar_ItemClicked(object sender, ToolStripItemClickedEventArgs e)

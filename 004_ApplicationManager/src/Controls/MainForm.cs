@@ -127,6 +127,9 @@ namespace ApplicationManager.Controls
             ModuleInfo info = _control.ModuleInfo;
             SetModuleInfo(ref info);
             _control.ModuleInfo = info;
+            // A screen that a plug-in opens itself (a print view) gets the texts of the program.
+            if (_control.Language == null)
+                _control.Language = Language;
             _control.UpdateLanguage(Security.Language);
 
             // The page is selected while still empty, so the toolbar waits for the screen to

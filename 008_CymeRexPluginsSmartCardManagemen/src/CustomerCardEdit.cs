@@ -7,7 +7,6 @@ using System.ComponentModel;
 using ApplicationManager.Controls;
 using ApplicationManager.Attribute;
 using ApplicationManager.Interface;
-using ApplicationManager.Windows;
 
 namespace CymeRex.Plugins.SmartCardManagement.CustomerCard
 {
@@ -125,7 +124,7 @@ namespace CymeRex.Plugins.SmartCardManagement.CustomerCard
             // for it.
             if (Data["CustomerCardId"] != DBNull.Value)
             {
-                _srvSmartCardManager.DELETE_SMARTCARD_CUSTOMERCARD(Data["CustomerCardId"].ToString(), null);
+                _srvSmartCardManager.DELETE_SMARTCARD_CUSTOMERCARD(Data["CustomerId"].ToString(), null);
             }
         }
 

@@ -5,11 +5,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using ApplicationManager.Attribute;
 using ApplicationManager.Controls;
-using ApplicationManager.Working;
 using ApplicationManager.Enumerate;
-using Database.Management;
 using System.Data.SqlClient;
-using Database.Management.Builder;
 using System.Threading;
 using ApplicationManager.Controls.UIControl;
 
@@ -111,7 +108,7 @@ namespace CymeRex.Plugins.SmartCardManagement.CustomerCard
         public override void DeleteRecord()
         {
             DataRow r = ((DataRowView)dataGridView1.BindingContext[_ds.Tables[0]].Current).Row;
-            _srvSmartCardManager.DELETE_SMARTCARD_CUSTOMERCARD(r["CustomerCardId"].ToString(), null);
+            _srvSmartCardManager.DELETE_SMARTCARD_CUSTOMERCARD(r["CustomerId"].ToString(), null);
         }
         public override void StartDeleteRecord()
         {

@@ -6,6 +6,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using CymeRex.Plugins.GuestManagement.CardList;
+using CymeRex.Plugins.SmartCardManagement.CustomerCard;
 using Xunit;
 
 namespace Telrozo.Tests
@@ -76,6 +77,59 @@ namespace Telrozo.Tests
                 ClientSession.WaitFor(() => cards.Select("CardNumber='00" + run + "'").Length == 0);
                 Assert.Equal(0, Count(card, "00" + run, "Kapı " + run));
                 Assert.Equal(1, Count(card, "7F" + run, "7F" + run));
+            }
+        }
+
+        [Fact]
+        public void CardsAreGivenToTwoCustomersFoundByNumberAndByNameAndOneTakenBack()
+        {
+            string[] customers = { Guid.NewGuid().ToString(), Guid.NewGuid().ToString() };
+            string[] names = { "Ayşe", "Mehmet" };
+            for (int i = 0; i < 2; i++)
+                TestDb.Query("insert into TELROZO.CUSTOMER_LIST (CustomerId, CustomerTypeId, CustomerCode, CustomerName, CustomerLastName, CardTypeId) values (@p0, 1, @p1, @p2, @p3, 1); select 1",
+                    new SqlParameter("@p0", customers[i]), new SqlParameter("@p1", "S" + run + i), new SqlParameter("@p2", names[i]), new SqlParameter("@p3", "Kart" + run));
+            using (ClientSession client = new ClientSession())
+            {
+                CustomerCardList list = client.Open<CustomerCardList>("Müşteri Kartları");
+                DataGridView grid = ClientSession.Field<DataGridView>(list, "dataGridView1");
+                ClientSession.WaitFor(() => grid.DataSource != null);
+                for (int i = 0; i < 2; i++)
+                {
+                    list.StartNewRecord();
+                    CustomerCardEdit edit = client.Opened<CustomerCardEdit>();
+                    string customer = customers[i];
+                    client.Pick = picker =>
+                    {
+                        DataGridView rows = ClientSession.Field<DataGridView>(picker, "grid");
+                        rows.CurrentCell = rows.Rows.Cast<DataGridViewRow>().Single(r => ((DataRowView)r.DataBoundItem)["CustomerId"].ToString() == customer).Cells[0];
+                        ClientSession.Field<Button>(picker, "button1").PerformClick();
+                    };
+                    ClientSession.Field<Button>(edit, "button1").PerformClick();
+                    Assert.Equal(names[i] + " Kart" + run, ClientSession.Field<TextBox>(edit, "txtNameLastName").Text);
+                    ClientSession.Field<TextBox>(edit, "txtCardNumber").Text = "5" + i + run;
+                    ClientSession.Field<TextBox>(edit, "txtCardLabel").Text = names[i];
+                    ClientSession.Press(edit, "1000");
+                    ClientSession.WaitFor(() => edit.IsDisposed);
+                }
+                const string given = "select * from TELROZO.SMARTCARD_CARDS where CardNumber = @p0 and CustomerId = @p1 and IsUsing = 1";
+                Assert.Equal(1, Count(given, "50" + run, customers[0]));
+                Assert.Equal(1, Count(given, "51" + run, customers[1]));
+
+                ClientSession.Show(list);
+                PresentCard(client, "50" + run);
+                ClientSession.Field<Button>(list, "button2").PerformClick();
+                ClientSession.Field<Button>(list, "button1").PerformClick();
+                ClientSession.WaitFor(() => ((DataTable)grid.DataSource).Rows.Count == 1 && ((DataTable)grid.DataSource).Rows[0]["CustomerId"].ToString() == customers[0]);
+
+                ClientSession.Field<TextBox>(list, "textBox2").Text = "";
+                ClientSession.Field<TextBox>(list, "textBox3").Text = "Mehmet Kart" + run;
+                ClientSession.Field<Button>(list, "button1").PerformClick();
+                ClientSession.WaitFor(() => ((DataTable)grid.DataSource).Rows.Count == 1 && ((DataTable)grid.DataSource).Rows[0]["CustomerId"].ToString() == customers[1]);
+
+                ClientSession.Field<ContextMenuStrip>(list, "contextMenuStrip1").Items["cntmnuDelete"].PerformClick();
+                ClientSession.WaitFor(() => ((DataTable)grid.DataSource).Rows.Count == 0);
+                Assert.Equal(0, Count(given, "51" + run, customers[1]));
+                Assert.Equal(1, Count(given, "50" + run, customers[0]));
             }
         }
     }

@@ -27,6 +27,8 @@ namespace Telrozo.Tests
         public readonly CymeRex.MainForm Main;
         public readonly List<string> Messages = new List<string>();
         public string FileToSave;
+        /// <summary>Chooses in the next picker (ISelectRecord) window that opens.</summary>
+        public Action<Form> Pick;
         readonly System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 50 };
 
         public ClientSession()
@@ -62,6 +64,12 @@ namespace Telrozo.Tests
                 {
                     Messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form));
                     form.DialogResult = form.Controls.OfType<Button>().Any(b => b.DialogResult == DialogResult.Yes) ? DialogResult.Yes : DialogResult.OK;
+                }
+                else if (form is ApplicationManager.Interface.ISelectRecord && form.Visible && Pick != null)
+                {
+                    Action<Form> pick = Pick;
+                    Pick = null;
+                    pick(form);
                 }
                 else if (type == "System.Windows.Forms.CommonDialog+DialogForm" && form.Text == "Save As" && FileToSave != null)
                 {
@@ -117,6 +125,13 @@ namespace Telrozo.Tests
         {
             WaitFor(() => All(Main).OfType<T>().Any(c => !c.IsDisposed));
             return All(Main).OfType<T>().Last(c => !c.IsDisposed);
+        }
+
+        /// <summary>Brings the tab of a screen to the front, as a click on its header does.</summary>
+        public static void Show(DXContainerControl screen)
+        {
+            WindowsControls.TabControl.TabPage page = (WindowsControls.TabControl.TabPage)screen.Parent;
+            page.TabControl.SelectedItem = page;
         }
 
         /// <summary>Chooses the explorer bar item with the key, as a click on it does.</summary>

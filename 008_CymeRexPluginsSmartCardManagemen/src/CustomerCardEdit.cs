@@ -215,8 +215,8 @@ namespace CymeRex.Plugins.SmartCardManagement.CustomerCard
                 , row["Description"].ToString()
                 , Security.UserId
                 , (bool)row["Active"], null);
-                // The id returned by the service is kept on the row. DeleteRecord relies on it to
-                // find the assignment later.
+                // The id returned by the service is kept on the row. DeleteRecord takes it as the
+                // sign that the assignment was saved.
                 row["CustomerCardId"] = _dsTemp.Tables[0].Rows[0]["CustomerCardId"].ToString();
             }
             catch (Exception)

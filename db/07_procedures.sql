@@ -509,7 +509,7 @@ CREATE OR REPLACE PROCEDURE SP_GET_SMARTCARD_CUSTOMERCARDS(p_CustomerCardId VARC
 SELECT cc.*, s.CardNumber, s.CardLabel, s.CardTypeId, l.CustomerCode, l.CustomerName, l.CustomerLastName,
        CONCAT(l.CustomerName, ' ', l.CustomerLastName) AS NameLastName
 FROM SMARTCARD_CUSTOMERCARDS cc
-JOIN SMARTCARD_CARDS s ON s.CardId = cc.CardId
+JOIN SMARTCARD_CARDS s ON s.CardId = cc.CardId AND s.CustomerId = cc.CustomerId
 JOIN CUSTOMER_LIST l ON l.CustomerId = cc.CustomerId
 WHERE cc.Deleted = 0 AND (IFNULL(p_CustomerCardId, '') = '' OR cc.CustomerCardId = p_CustomerCardId)
   AND (IFNULL(p_CustomerId, '') = '' OR cc.CustomerId = p_CustomerId)

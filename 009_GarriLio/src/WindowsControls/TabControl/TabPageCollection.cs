@@ -51,6 +51,9 @@ namespace WindowsControls.TabControl
         public void Add(TabPage page)
         {
             page.TabControl = this.owner;
+            // Every page is a hidden child of the panel until it is shown, so its controls bind.
+            page.Visible = false;
+            page.Parent = this.owner.ItemsParent;
             this.pages.Add(page);
             this.calculated = false;
             this.owner.Invalidate();

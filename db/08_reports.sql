@@ -374,10 +374,11 @@ WHERE w.Deleted = 0 AND (IFNULL(p_WorkPlanId, '') = '' OR w.WorkPlanId = p_WorkP
   AND (FN_TO_BIT(p_Active) IS NULL OR w.Active = FN_TO_BIT(p_Active))
 ORDER BY w.WorkPlanName//
 
--- Leaves, advances and bonuses of a period, each with its customer.
+-- Leaves, advances and bonuses of a period, each with its customer (the screens filter on its
+-- Deleted, company, group and department).
 CREATE OR REPLACE PROCEDURE SP_GET_PDKS_CUSTOMER_LETTIMES(p_StartTransactionDate VARCHAR(64), p_EndTransactionDate VARCHAR(64))
 SELECT p.*, t.LetTimeName, t.IsPrice, c.CustomerCode, c.CustomerName, c.CustomerLastName, c.NameLastName,
-       c.CustomerTypeId, c.EndPermissionDate
+       c.CustomerTypeId, c.EndPermissionDate, c.Deleted, c.CustomerCompanyId, c.CustomerGroupId, c.CustomerDepartmentId
 FROM PDKS_PERSONEL_LETS p JOIN V_CUSTOMER_PUBLIC_LIST c ON c.CustomerId = p.CustomerId
 LEFT JOIN PDKS_LETTIMES t ON t.LetTimeId = p.LetTimeId
 WHERE (FN_TO_DATE(p_StartTransactionDate) IS NULL OR p.StartDate >= FN_TO_DATE(p_StartTransactionDate))
@@ -386,7 +387,8 @@ ORDER BY p.StartDate, c.NameLastName//
 
 CREATE OR REPLACE PROCEDURE SP_GET_PDKS_CUSTOMER_ADVANCES(p_StartTransactionDate VARCHAR(64), p_EndTransactionDate VARCHAR(64))
 SELECT a.*, c.CustomerCode, c.CustomerName, c.CustomerLastName, c.NameLastName, c.StartWorkingDate, c.FinishWorkingDate,
-       c.MountlyPrice, c.DailyPrice, c.HourPrice1, c.HourPrice2, c.HourPrice3
+       c.MountlyPrice, c.DailyPrice, c.HourPrice1, c.HourPrice2, c.HourPrice3,
+       c.Deleted, c.CustomerCompanyId, c.CustomerGroupId, c.CustomerDepartmentId
 FROM PDKS_ADVANCES a JOIN V_CUSTOMER_PUBLIC_LIST c ON c.CustomerId = a.CustomerId
 WHERE (FN_TO_DATE(p_StartTransactionDate) IS NULL OR a.AdvanceDate >= FN_TO_DATE(p_StartTransactionDate))
   AND (FN_TO_DATE(p_EndTransactionDate) IS NULL OR a.AdvanceDate <= FN_TO_DATE(p_EndTransactionDate))
@@ -394,7 +396,8 @@ ORDER BY a.AdvanceDate, c.NameLastName//
 
 CREATE OR REPLACE PROCEDURE SP_GET_PDKS_CUSTOMER_BONUS(p_StartTransactionDate VARCHAR(64), p_EndTransactionDate VARCHAR(64))
 SELECT b.*, c.CustomerCode, c.CustomerName, c.CustomerLastName, c.NameLastName, c.StartWorkingDate, c.FinishWorkingDate,
-       c.MountlyPrice, c.DailyPrice, c.HourPrice1, c.HourPrice2, c.HourPrice3
+       c.MountlyPrice, c.DailyPrice, c.HourPrice1, c.HourPrice2, c.HourPrice3,
+       c.Deleted, c.CustomerCompanyId, c.CustomerGroupId, c.CustomerDepartmentId
 FROM PDKS_CUSTOMER_BONUS b JOIN V_CUSTOMER_PUBLIC_LIST c ON c.CustomerId = b.CustomerId
 WHERE (FN_TO_DATE(p_StartTransactionDate) IS NULL OR b.BonusDate >= FN_TO_DATE(p_StartTransactionDate))
   AND (FN_TO_DATE(p_EndTransactionDate) IS NULL OR b.BonusDate <= FN_TO_DATE(p_EndTransactionDate))
@@ -444,7 +447,8 @@ ORDER BY r.RotationDate, c.NameLastName//
 -- ---------------------------------------------------------------- PDKS reports
 
 -- The rows GenerateReport (PdksManagement.6) reads by position: 0 customers, 1 attendance
--- records, 2 pay categories, 3 breaks of the daily tick-offs, 4 their pay windows, 5 leaves,
+-- records, 2 pay categories, 3 breaks of the daily tick-offs, 4 their pay windows (with the category's
+-- name), 5 leaves,
 -- 6 advances, 7 bonuses, 8 leave kinds, 9 the customers' shifts by day, 10 the daily tick-offs.
 CREATE OR REPLACE PROCEDURE SP_RPT_GET_PDKS_REPORT(p_StartTransactionDate VARCHAR(64), p_EndTransactionDate VARCHAR(64),
     p_CustomerCode VARCHAR(50), p_NameLastName VARCHAR(250), p_CustomerCompanyId VARCHAR(50), p_CustomerGroupId VARCHAR(50),
@@ -467,7 +471,8 @@ BEGIN
   ORDER BY t.InTransactionDate;
   SELECT * FROM PDKS_PAYROLL ORDER BY PayrollId;
   SELECT * FROM PDKS_TICKINGOFF_DAILY_LETS;
-  SELECT * FROM PDKS_TICKINGOFF_DAILY_PAYROLL ORDER BY StartTime;
+  SELECT d.*, p.PayrollName FROM PDKS_TICKINGOFF_DAILY_PAYROLL d LEFT JOIN PDKS_PAYROLL p ON p.PayrollId = d.PayrollId
+  ORDER BY d.StartTime;
   SELECT p.*, t.LetTimeName, t.IsPrice, t.IsDaily, t.Payroll, t.AccountType
   FROM PDKS_PERSONEL_LETS p JOIN RptCustomers c ON c.CustomerId = p.CustomerId
   LEFT JOIN PDKS_LETTIMES t ON t.LetTimeId = p.LetTimeId

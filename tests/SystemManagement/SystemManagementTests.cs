@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using ApplicationManager.Controls;
+using CymeRex.Plugins.CustomerManagement.Companies;
 using CymeRex.Plugins.SystemManagement.ModuleGroups;
 using CymeRex.Plugins.SystemManagement.Modules;
 using CymeRex.Plugins.SystemManagement.ProgramGroups;
@@ -249,7 +250,7 @@ namespace Telrozo.Tests
             }
         }
         [Fact]
-        public void AModuleIsRegisteredFromAPlugInLibraryAndReachesTheExplorerOnceARoleMayReadIt()
+        public void AModuleIsRegisteredFromAPlugInLibraryAndReachesTheExplorerAtTheNextLoginOnceARoleMayReadIt()
         {
             string name = "Modül " + Guid.NewGuid().ToString("N").Substring(0, 8);
             using (Client client = new Client())
@@ -259,19 +260,19 @@ namespace Telrozo.Tests
                 client.Press(list, "1003");
                 ModuleEdit edit = client.Opened<ModuleEdit>();
                 Client.WaitFor(() => Field<ComboBox>(edit, "cboGroupName").DataSource != null);
-                client.FileToOpen = typeof(SystemUserList).Assembly.Location;
+                client.FileToOpen = typeof(CompanyList).Assembly.Location;
                 Field<Button>(edit, "btnLoadModule").PerformClick();
                 ComboBox modules = Field<ComboBox>(edit, "cmbModules");
                 Client.WaitFor(() => modules.Items.Count > 1);
-                modules.SelectedValue = "Sistem Kullanıcıları";
+                modules.SelectedValue = "Firma bilgileri";
                 Field<TextBox>(edit, "txtProgramNode").Text = name;
                 Field<ComboBox>(edit, "cboGroupName").SelectedIndex = 0;
                 client.Press(edit, "1000");
                 Client.WaitFor(() => edit.IsDisposed);
 
                 DataTable module = TestDb.Query("select ModuleId from SYSTEM_MODULES where ModuleName = @name and Assembly = @assembly and Type = @type",
-                    new SqlParameter("@name", name), new SqlParameter("@assembly", "System Management.dll"),
-                    new SqlParameter("@type", typeof(SystemUserList).FullName));
+                    new SqlParameter("@name", name), new SqlParameter("@assembly", "Customer Management.dll"),
+                    new SqlParameter("@type", typeof(CompanyList).FullName));
                 Assert.Single(module.Rows);
                 Assert.Single(Grid(list).Select("ModuleName='" + name + "'"));
 
@@ -282,7 +283,13 @@ namespace Telrozo.Tests
                 string moduleId = module.Rows[0][0].ToString();
                 Assert.Empty(service.GetModuleGroupsAndModules(admin).Tables[2].Select("ModuleId='" + moduleId + "'"));
                 service.AddNewRoleSecurity(role, null, null, null, moduleId, admin, true, false, false, true);
-                Assert.Single(service.GetModuleGroupsAndModules(admin).Tables[2].Select("ModuleId='" + moduleId + "'"));
+                using (ClientSession session = new ClientSession())
+                {
+                    IEnumerable<DXExplorerBarItem> explorer = ClientSession.All(session.Main).OfType<DXExplorerBar>()
+                        .SelectMany(bar => bar.Items.Cast<DXExplorerBarItem>()).SelectMany(group => group.Tag as DXExplorerBarItemCollection ?? new DXExplorerBarItemCollection());
+                    Assert.Single(explorer, item => item.Text == name);
+                    session.Open<CompanyList>(name);
+                }
 
                 Select(list, "ModuleName", name);
                 client.Press(list, "1001");

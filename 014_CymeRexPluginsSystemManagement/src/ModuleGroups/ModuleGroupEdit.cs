@@ -93,7 +93,7 @@ namespace CymeRex.Plugins.SystemManagement.ModuleGroups
             cmbProgramGroups.DataSource = _dsprogramGroups.Tables[0];
 
             if (Data["ProgramGroupId"] != System.DBNull.Value)
-                cmbProgramGroups.SelectedValue = Data["ProgramGroupId"];
+                cmbProgramGroups.SelectedValue = Data["ProgramGroupId"].ToString();
             else
                 cmbProgramGroups.SelectedIndex = -1;
 

@@ -137,7 +137,7 @@ namespace CymeRex.Plugins.SystemManagement.Modules
                 // txtProgramNode. Here it writes back the values copied from the record just
                 // above.
                 this.cmbModules.SelectedIndex = 0;
-                this.cboGroupName.SelectedValue = data["ModuleGroupId"];
+                this.cboGroupName.SelectedValue = data["ModuleGroupId"].ToString();
             }
             // A detached row is a new record, so the header shows the add-record text instead of a
             // module name.

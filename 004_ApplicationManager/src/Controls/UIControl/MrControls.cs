@@ -1,3 +1,6 @@
+using System;
+using System.ComponentModel;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace ApplicationManager.Controls.UIControl
@@ -18,6 +21,33 @@ namespace ApplicationManager.Controls.UIControl
         public MrCombobox()
         {
             SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
+        }
+
+        /// <summary>
+        /// The value is found as the bound column's type: "3" or (short)3 selects the int 3, a Guid's
+        /// text selects the Guid, as the bound DataView finds it on .NET. Mono compares the value as
+        /// given, so it found none of them.
+        /// </summary>
+        public new object SelectedValue
+        {
+            get { return base.SelectedValue; }
+            set { base.SelectedValue = ToValueMemberType(value); }
+        }
+
+        object ToValueMemberType(object value)
+        {
+            if (value == null || value is DBNull || DataManager == null)
+                return value;
+            PropertyDescriptor member = DataManager.GetItemProperties().Find(new BindingMemberInfo(ValueMember).BindingField, true);
+            if (member == null || member.PropertyType.IsInstanceOfType(value))
+                return value;
+            if (value is string)
+            {
+                TypeConverter converter = TypeDescriptor.GetConverter(member.PropertyType);
+                return converter.IsValid(value) ? converter.ConvertFrom(null, CultureInfo.InvariantCulture, value) : value;
+            }
+            return value is IConvertible && typeof(IConvertible).IsAssignableFrom(member.PropertyType)
+                ? Convert.ChangeType(value, member.PropertyType, CultureInfo.InvariantCulture) : value;
         }
     }
 

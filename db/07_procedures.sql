@@ -407,10 +407,10 @@ WHERE t.Deleted = 0 AND (IFNULL(p_TaskId, '') = '' OR t.TaskId = p_TaskId)
   AND (FN_TO_BIT(p_Active) IS NULL OR t.Active = FN_TO_BIT(p_Active))
 ORDER BY t.TaskName//
 
--- Every job title with the customer's assignment (none for a new customer): the personnel card
--- lists them all and saves the ones checked active.
+-- Every job title with the customer's assignment (none for a new customer), Active a bit (read as
+-- bool): the personnel card lists them all and saves the ones checked active.
 CREATE OR REPLACE PROCEDURE SP_GET_CUSTOMER_PUBLIC_CUSTOMERTASKS(p_CustomerId VARCHAR(50), p_Active VARCHAR(10))
-SELECT k.CustomerTaskId, k.CustomerId, t.TaskId, t.TaskCode, t.TaskName, IFNULL(k.Active, 0) AS Active
+SELECT k.CustomerTaskId, k.CustomerId, t.TaskId, t.TaskCode, t.TaskName, TELROZO_SYSTEM.FN_BIT(IFNULL(k.Active, 0)) AS Active
 FROM CUSTOMER_PUBLIC_TASKS t
 LEFT JOIN CUSTOMER_PUBLIC_CUSTOMERSTASK k ON k.TaskId = t.TaskId AND k.Deleted = 0 AND k.CustomerId = p_CustomerId
 WHERE t.Deleted = 0 AND (FN_TO_BIT(p_Active) IS NULL OR IFNULL(k.Active, 0) = FN_TO_BIT(p_Active))

@@ -161,6 +161,13 @@ INSERT INTO SYSTEM_MODULES (ModuleId, ModuleGroupId, InstanceId, ModuleName, Ass
   (UUID(), '20000000-0000-4000-8000-000000000012', 'D0B00BCB-FAC7-470f-B9EF-EAF1E3D57B40', 'Sistem Kullanıcıları', 'System Management.dll',
    'CymeRex.Plugins.SystemManagement.SystemUsers.SystemUserList', 0, 'Sistem Kullancılarını Tanımlar ve Görüntüler.', 55, @AdminId);
 
+-- The rights the personnel card checks to grant door and meal permissions; they open the personnel list.
+INSERT INTO SYSTEM_MODULES (ModuleId, ModuleGroupId, InstanceId, ModuleName, Assembly, Type, ModuleType, Description, OrderBy, CreatedUserId) VALUES
+  (UUID(), '20000000-0000-4000-8000-000000000002', '4E62F788-EAA2-4ccc-9FE9-0C492EDC6022', 'Geçiş Yetkileri', 'Customer Management.dll',
+   'CymeRex.Plugins.CustomerManagement.Customers.CustomerList', 0, 'Personele Geçiş Yetkisi Verir', 56, @AdminId),
+  (UUID(), '20000000-0000-4000-8000-000000000002', 'DF0684A4-3B93-419d-A883-D136EC6BF860', 'Yemek Yetkileri', 'Customer Management.dll',
+   'CymeRex.Plugins.CustomerManagement.Customers.CustomerList', 0, 'Personele Yemek Yetkisi Verir', 57, @AdminId);
+
 -- The administrators' role may read, write and delete in every module.
 INSERT INTO SYSTEM_USERROLES_SECURITY (RoleSecurityId, RoleId, ModuleId, CompanyId, RegionId, ProjectId, IsRead, IsWrite, IsDelete, CreatedUserId)
 SELECT UUID(), '8a3e9d4b-2c1f-4b6a-8d7e-6f5a4b3c2d01', ModuleId, @CompanyId, @RegionId, @ProjectId, 1, 1, 1, @AdminId FROM SYSTEM_MODULES;

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
 using CymeRex.Plugins.CustomerManagement.Controls;
 
@@ -102,6 +103,20 @@ namespace BradaZo.Controls
         public object DataItem
         {
             get { return mData; }
+        }
+
+        /// <summary>
+        /// The text colour, changed only when it differs: the permission trees set it while they
+        /// draw a node, and each change draws the node again.
+        /// </summary>
+        public new Color ForeColor
+        {
+            get { return base.ForeColor; }
+            set
+            {
+                if (base.ForeColor != value)
+                    base.ForeColor = value;
+            }
         }
     }
 }

@@ -126,7 +126,7 @@ namespace CymeRex.Plugins.CustomerManagement.CustomerGroups
       cboCompany.DataSource = _dsCustomerCompanys.Tables[0];
       // DisplayMember, ValueMember and DataSource must be set first so that SelectedValue can be
       // matched against CompanyId.
-      cboCompany.SelectedValue = Data["CustomerCompanyId"].ToString();
+      cboCompany.SelectedValue = Data["CustomerCompanyId"];
       dataGridView1.DataSource = _dsCustomerDepartments.Tables[0];
     }
     #endregion

@@ -102,7 +102,7 @@ namespace CymeRex.Plugins.CustomerManagement.Customers
             mrTextBox2 = Field(tabGenel, new MrTextBox(), "mrTextBox2", "Kart No", 10, 185, 200);
             mrTextBox2.TextChanged += mrTextBox2_TextChanged;
             btnSmartCard = Button(tabGenel, "btnSmartCard", "Kart Oku", 320, 158, btnSmartCard_Click);
-            chkActive = Field(tabGenel, new MrCheckBox { Text = "Aktif" }, "chkActive", "", 10, 210, 200);
+            chkActive = Field(tabGenel, new MrCheckBox { Text = "Aktif", ForeColor = Color.White }, "chkActive", "", 10, 210, 200);
             txtDescription = Field(tabGenel, new MrTextBox(), "txtDescription", "Açıklama", 10, 235, 300);
             pctPicture = Field(tabGenel, new MrPictureBox { SizeMode = PictureBoxSizeMode.StretchImage, BorderStyle = BorderStyle.FixedSingle }, "pctPicture", "", 440, 10, 100);
             pctPicture.Height = 100;
@@ -229,7 +229,8 @@ namespace CymeRex.Plugins.CustomerManagement.Customers
 
         static TabControlEx Tabs(string name)
         {
-            return new TabControlEx { Name = name, Dock = DockStyle.Fill, TabHeight = 20, TabsLayout = TabsLayout.Top, Font = new Font("Tahoma", 8F), SelectedTabFont = new Font("Tahoma", 8F, FontStyle.Bold) };
+            // The first page added is the one shown, as in the other screens' designers.
+            return new TabControlEx { Name = name, SelectedIndex = 0, Dock = DockStyle.Fill, TabHeight = 20, TabsLayout = TabsLayout.Top, Font = new Font("Tahoma", 8F), SelectedTabFont = new Font("Tahoma", 8F, FontStyle.Bold) };
         }
 
         static WindowsControls.TabControl.TabPage Tab(TabControlEx tabs, string name, string text)
@@ -247,7 +248,7 @@ namespace CymeRex.Plugins.CustomerManagement.Customers
         static T Field<T>(Control parent, T control, string name, string label, int x, int y, int width, bool labelAbove = false) where T : Control
         {
             if (label != "")
-                parent.Controls.Add(new MrLabel { Text = label, Location = new Point(x, labelAbove ? y - 16 : y + 3), AutoSize = true });
+                parent.Controls.Add(new MrLabel { Text = label, Location = new Point(x, labelAbove ? y - 16 : y + 3), AutoSize = true, ForeColor = Color.White, BackColor = Color.Transparent });
             control.Name = name;
             control.SetBounds(labelAbove ? x : x + 100, y, width, control.Height);
             parent.Controls.Add(control);

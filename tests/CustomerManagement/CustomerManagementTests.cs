@@ -18,6 +18,7 @@ using CymeRex.Plugins.CustomerManagement.Customers;
 using CymeRex.Plugins.CustomerManagement.Tasks;
 using GarriLio.DXUI;
 using Xunit;
+using static Telrozo.Tests.ClientSession;
 
 namespace Telrozo.Tests
 {
@@ -122,29 +123,6 @@ namespace Telrozo.Tests
                 answer.Dispose();
                 Main.Dispose();
             }
-        }
-
-        static IEnumerable<Control> All(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (Control grandChild in All(child))
-                    yield return grandChild;
-            }
-        }
-
-        static void WaitFor(Func<bool> done)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!done())
-            {
-                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(30), "timed out");
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            Thread.Sleep(100);
-            Application.DoEvents();
         }
 
         /// <summary>A control or component of a screen by its field name, also on a tab not shown.</summary>

@@ -7,6 +7,7 @@ using System.Xml.Serialization;
 using System.Windows.Forms;
 using ApplicationManager.Controls;
 using Xunit;
+using static Telrozo.Tests.ClientSession;
 
 namespace Telrozo.Tests
 {

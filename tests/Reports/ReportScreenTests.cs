@@ -12,6 +12,7 @@ using ApplicationManager.Controls;
 using GarriLio.DXUI;
 using Microsoft.Reporting.WinForms;
 using Xunit;
+using static Telrozo.Tests.ClientSession;
 
 namespace Telrozo.Tests
 {
@@ -73,29 +74,6 @@ namespace Telrozo.Tests
         {
             answering.Dispose();
             main.Dispose();
-        }
-
-        static IEnumerable<Control> All(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (Control grandChild in All(child))
-                    yield return grandChild;
-            }
-        }
-
-        static void WaitFor(Func<bool> done)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!done())
-            {
-                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(30), "timed out");
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            Thread.Sleep(100);
-            Application.DoEvents();
         }
 
         static T Find<T>(Control screen, string name) where T : Control

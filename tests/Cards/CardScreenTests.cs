@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Windows.Forms;
 using CymeRex.Plugins.GuestManagement.CardList;
 using CymeRex.Plugins.SmartCardManagement.CustomerCard;
@@ -24,21 +25,28 @@ namespace Telrozo.Tests
             return TestDb.Query(sql, values.Select((v, i) => new SqlParameter("@p" + i, v)).ToArray()).Rows.Count;
         }
 
-        /// <summary>The reader: the client connects to it, and it presents one card.</summary>
-        static void PresentCard(ClientSession client, string card)
+        /// <summary>
+        /// The desk reader, played at a port of its own: the client connects to it at its start
+        /// (Setting.xml's ComPort "127.0.0.1:port"); a line written to it presents a card at reader 1,
+        /// the shipped ReaderId.
+        /// </summary>
+        static ClientSession StartAtDeskReader(out StreamWriter desk)
         {
             TcpListener reader = new TcpListener(IPAddress.Loopback, 0);
             reader.Start();
-            client.Main.Reader.Connect(IPAddress.Loopback, ((IPEndPoint)reader.LocalEndpoint).Port);
-            StreamWriter line = new StreamWriter(reader.AcceptTcpClient().GetStream()) { AutoFlush = true, NewLine = "\n" };
-            line.WriteLine(client.Main.Reader.DeviceId + " Card " + card);
+            ClientSession client = new ClientSession("127.0.0.1:" + ((IPEndPoint)reader.LocalEndpoint).Port);
+            ClientSession.WaitFor(reader.Pending);
+            desk = new StreamWriter(reader.AcceptTcpClient().GetStream()) { AutoFlush = true, NewLine = "\n" };
             reader.Stop();
+            return client;
         }
 
         [Fact]
         public void VisitorCardsAreTypedOrReadSavedChangedAndDeleted()
         {
-            using (ClientSession client = new ClientSession())
+            StreamWriter desk;
+            using (ClientSession client = StartAtDeskReader(out desk))
+            using (desk)
             {
                 CardList list = client.Open<CardList>("Ziyaretci Kartları");
                 DataGridView grid = ClientSession.Field<DataGridView>(list, "dataGridView1");
@@ -54,7 +62,7 @@ namespace Telrozo.Tests
                 ClientSession.WaitFor(() => client.Messages.Contains("Kayıt İşlemi Tamamlandı!"));
                 Assert.Equal(1, Count(card, "00" + run, "Ziyaretçi " + run));
 
-                PresentCard(client, "7F" + run);
+                desk.WriteLine("1 Card 7F" + run);
                 ClientSession.Field<Button>(list, "btnReadCard").PerformClick();
                 Assert.Equal("7F" + run, number.Text);
                 Assert.Equal("7F" + run, label.Text);
@@ -85,10 +93,17 @@ namespace Telrozo.Tests
         {
             string[] customers = { Guid.NewGuid().ToString(), Guid.NewGuid().ToString() };
             string[] names = { "Ayşe", "Mehmet" };
+            string[] cards = { "50" + run, "51" + run };
             for (int i = 0; i < 2; i++)
+            {
                 TestDb.Query("insert into TELROZO.CUSTOMER_LIST (CustomerId, CustomerTypeId, CustomerCode, CustomerName, CustomerLastName, CardTypeId) values (@p0, 1, @p1, @p2, @p3, 1); select 1",
                     new SqlParameter("@p0", customers[i]), new SqlParameter("@p1", "S" + run + i), new SqlParameter("@p2", names[i]), new SqlParameter("@p3", "Kart" + run));
-            using (ClientSession client = new ClientSession())
+                TestDb.Query("insert into TELROZO.SMARTCARD_CARDS (CardId, CardNumber, CardLabel, CardTypeId, IsUsing, Active, Deleted) values (@p0, @p1, @p2, 1, 0, 1, 0); select 1",
+                    new SqlParameter("@p0", Guid.NewGuid().ToString()), new SqlParameter("@p1", cards[i]), new SqlParameter("@p2", names[i] + " kartı"));
+            }
+            StreamWriter desk;
+            using (ClientSession client = StartAtDeskReader(out desk))
+            using (desk)
             {
                 CustomerCardList list = client.Open<CustomerCardList>("Müşteri Kartları");
                 DataGridView grid = ClientSession.Field<DataGridView>(list, "dataGridView1");
@@ -106,8 +121,10 @@ namespace Telrozo.Tests
                     };
                     ClientSession.Field<Button>(edit, "button1").PerformClick();
                     Assert.Equal(names[i] + " Kart" + run, ClientSession.Field<TextBox>(edit, "txtNameLastName").Text);
-                    ClientSession.Field<TextBox>(edit, "txtCardNumber").Text = "5" + i + run;
-                    ClientSession.Field<TextBox>(edit, "txtCardLabel").Text = names[i];
+                    desk.WriteLine("1 Card " + cards[i]);
+                    ClientSession.Field<Button>(edit, "button2").PerformClick();
+                    Assert.Equal(cards[i], ClientSession.Field<TextBox>(edit, "txtCardNumber").Text);
+                    Assert.Equal(names[i] + " kartı", ClientSession.Field<TextBox>(edit, "txtCardLabel").Text);
                     ClientSession.Press(edit, "1000");
                     ClientSession.WaitFor(() => edit.IsDisposed);
                 }
@@ -116,7 +133,7 @@ namespace Telrozo.Tests
                 Assert.Equal(1, Count(given, "51" + run, customers[1]));
 
                 ClientSession.Show(list);
-                PresentCard(client, "50" + run);
+                desk.WriteLine("1 Card 50" + run);
                 ClientSession.Field<Button>(list, "button2").PerformClick();
                 ClientSession.Field<Button>(list, "button1").PerformClick();
                 ClientSession.WaitFor(() => ((DataTable)grid.DataSource).Rows.Count == 1 && ((DataTable)grid.DataSource).Rows[0]["CustomerId"].ToString() == customers[0]);
@@ -126,7 +143,8 @@ namespace Telrozo.Tests
                 ClientSession.Field<Button>(list, "button1").PerformClick();
                 ClientSession.WaitFor(() => ((DataTable)grid.DataSource).Rows.Count == 1 && ((DataTable)grid.DataSource).Rows[0]["CustomerId"].ToString() == customers[1]);
 
-                ClientSession.Field<ContextMenuStrip>(list, "contextMenuStrip1").Items["cntmnuDelete"].PerformClick();
+                list.GetType().GetMethod("dataGridView1_CellMouseDoubleClick_1", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { grid, null });
+                ClientSession.Press(client.Opened<CustomerCardEdit>(), "1001");
                 ClientSession.WaitFor(() => ((DataTable)grid.DataSource).Rows.Count == 0);
                 Assert.Equal(0, Count(given, "51" + run, customers[1]));
                 Assert.Equal(1, Count(given, "50" + run, customers[0]));

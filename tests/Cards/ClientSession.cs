@@ -31,15 +31,26 @@ namespace Telrozo.Tests
         public Action<Form> Pick;
         readonly System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 50 };
 
-        public ClientSession()
+        /// <param name="comPort">the ComPort of Setting.xml for this start; the file's other reader settings are handed on as the program's start does</param>
+        public ClientSession(string comPort = null)
         {
             TestDb.Use();
             Main = new CymeRex.MainForm();
-            using (FileStream file = File.OpenRead(Path.Combine(Path.GetDirectoryName(typeof(ClientSession).Assembly.Location), "Language.xml")))
+            string folder = Path.GetDirectoryName(typeof(ClientSession).Assembly.Location);
+            using (FileStream file = File.OpenRead(Path.Combine(folder, "Language.xml")))
                 Main.Language = ((DataSet)new XmlSerializer(typeof(DataSet)).Deserialize(file)).Tables[0];
             Main.Settings.SocketHostIp = IPAddress.Loopback;
             Main.Settings.SocketHostPort = 1;
             Main.Security.Language = EMLanguage.English;
+            if (comPort != null)
+            {
+                CymeRex.Setting setting;
+                using (FileStream file = File.OpenRead(Path.Combine(folder, "Setting.xml")))
+                    setting = (CymeRex.Setting)new XmlSerializer(typeof(CymeRex.Setting)).Deserialize(file);
+                Main.Settings.ReaderPort = comPort;
+                Main.Settings.ReaderBaudRate = setting.BaudRate;
+                Main.Settings.ReaderId = setting.ReaderId;
+            }
             answer.Tick += Answer;
             answer.Start();
 

@@ -1,6 +1,8 @@
 // STAND-IN for the ACS500 card reader and its driver, which cannot be had here. It speaks a small
 // line protocol of its own over TCP (the reader's address and port) or a serial port, so that a
 // test, or a person with `nc -l PORT`, can play the reader. Lines are UTF-8, ended by a newline.
+// A port name of the form host:port (e.g. <ComPort>127.0.0.1:40020</ComPort> in the client's
+// Setting.xml) connects over TCP there; any other port name is a serial port.
 //
 // To the reader, one line for each command the program gives, sent without waiting for an answer:
 //     <reader address> <command> <arguments separated by ';'>
@@ -59,6 +61,10 @@ namespace AppManager.AddIns
         {
             try
             {
+                string[] hostPort = portName.Split(':');
+                int tcpPort;
+                if (hostPort.Length == 2 && int.TryParse(hostPort[1], out tcpPort))
+                    return Connect(Dns.GetHostAddresses(hostPort[0])[0], tcpPort);
                 SerialPort port = new SerialPort(portName, baudRate);
                 port.Open();
                 return Open(port, port.BaseStream);

@@ -87,7 +87,8 @@ CREATE OR REPLACE PROCEDURE SP_GET_ACCESSCONTROL_TERMINALS(p_LocationId VARCHAR(
     p_EndModifiedDate VARCHAR(64), p_Active VARCHAR(10))
 SELECT t.*, l.LocationName FROM ACCESSCONTROL_TERMINALS t
 LEFT JOIN ACCESSCONTROL_LOCATIONS l ON l.LocationId = t.LocationId
-WHERE t.Deleted = 0 AND (IFNULL(p_LocationId, '') = '' OR t.LocationId = p_LocationId)
+WHERE t.Deleted = 0 AND IFNULL(l.Deleted, 0) = 0
+  AND (IFNULL(p_LocationId, '') = '' OR t.LocationId = p_LocationId)
   AND (IFNULL(p_TerminalId, '') = '' OR t.TerminalId = p_TerminalId)
   AND (IFNULL(p_ParentTerminalId, '') = '' OR t.ParentTerminalId = p_ParentTerminalId)
   AND (IFNULL(p_TerminalName, '') = '' OR t.TerminalName LIKE CONCAT('%', p_TerminalName, '%'))
@@ -96,20 +97,24 @@ WHERE t.Deleted = 0 AND (IFNULL(p_LocationId, '') = '' OR t.LocationId = p_Locat
   AND (FN_TO_BIT(p_Active) IS NULL OR t.Active = FN_TO_BIT(p_Active))
 ORDER BY t.TerminalName//
 
--- Name is the serial port's name, which the device service opens.
+-- Name is the serial port's name, which the device service opens. A connection of a deleted
+-- terminal or site is not listed.
 CREATE OR REPLACE PROCEDURE SP_GET_ACCESSCONTROL_CONNECTIONS(p_ConnectionId VARCHAR(50), p_ConnectionName VARCHAR(250),
     p_StartModifiedDate VARCHAR(64), p_EndModifiedDate VARCHAR(64), p_Active VARCHAR(10))
 SELECT c.*, p.Name, t.TerminalName FROM ACCESSCONTROL_CONNECTIONS c
 LEFT JOIN GENERAL_COMPORTS p ON p.ComPortId = c.ComPortId
 LEFT JOIN ACCESSCONTROL_TERMINALS t ON t.TerminalId = c.TerminalId
-WHERE c.Deleted = 0 AND (IFNULL(p_ConnectionId, '') = '' OR c.ConnectionId = p_ConnectionId)
+LEFT JOIN ACCESSCONTROL_LOCATIONS l ON l.LocationId = t.LocationId
+WHERE c.Deleted = 0 AND IFNULL(t.Deleted, 0) = 0 AND IFNULL(l.Deleted, 0) = 0
+  AND (IFNULL(p_ConnectionId, '') = '' OR c.ConnectionId = p_ConnectionId)
   AND (IFNULL(p_ConnectionName, '') = '' OR c.ConnectionName LIKE CONCAT('%', p_ConnectionName, '%'))
   AND (FN_TO_DATE(p_StartModifiedDate) IS NULL OR c.ModifiedDate >= FN_TO_DATE(p_StartModifiedDate))
   AND (FN_TO_DATE(p_EndModifiedDate) IS NULL OR c.ModifiedDate <= FN_TO_DATE(p_EndModifiedDate))
   AND (FN_TO_BIT(p_Active) IS NULL OR c.Active = FN_TO_BIT(p_Active))
 ORDER BY c.ConnectionName//
 
--- RootName is where the reader stands: location / terminal.
+-- RootName is where the reader stands: location / terminal. A reader of a deleted connection,
+-- terminal or site is not listed.
 CREATE OR REPLACE PROCEDURE SP_GET_ACCESSCONTROL_READERS(p_ReaderId VARCHAR(50), p_ReaderName VARCHAR(250),
     p_StartModifiedDate VARCHAR(64), p_EndModifiedDate VARCHAR(64), p_ReaderType VARCHAR(10), p_Active VARCHAR(10))
 SELECT r.*, c.ConnectionName, c.TerminalId, t.LocationId, CONCAT_WS(' / ', l.LocationName, t.TerminalName) AS RootName
@@ -117,7 +122,8 @@ FROM ACCESSCONTROL_READERS r
 LEFT JOIN ACCESSCONTROL_CONNECTIONS c ON c.ConnectionId = r.ConnectionId
 LEFT JOIN ACCESSCONTROL_TERMINALS t ON t.TerminalId = c.TerminalId
 LEFT JOIN ACCESSCONTROL_LOCATIONS l ON l.LocationId = t.LocationId
-WHERE r.Deleted = 0 AND (IFNULL(p_ReaderId, '') = '' OR r.ReaderId = p_ReaderId)
+WHERE r.Deleted = 0 AND IFNULL(c.Deleted, 0) = 0 AND IFNULL(t.Deleted, 0) = 0 AND IFNULL(l.Deleted, 0) = 0
+  AND (IFNULL(p_ReaderId, '') = '' OR r.ReaderId = p_ReaderId)
   AND (IFNULL(p_ReaderName, '') = '' OR r.ReaderName LIKE CONCAT('%', p_ReaderName, '%'))
   AND (FN_TO_DATE(p_StartModifiedDate) IS NULL OR r.ModifiedDate >= FN_TO_DATE(p_StartModifiedDate))
   AND (FN_TO_DATE(p_EndModifiedDate) IS NULL OR r.ModifiedDate <= FN_TO_DATE(p_EndModifiedDate))

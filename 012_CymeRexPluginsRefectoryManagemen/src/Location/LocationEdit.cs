@@ -1359,14 +1359,17 @@ namespace CymeRex.Plugins.RefectoryManagement.Location
         }
 
         /// <summary>
-        /// Marks the rows of a node and its descendants Deleted, then removes the node. Any
+        /// Removes the node first, so that the selection moving off it writes the panel into a row
+        /// not yet Deleted, then marks the rows of the node and its descendants Deleted; the
+        /// children are walked from a copy, as each child with children removes itself. Any
         /// exception is ignored.
         /// </summary>
         void RemoveAllChieldNode(TreeNode _node)
         {
             try
             {
-                foreach (TreeNode child in _node.Nodes)
+                _node.Remove();
+                foreach (TreeNode child in new System.Collections.ArrayList(_node.Nodes))
                 {
                     if (child.Nodes.Count > 0)
                     {
@@ -1389,7 +1392,6 @@ namespace CymeRex.Plugins.RefectoryManagement.Location
                     _t.Data.Delete();
                    
                 }
-                _node.Remove();
             }
             catch (Exception)
             {

@@ -358,6 +358,49 @@ namespace Telrozo.Tests
             Assert.Equal("Ana Kapı" + Run, Rows("SELECT * FROM ACCESSCONTROL_TERMINALS").Select("TerminalId='" + stored["TerminalId"] + "'").Single()["TerminalName"]);
         }
 
+        /// <summary>
+        /// A terminal with two connections of one reader each, deleted from the tree with the
+        /// terminal's menu, and a reader of another terminal deleted with the reader's menu; saved
+        /// with Kaydet, every row under the deleted terminal is deleted and the other terminal
+        /// stays.
+        /// </summary>
+        [Fact]
+        public void ATerminalDeletedFromTheTreeTakesAllItsConnectionsAndReaders()
+        {
+            var service = new srvcAccessManagement.AccessManagement { SecurityHeaderValue = new srvcAccessManagement.SecurityHeader { DataBase = TestDb.CompanyDatabase, UserId = AdminId } };
+            string site = "Ambar" + Run, oldDoor = Guid.NewGuid().ToString(), sideDoor = Guid.NewGuid().ToString();
+            string locationId = service.SET_ACCESSCONTROL_LOCATIONS(site, "", AdminId, true, null);
+            List<string> deleted = new List<string> { oldDoor }, kept = new List<string> { sideDoor };
+            Func<string, string, List<string>, string> connection = (terminalId, name, list) =>
+            {
+                string id = Guid.NewGuid().ToString();
+                service.SET_ACCESSCONTROL_CONNECTIONS(id, terminalId, 2, "1", "127.0.0.1", 4370, name, "", AdminId, true, null);
+                list.Add(id);
+                return service.SET_ACCESSCONTROL_READER(name + " Okuyucu", id, "1", 1, 1, 1, 60, 0, 0, 0, 0, false, 0, "", AdminId, true, "0", "0", "", null);
+            };
+            service.SET_ACCESSCONTROL_TERMINALS(locationId, oldDoor, "", "Eski Kapı", "", AdminId, true, null);
+            service.SET_ACCESSCONTROL_TERMINALS(locationId, sideDoor, "", "Yan Kapı", "", AdminId, true, null);
+            deleted.Add(connection(oldDoor, "Bağlantı 1", deleted));
+            deleted.Add(connection(oldDoor, "Bağlantı 2", deleted));
+            deleted.Add(connection(sideDoor, "Bağlantı 3", kept));
+
+            LocationEdit screen = Open<LocationEdit>(s => Find<ComboBox>(s, "cboComPort").DataSource != null);
+            Tab(screen, 0);
+            Show(screen, "txtLocationName", site);
+            Tab(screen, 1);
+            TreeView tree = Find<TreeView>(screen, "treeView1");
+            WaitFor(() => tree.Nodes.Count == 2);
+            Menu(tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "Yan Kapı").Nodes[0].Nodes[0], "ToolStripMenuItemDelete");
+            Menu(tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "Eski Kapı"), "toolStripMenuItem2");
+            screen.StartUpdateRecord();
+            WaitFor(() => screen.IsDisposed);
+
+            DataTable rows = Rows("SELECT TerminalId AS Id, Deleted FROM ACCESSCONTROL_TERMINALS UNION ALL SELECT ConnectionId, Deleted FROM ACCESSCONTROL_CONNECTIONS UNION ALL SELECT ReaderId, Deleted FROM ACCESSCONTROL_READERS");
+            Func<string, int> state = id => Convert.ToInt32(rows.Select("Id='" + id + "'").Single()["Deleted"]);
+            Assert.Equal(deleted.Select(id => 1), deleted.Select(state));
+            Assert.Equal(kept.Select(id => 0), kept.Select(state));
+        }
+
         [Fact]
         public void TheTerminalPickerListsTheSitesAndReturnsTheConnectionPicked()
         {

@@ -93,8 +93,9 @@ namespace Telrozo.Tests
     {
         public const int ClientPort = 42500, WebServicePort = 42580;
         public static readonly string ConnectionString = TestDb.ConnectionString.Replace("TELROZO_SYSTEM", TestDb.CompanyDatabase);
-        public readonly FakeReader Door = new FakeReader(), Refectory = new FakeReader(), Offline = new FakeReader();
-        public readonly Guid DoorId = Guid.NewGuid(), RefectoryId = Guid.NewGuid(), OfflineId = Guid.NewGuid();
+        public readonly FakeReader Door = new FakeReader(), Refectory = new FakeReader(), Offline = new FakeReader(), OfDeletedSite = new FakeReader();
+        public readonly Guid DoorId = Guid.NewGuid(), RefectoryId = Guid.NewGuid(), OfflineId = Guid.NewGuid(), OfDeletedSiteId = Guid.NewGuid();
+        public readonly string DeletedTerminal = Guid.NewGuid().ToString();
         public readonly string CustomerId = Guid.NewGuid().ToString(), CardId = Guid.NewGuid().ToString();
         public readonly string Card = Hex(), CardWithoutPermission = Hex();
         public readonly string ShiftTableId = Guid.NewGuid().ToString();
@@ -125,6 +126,13 @@ namespace Telrozo.Tests
             AddReader(Door, DoorId, terminal, 0, 1);
             AddReader(Refectory, RefectoryId, terminal, 1, 1);
             AddReader(Offline, OfflineId, terminal, 0, 2);
+            // A site deleted with its terminal, connection and reader, as the site screen deletes it.
+            string deletedSite = Guid.NewGuid().ToString();
+            Exec("INSERT INTO ACCESSCONTROL_LOCATIONS (LocationId, LocationName) VALUES (@p0, 'Eski Bina')", deletedSite);
+            Exec("INSERT INTO ACCESSCONTROL_TERMINALS (TerminalId, LocationId, TerminalName) VALUES (@p0, @p1, 'Bina B')", DeletedTerminal, deletedSite);
+            AddReader(OfDeletedSite, OfDeletedSiteId, DeletedTerminal, 0, 1);
+            Setting.SQLConnectionString = ConnectionString;
+            new srvcAccessManagement.AccessManagement { SecurityHeaderValue = new srvcAccessManagement.SecurityHeader { DataBase = TestDb.CompanyDatabase } }.DELETE_ACCESSCONTROL_LOCATIONS(deletedSite, null, null);
 
             string allDay = "00:00:00-23:59:59", eatTime = Guid.NewGuid().ToString(), eatTable = Guid.NewGuid().ToString();
             AddPerson(CustomerId, CardId, Card, "Ali", "Veli");
@@ -168,7 +176,7 @@ namespace Telrozo.Tests
             foreach (DataRow row in access.GET_ACCESSCONTROL_CONNECTIONS(null, null, null, null, 1).Tables[0].Rows)
             {
                 DataRow[] controls = readers.Select("ConnectionId='" + row["ConnectionId"] + "'");
-                if (!controls.Any(r => new[] { DoorId, RefectoryId, OfflineId }.Contains((Guid)r["ReaderId"])))
+                if (!controls.Any(r => new[] { DoorId, RefectoryId, OfflineId, OfDeletedSiteId }.Contains((Guid)r["ReaderId"])))
                     continue;
                 DeviceConnection conn = new DeviceConnection(Program.DeviceManager, new ACS500(150), ComminicationType.TcpIp);
                 conn.IpAddress = row["TCP/IP"].ToString();
@@ -211,6 +219,7 @@ namespace Telrozo.Tests
             Door.Dispose();
             Refectory.Dispose();
             Offline.Dispose();
+            OfDeletedSite.Dispose();
         }
     }
 
@@ -316,6 +325,16 @@ namespace Telrozo.Tests
                 Assert.StartsWith("1 AddCard " + f.Card + ";07;Ali Veli;", f.Offline.WaitFor("1 AddCard"));
                 Assert.NotNull(waitFor(m => m.Any(d => d.MessageCommand == MessageCommand.SAVE_USER && d.MessageState == MessageState.KAYDEDILDI && d.DeviceUniqueId == f.OfflineId)));
             }
+        }
+
+        [Fact]
+        public void TheConnectionAndReaderOfADeletedSiteAreNeitherListedNorConnected()
+        {
+            var access = new srvcAccessManagement.AccessManagement { SecurityHeaderValue = new srvcAccessManagement.SecurityHeader { DataBase = TestDb.CompanyDatabase } };
+            Assert.Empty(access.GET_ACCESSCONTROL_CONNECTIONS(null, null, null, null, 1).Tables[0].Select("TerminalId='" + f.DeletedTerminal + "'"));
+            Assert.Empty(access.GET_ACCESSCONTROL_READERS(null, null, null, null, null, 1).Tables[0].Select("ReaderId='" + f.OfDeletedSiteId + "'"));
+            Assert.NotNull(f.Door.WaitFor("1 SetTimeControl"));
+            Assert.Equal(0, f.OfDeletedSite.Count);
         }
 
         // A client of the remote API: binary, as Mono's SOAP formatter reads no DateTime back; Mono's

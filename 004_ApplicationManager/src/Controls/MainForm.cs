@@ -142,6 +142,13 @@ namespace ApplicationManager.Controls
             _control.Dock = DockStyle.Fill;
             page.Controls.Add(_control);
             GeneralMembers._ActiveControl = _control;
+            // A screen that disposes itself (an edit after its save) takes its tab with it, as
+            // closing the tab does; a tab being closed disposes its screen itself.
+            _control.Disposed += delegate (object sender, EventArgs e)
+            {
+                if (!page.Disposing && !page.IsDisposed)
+                    tabControlEx1_RemovedTabPage(page, EventArgs.Empty);
+            };
 
             _control.StartInitialize();
         }

@@ -1,6 +1,8 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Globalization;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace ApplicationManager.Controls.UIControl
@@ -13,6 +15,12 @@ namespace ApplicationManager.Controls.UIControl
         public MrLabel()
         {
             SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
+            // Mono draws a label's text with StringFormatFlags.LineLimit, so a line a little taller
+            // than the label (Verdana 8.25 in the screens' 13 px labels) was not drawn at all;
+            // Windows draws it clipped, and so does Mono without the flag. .NET has no such field.
+            FieldInfo format = typeof(Label).GetField("string_format", BindingFlags.Instance | BindingFlags.NonPublic);
+            if (format != null)
+                ((StringFormat)format.GetValue(this)).FormatFlags &= ~StringFormatFlags.LineLimit;
         }
     }
 

@@ -7,7 +7,7 @@ namespace GarriLio.DXUI
     /// <summary>
     /// Side panel of the console and of the plug-in screens. It holds DXExplorerBars, hands them
     /// the console it sits in, stacks them from the top when AutoSort is set, and draws Image
-    /// centred at its bottom.
+    /// centred at its bottom. Bars below its edge are reached with its scroll bar or the wheel.
     /// </summary>
     public class DXExplorerPanel : Panel
     {
@@ -20,6 +20,7 @@ namespace GarriLio.DXUI
         public DXExplorerPanel()
         {
             this.SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.ResizeRedraw, true);
+            this.AutoScroll = true;
         }
 
         /// <summary>
@@ -71,23 +72,25 @@ namespace GarriLio.DXUI
 
         /// <summary>
         /// With AutoSort the visible bars are placed 10 px from the sides, one under the other in
-        /// the order they were added, 10 px apart.
+        /// the order they were added, 10 px apart, moved up by as much as the panel is scrolled.
         /// </summary>
         protected override void OnLayout(LayoutEventArgs levent)
         {
-            base.OnLayout(levent);
-            if (!_autoSort)
-                return;
-            int top = 10;
+            int top = 10 + this.AutoScrollPosition.Y;
+            // The width left beside a vertical scroll bar: .NET takes the bar out of ClientSize,
+            // Mono out of DisplayRectangle only.
+            int width = System.Math.Min(this.ClientSize.Width, this.DisplayRectangle.Width) - 20;
             foreach (Control control in this.Controls)
             {
-                if (!(control is DXExplorerBar) || !control.Visible)
+                if (!_autoSort || !(control is DXExplorerBar) || !control.Visible)
                     continue;
-                Rectangle bounds = new Rectangle(10, top, this.ClientSize.Width - 20, control.Height);
+                Rectangle bounds = new Rectangle(10, top, width, control.Height);
                 if (control.Bounds != bounds)
                     control.Bounds = bounds;
                 top += control.Height + 10;
             }
+            // The scroll bars are set after the bars are placed.
+            base.OnLayout(levent);
         }
 
         protected override void OnPaint(PaintEventArgs e)

@@ -3,9 +3,14 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using ApplicationManager.Controls;
+using ApplicationManager.Controls.UIControl;
+using CymeRex.Plugins.SystemManagement.ModuleGroups;
+using CymeRex.Plugins.SystemManagement.SystemUsers;
+using GarriLio.DXUI;
 using WindowsControls.TabControl;
 using Xunit;
 
@@ -116,6 +121,72 @@ namespace Telrozo.Tests
                 Assert.Equal("CymeRex.Plugins.SystemManagement.SystemUsers.SystemUserList", screen.GetType().FullName);
                 Assert.True(screen.Security.IsWrite);
                 Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), row => "admin".Equals(row.Cells[0].Value));
+            }
+        }
+
+        /// <summary>A click on a button of the main window's toolbar, as the mouse gives it.</summary>
+        static void Click(ClientSession client, string button)
+        {
+            ToolStrip toolBar = client.Main.Controls.OfType<MrToolBar>().Single();
+            System.Drawing.Rectangle bounds = toolBar.Items[button].Bounds;
+            MouseEventArgs args = new MouseEventArgs(MouseButtons.Left, 1, bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2, 0);
+            foreach (string step in new[] { "OnMouseMove", "OnMouseDown", "OnMouseUp" })
+                typeof(Control).GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(toolBar, new object[] { args });
+        }
+
+        [Fact]
+        public void AnEditThatClosesItselfAfterItsSaveTakesItsTabAndTheToolbarGoesToItsList()
+        {
+            string user = "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (ClientSession client = new ClientSession())
+            {
+                TabControlEx tabs = client.Main.Controls.OfType<TabControlEx>().Single();
+                SystemUserList list = client.Open<SystemUserList>("Sistem Kullanıcıları");
+                Click(client, "toolStripNew");
+                SystemUserEdit edit = client.Opened<SystemUserEdit>();
+                ClientSession.Field<TextBox>(edit, "txtName").Text = "Ayşe";
+                ClientSession.Field<TextBox>(edit, "txtLastName").Text = "Yılmaz";
+                ClientSession.Field<TextBox>(edit, "txtUserName").Text = user;
+                ClientSession.Field<TextBox>(edit, "txtPassword").Text = "secret";
+
+                Click(client, "toolStripSave");
+                ClientSession.WaitFor(() => edit.IsDisposed);
+                Assert.Equal(2, tabs.Tabs.Count);
+                Assert.Same(list.Parent, tabs.SelectedItem);
+                Assert.Contains(ClientSession.Field<DataGridView>(list, "dataGridView1").Rows.Cast<DataGridViewRow>(), row => user.Equals(row.Cells[0].Value));
+
+                // The toolbar works on the list now: Save is off, New opens another edit.
+                Click(client, "toolStripSave");
+                Click(client, "toolStripNew");
+                Assert.NotSame(edit, client.Opened<SystemUserEdit>());
+                Assert.Equal(3, tabs.Tabs.Count);
+                Assert.DoesNotContain(client.Messages, message => message.Contains("disposed"));
+            }
+        }
+
+        [Fact]
+        public void TheLastProgramGroupOfTheExplorerIsScrolledToWithTheWheelAndOpensAModule()
+        {
+            using (ClientSession client = new ClientSession())
+            {
+                DXManagemetConsol console = ClientSession.All(client.Main).OfType<DXManagemetConsol>().Single();
+                DXExplorerPanel panel = console.LeftExplorerPanel;
+                DXExplorerBar bar = panel.Controls.OfType<DXExplorerBar>().Last();
+                Assert.Equal("Sistem Yönetimi", bar.Text);
+                Assert.True(bar.Top > panel.ClientSize.Height);
+
+                MouseEventArgs wheel = new MouseEventArgs(MouseButtons.None, 0, 50, 50, -120);
+                for (int i = 0; i < 50 && bar.Bottom > panel.ClientSize.Height; i++)
+                    typeof(Control).GetMethod("OnMouseWheel", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { wheel });
+                Assert.InRange(bar.Top, 0, panel.ClientSize.Height - bar.Height);
+                Assert.False(panel.HorizontalScroll.Visible);
+
+                GarriLioConsoleTests.Paint(client.Main);
+                GarriLioConsoleTests.Press(bar, GarriLioConsoleTests.Centre(bar.Items[0].Bounds));
+                GarriLioConsoleTests.Paint(client.Main);
+                DXExplorerBarItem groups = console.CenterMenuList.Items.Single(i => i.Text == "Modül Grupları");
+                GarriLioConsoleTests.Press(console.CenterMenuList, GarriLioConsoleTests.Centre(groups.Bounds));
+                Assert.Equal("Modül Grupları", ((WindowsControls.TabControl.TabPage)client.Opened<ModuleGroupEdit>().Parent).Text);
             }
         }
 

@@ -76,21 +76,24 @@ namespace GarriLio.DXUI
         /// </summary>
         protected override void OnLayout(LayoutEventArgs levent)
         {
-            int top = 10 + this.AutoScrollPosition.Y;
-            // The width left beside a vertical scroll bar: .NET takes the bar out of ClientSize,
-            // Mono out of DisplayRectangle only.
-            int width = System.Math.Min(this.ClientSize.Width, this.DisplayRectangle.Width) - 20;
-            foreach (Control control in this.Controls)
+            // The scroll bars follow the bars placed; the bars are placed again beside a scroll bar
+            // that came or went, as Mono shows one without a new layout.
+            for (int pass = 0; pass < 2; pass++)
             {
-                if (!_autoSort || !(control is DXExplorerBar) || !control.Visible)
-                    continue;
-                Rectangle bounds = new Rectangle(10, top, width, control.Height);
-                if (control.Bounds != bounds)
-                    control.Bounds = bounds;
-                top += control.Height + 10;
+                int top = 10 + this.AutoScrollPosition.Y;
+                // .NET takes a vertical scroll bar out of ClientSize, Mono out of DisplayRectangle.
+                int width = System.Math.Min(this.ClientSize.Width, this.DisplayRectangle.Width) - 20;
+                foreach (Control control in this.Controls)
+                {
+                    if (!_autoSort || !(control is DXExplorerBar) || !control.Visible)
+                        continue;
+                    Rectangle bounds = new Rectangle(10, top, width, control.Height);
+                    if (control.Bounds != bounds)
+                        control.Bounds = bounds;
+                    top += control.Height + 10;
+                }
+                base.OnLayout(levent);
             }
-            // The scroll bars are set after the bars are placed.
-            base.OnLayout(levent);
         }
 
         protected override void OnPaint(PaintEventArgs e)

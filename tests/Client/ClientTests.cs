@@ -160,7 +160,7 @@ namespace Telrozo.Tests
                 Click(client, "toolStripNew");
                 Assert.NotSame(edit, client.Opened<SystemUserEdit>());
                 Assert.Equal(3, tabs.Tabs.Count);
-                Assert.DoesNotContain(client.Messages, message => message.Contains("disposed"));
+                Assert.Single(client.Messages);
             }
         }
 

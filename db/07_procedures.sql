@@ -75,11 +75,11 @@ WHERE l.Deleted = 0 AND (IFNULL(p_LocationId, '') = '' OR l.LocationId = p_Locat
   AND (FN_TO_DATE(p_StartModifiedDate) IS NULL OR l.ModifiedDate >= FN_TO_DATE(p_StartModifiedDate))
   AND (FN_TO_DATE(p_EndModifiedDate) IS NULL OR l.ModifiedDate <= FN_TO_DATE(p_EndModifiedDate))
   AND (FN_TO_BIT(p_Active) IS NULL OR l.Active = FN_TO_BIT(p_Active))
-  -- a refectory location is one with a refectory reader
-  AND (FN_TO_BIT(p_IsRefactory) IS NULL OR FN_TO_BIT(p_IsRefactory) = EXISTS
+  -- a location of a kind is one with a reader of that kind (ReaderType 1 refectory, 0 door); it may have both
+  AND (FN_TO_BIT(p_IsRefactory) IS NULL OR EXISTS
        (SELECT 1 FROM ACCESSCONTROL_TERMINALS t JOIN ACCESSCONTROL_CONNECTIONS c ON c.TerminalId = t.TerminalId
         JOIN ACCESSCONTROL_READERS r ON r.ConnectionId = c.ConnectionId
-        WHERE t.LocationId = l.LocationId AND r.ReaderType = 1 AND r.Deleted = 0))
+        WHERE t.LocationId = l.LocationId AND r.ReaderType = FN_TO_BIT(p_IsRefactory) AND r.Deleted = 0))
 ORDER BY l.LocationName//
 
 CREATE OR REPLACE PROCEDURE SP_GET_ACCESSCONTROL_TERMINALS(p_LocationId VARCHAR(50), p_TerminalId VARCHAR(50),
@@ -169,7 +169,9 @@ WHERE (IFNULL(p_ShiftTableId, '') = '' OR p.AccessControlTableId = p_ShiftTableI
   AND (FN_TO_BIT(p_Deleted) IS NULL OR p.Deleted = FN_TO_BIT(p_Deleted))//
 
 -- Grants (or, with Deleted, revokes) a customer's card on a reader through a shift table; one
--- row per reader, customer and card. Returns the permission's id.
+-- row per reader, customer and card. Returns the permission's id. IsSet is 1 while the card is on
+-- the reader: a null IsSet with Active 4 and not Deleted is the device service's report of a card
+-- a reader saved (QuavaNiaDataProtocol), so that a cancelled permission is removed from it.
 CREATE OR REPLACE PROCEDURE SP_SET_ACCESSCONTROL_SHIFTTABLE_PERMISS(p_ReaderId VARCHAR(50), p_AccessControlTableId VARCHAR(50),
     p_CustomerId VARCHAR(50), p_CardId VARCHAR(50), p_CreatedUserId VARCHAR(50), p_Active INT, p_Deleted TINYINT, p_IsSet TINYINT)
 BEGIN
@@ -180,11 +182,12 @@ BEGIN
     SET v_Id = UUID();
     INSERT INTO ACCESSCONTROL_SHIFTTABLE_PERMISSIONS (AccessControlPermissId, AccessControlTableId, ReaderId, CustomerId,
         CardId, IsSet, CreatedUserId, Active, Deleted)
-    VALUES (v_Id, p_AccessControlTableId, p_ReaderId, p_CustomerId, p_CardId, IFNULL(p_IsSet, 0), p_CreatedUserId,
-        p_Active, p_Deleted);
+    VALUES (v_Id, p_AccessControlTableId, p_ReaderId, p_CustomerId, p_CardId,
+        COALESCE(p_IsSet, p_Active = 4 AND NOT p_Deleted), p_CreatedUserId, p_Active, p_Deleted);
   ELSE
     UPDATE ACCESSCONTROL_SHIFTTABLE_PERMISSIONS
-    SET AccessControlTableId = IFNULL(p_AccessControlTableId, AccessControlTableId), IsSet = IFNULL(p_IsSet, IsSet),
+    SET AccessControlTableId = IFNULL(p_AccessControlTableId, AccessControlTableId),
+        IsSet = COALESCE(p_IsSet, IF(p_Active = 4 AND NOT p_Deleted, 1, NULL), IsSet),
         CreatedUserId = p_CreatedUserId, ModifiedDate = NOW(), Active = p_Active, Deleted = p_Deleted
     WHERE AccessControlPermissId = v_Id;
   END IF;
@@ -293,6 +296,7 @@ WHERE (IFNULL(p_EatTableId, '') = '' OR p.RefectoryTableId = p_EatTableId)
   AND (IFNULL(p_Active, '') = '' OR p.Active = p_Active)
   AND (FN_TO_BIT(p_Deleted) IS NULL OR p.Deleted = FN_TO_BIT(p_Deleted))//
 
+-- As SP_SET_ACCESSCONTROL_SHIFTTABLE_PERMISS (IsSet too), through an eat table.
 CREATE OR REPLACE PROCEDURE SP_SET_REFECTORY_EATTABLE_PERMISS(p_ReaderId VARCHAR(50), p_RefectoryTableId VARCHAR(50),
     p_CustomerId VARCHAR(50), p_CardId VARCHAR(50), p_CreatedUserId VARCHAR(50), p_Active INT, p_Deleted TINYINT, p_IsSet TINYINT)
 BEGIN
@@ -303,11 +307,12 @@ BEGIN
     SET v_Id = UUID();
     INSERT INTO REFECTORY_EATTABLE_PERMISSIONS (RefectoryPermissId, RefectoryTableId, ReaderId, CustomerId, CardId,
         IsSet, CreatedUserId, Active, Deleted)
-    VALUES (v_Id, p_RefectoryTableId, p_ReaderId, p_CustomerId, p_CardId, IFNULL(p_IsSet, 0), p_CreatedUserId,
-        p_Active, p_Deleted);
+    VALUES (v_Id, p_RefectoryTableId, p_ReaderId, p_CustomerId, p_CardId,
+        COALESCE(p_IsSet, p_Active = 4 AND NOT p_Deleted), p_CreatedUserId, p_Active, p_Deleted);
   ELSE
     UPDATE REFECTORY_EATTABLE_PERMISSIONS
-    SET RefectoryTableId = IFNULL(p_RefectoryTableId, RefectoryTableId), IsSet = IFNULL(p_IsSet, IsSet),
+    SET RefectoryTableId = IFNULL(p_RefectoryTableId, RefectoryTableId),
+        IsSet = COALESCE(p_IsSet, IF(p_Active = 4 AND NOT p_Deleted, 1, NULL), IsSet),
         CreatedUserId = p_CreatedUserId, ModifiedDate = NOW(), Active = p_Active, Deleted = p_Deleted
     WHERE RefectoryPermissId = v_Id;
   END IF;

@@ -350,6 +350,26 @@ namespace Telrozo.Tests
         }
 
         [Fact]
+        public void RemoteYetkiIptalEtRemovesTheCardAnOfflineReaderSaved()
+        {
+            if (DeviceServiceFixture.Query("SELECT 1 FROM ACCESSCONTROL_SHIFTTABLE WHERE ShiftTableNo = 1 AND Deleted = 0 AND Active = 1").Rows.Count == 0)
+                DeviceServiceFixture.Exec("INSERT INTO ACCESSCONTROL_SHIFTTABLE (ShiftTableId, ShiftTableNo, ShiftTableName) VALUES (UUID(), 1, 'Genel')");
+            string tc = new Random().Next(100000000, 999999999).ToString() + "02";
+            string card = ((long)new Random().Next(0x10000000, int.MaxValue)).ToString("X8");
+            int from = f.Offline.Count;
+            PersonelBilgi person = new PersonelBilgi { TCKimlikNo = tc, Adi = "Ayşe", Soyadi = "Kılıç", KartId = card, FirmaKodu = "F1", FirmaTanimi = "Firma", DepartmanKodu = "D1", DepartmanTanimi = "Departman", BolumKodu = "B1", BolumTanimi = "Bölüm", GorevKodu = "G1", GorevTanimi = "Görev", KartinSonKulTarihi = new DateTime(2099, 1, 1) };
+            Assert.Equal(1, Field(Remote().PersonelBilgiKaydet(person, "admin", "admin"), "Kod"));
+            Assert.NotNull(f.Offline.WaitFor("1 AddCard " + card, from));
+            // the reader's confirmation reaches the database through the service's database thread
+            for (int i = 0; i < 40 && DeviceServiceFixture.Query("SELECT 1 FROM ACCESSCONTROL_SHIFTTABLE_PERMISSIONS p JOIN SMARTCARD_CARDS s ON s.CardId = p.CardId WHERE s.CardNumber = @p0 AND p.ReaderId = @p1", card, f.OfflineId.ToString()).Rows.Count == 0; i++)
+                Thread.Sleep(500);
+
+            Assert.Equal(1, Field(Remote().YetkiIptalEt(tc, "admin", "admin"), "Kod"));
+
+            Assert.NotNull(f.Offline.WaitFor("1 RemoveCard " + card, from));
+        }
+
+        [Fact]
         public void RemoteApiRefusesAWrongPasswordAndAnUnknownPerson()
         {
             DURUM refused = Remote().PersonelBilgiKaydet(new PersonelBilgi { TCKimlikNo = "1" }, "admin", "wrong");

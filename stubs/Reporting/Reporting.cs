@@ -151,10 +151,12 @@ namespace Microsoft.Reporting.WinForms
             }
         }
 
-        /// <summary>A text-only PDF: Helvetica 9pt, 60 lines on each A4 page, uncompressed.</summary>
+        /// <summary>A text-only PDF: Helvetica 9pt, 60 lines on each A4 page, uncompressed. The text is
+        /// written in code page 1254 (Turkish), which the font's encoding names: WinAnsi with the six
+        /// codes where 1254 differs from it.</summary>
         static byte[] Pdf(List<string> lines)
         {
-            Encoding latin = Encoding.GetEncoding(1252, EncoderFallback.ReplacementFallback, DecoderFallback.ReplacementFallback);
+            Encoding latin = Encoding.GetEncoding(1254, EncoderFallback.ReplacementFallback, DecoderFallback.ReplacementFallback);
             var pages = new List<List<string>>();
             for (int i = 0; i < Math.Max(1, lines.Count); i += 60)
                 pages.Add(lines.Skip(i).Take(60).ToList());
@@ -162,7 +164,8 @@ namespace Microsoft.Reporting.WinForms
             var objects = new List<string>();
             objects.Add("<< /Type /Catalog /Pages 2 0 R >>");
             objects.Add("<< /Type /Pages /Kids [" + string.Join(" ", pages.Select((p, i) => (4 + 2 * i) + " 0 R")) + "] /Count " + pages.Count + " >>");
-            objects.Add("<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding /WinAnsiEncoding >>");
+            objects.Add("<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding << /Type /Encoding /BaseEncoding /WinAnsiEncoding "
+                + "/Differences [208 /Gbreve 221 /Idotaccent /Scedilla 240 /gbreve 253 /dotlessi /scedilla] >> >>");
             for (int i = 0; i < pages.Count; i++)
             {
                 var content = new StringBuilder("BT /F1 9 Tf 11 TL 36 806 Td\n");

@@ -3,6 +3,7 @@ using System.Data;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Xml.Serialization;
 using System.Windows.Forms;
 using ApplicationManager.Controls;
@@ -119,6 +120,15 @@ namespace Telrozo.Tests
                     Assert.All(rows.Rows.Cast<DataRow>(), r => Assert.Equal(report.Item2, r["Type"]));
                     Assert.All(rows.Rows.Cast<DataRow>(), r => Assert.Equal(TimeSpan.FromHours(9), r["Field_0"]));
                 }
+                // each statement prints, and saves its rows as .xls and .pdf
+                foreach (DXContainerControl screen in new DXContainerControl[] { daily, general })
+                {
+                    Press(screen, "1002");
+                    foreach (string extension in new[] { ".xls", ".pdf" })
+                        Assert.Equal(4, Regex.Matches(Saved(screen, extension == ".xls" ? "1004" : "1005", extension), "(Ann|Bob) " + run).Count);
+                }
+                Assert.Equal(Enumerable.Repeat(new[] { "print dialog", "save dialog", "save dialog" }, 2).SelectMany(m => m), messages);
+                messages.Clear();
                 Find<RadioButton>(general, "mrDeletedPersonal").Checked = true;
                 Assert.Empty(Names(Report(general)));
                 Refused(general);

@@ -15,10 +15,13 @@ namespace Telrozo.Tests
         }
 
         [Fact]
-        public void TickingAReaderListsOnlyThePassesAtThatReader()
+        public void TickingAReaderListsOnlyThePassesAtThatReaderAndASiteWithBothKindsIsInBothTrees()
         {
             DateTime day = DateTime.Today.AddDays(-4);
             string entrance = Reader("In" + run), exit = Reader("Out" + run);
+            // a meal reader beside the exit, as the site screen lets a user build it
+            string connection = Access().GET_ACCESSCONTROL_READERS(null, exit, null, null, null, 1).Tables[0].Rows[0]["ConnectionId"].ToString();
+            Access().SET_ACCESSCONTROL_READER("Meal" + run, connection, "11", 1, 1, 1, 0, 1, 0, 0, 0, false, 0, "", AdminId, true, "", "", "", null);
             Person("Ann", Company("Gates" + run), "A" + run);
             Pass(entrance, "A" + run, day.AddHours(8), 1);
             Pass(exit, "A" + run, day.AddHours(17), 2);
@@ -30,6 +33,8 @@ namespace Telrozo.Tests
             DataTable rows = Report(screen);
 
             Assert.Equal(new[] { "Out" + run }, rows.Rows.Cast<DataRow>().Select(r => r["ReaderName"].ToString()));
+            var meals = Open<CymeRex.Plugins.ReportManagement.RefectoryReports.RefectoryTransactionList.RptRefectoryTransactionList>();
+            Assert.Contains("Meal" + run, Nodes(Find<TreeView>(meals, "treeView1").Nodes).Select(n => n.Text));
             Assert.Empty(messages);
         }
     }

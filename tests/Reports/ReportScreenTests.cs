@@ -136,6 +136,21 @@ namespace Telrozo.Tests
             handler.Invoke(screen, new object[] { bar, item });
         }
 
+        /// <summary>Saves the report through the explorer item with the key, as the user does, and gives
+        /// the file's text: a .pdf as a reader shows it (Ghostscript's text device).</summary>
+        string Saved(DXContainerControl screen, string key, string extension)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "telrozo-" + run + extension);
+            fileToSave = file;
+            Press(screen, key);
+            string text = File.ReadAllText(file);
+            if (extension == ".pdf")
+                using (Process gs = Process.Start(new ProcessStartInfo("gs", "-q -dNOPAUSE -dBATCH -sDEVICE=txtwrite -sOutputFile=- " + file) { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = Encoding.UTF8 }))
+                    text = gs.StandardOutput.ReadToEnd();
+            File.Delete(file);
+            return text;
+        }
+
         static TService Service<TService>(object header) where TService : new()
         {
             TService service = new TService();
@@ -193,7 +208,7 @@ namespace Telrozo.Tests
             DateTime day = DateTime.Today.AddDays(-3);
             string reader = Reader("Gate" + run);
             string company = Company("Acme" + run), other = Company("Other" + run);
-            Person("Ann", company, "A" + run);
+            Person("Ayşe Kılıç", company, "A" + run);
             Person("Bob", company, "B" + run);
             Person("Cem", other, "C" + run);
             Pass(reader, "A" + run, day.AddHours(8), 1);
@@ -206,14 +221,17 @@ namespace Telrozo.Tests
             Pick(screen, "cboCompanyId", "Acme" + run);
             DataTable rows = Report(screen);
 
-            Assert.Equal(new[] { "Ann " + run, "Bob " + run }, rows.Rows.Cast<DataRow>().Select(r => r["NameLastName"].ToString()));
+            Assert.Equal(new[] { "Ayşe Kılıç " + run, "Bob " + run }, rows.Rows.Cast<DataRow>().Select(r => r["NameLastName"].ToString()));
             Assert.All(rows.Rows.Cast<DataRow>(), r => Assert.Equal("Gate" + run, r["ReaderName"]));
+            string pdf = Saved(screen, "1005", ".pdf");
+            Assert.Contains("Ayşe Kılıç " + run, pdf);
+            Assert.Contains("Giriş", pdf);
 
             string file = Path.Combine(Path.GetTempPath(), "telrozo-passes-" + run + ".txt");
             fileToSave = file;
             Press(screen, "1006");
             Assert.Equal(new[] { "0A," + day.AddHours(8).ToString("ddMMyyHHmmss") + ",A" + run + ",0", "0A," + day.AddHours(9).ToString("ddMMyyHHmmss") + ",B" + run + ",0" }, File.ReadAllLines(file));
-            Assert.Equal(new[] { "save dialog" }, messages);
+            Assert.Equal(new[] { "save dialog", "save dialog" }, messages);
         }
     
         [Fact]
@@ -308,14 +326,7 @@ namespace Telrozo.Tests
 
             Press(screen, "1002");
             foreach (string extension in new[] { ".xls", ".pdf" })
-            {
-                string file = Path.Combine(Path.GetTempPath(), "telrozo-meals-" + run + extension);
-                fileToSave = file;
-                Press(screen, extension == ".xls" ? "1004" : "1005");
-                string text = File.ReadAllText(file, Encoding.GetEncoding(1252));
-                Assert.Equal(3, text.Split(new[] { " " + run }, StringSplitOptions.None).Length - 1);
-                File.Delete(file);
-            }
+                Assert.Equal(3, Saved(screen, extension == ".xls" ? "1004" : "1005", extension).Split(new[] { " " + run }, StringSplitOptions.None).Length - 1);
             Assert.Equal(new[] { "print dialog", "save dialog", "save dialog" }, messages);
         }
     }

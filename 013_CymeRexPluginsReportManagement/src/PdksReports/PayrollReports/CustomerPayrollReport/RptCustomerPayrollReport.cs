@@ -494,7 +494,7 @@ namespace CymeRex.Plugins.ReportManagement.PdksReports.PayrollReports.CustomerPa
         {
             try
             {
-                if (_item.Key == "Excel")
+                if (_item.Key == "Excel" || _item.Key == "1004")
                 {
                     SaveFileDialog dlgSaveReportXls = new SaveFileDialog();
                     dlgSaveReportXls.Filter = "Excel File |*.xls";
@@ -506,7 +506,7 @@ namespace CymeRex.Plugins.ReportManagement.PdksReports.PayrollReports.CustomerPa
                         Global.SaveReport(rptView.LocalReport, dlgSaveReportXls.FileName, ReportType.Excel);
                     }
                 }
-                else if (_item.Key == "Pdf")
+                else if (_item.Key == "Pdf" || _item.Key == "1005")
                 {
                     SaveFileDialog dlgSaveReportXls = new SaveFileDialog();
                     dlgSaveReportXls.Filter = "PDF File |*.pdf";
@@ -530,7 +530,7 @@ namespace CymeRex.Plugins.ReportManagement.PdksReports.PayrollReports.CustomerPa
 
                 }
 
-                else if (_item.Key == "Print")
+                else if (_item.Key == "Print" || _item.Key == "1002")
                 {
                     rptView.PrintDialog();
                 }

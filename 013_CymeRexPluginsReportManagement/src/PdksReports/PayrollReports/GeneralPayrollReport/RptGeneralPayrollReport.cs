@@ -434,7 +434,7 @@ namespace CymeRex.Plugins.ReportManagement.PdksReports.PayrollReports.GeneralPay
         {
             try
             {
-                if (_item.Key == "Excel")
+                if (_item.Key == "Excel" || _item.Key == "1004")
                 {
                     SaveFileDialog saveFileDialog1 = new SaveFileDialog();
                     saveFileDialog1.Filter = "Excel File |*.xls";
@@ -447,7 +447,7 @@ namespace CymeRex.Plugins.ReportManagement.PdksReports.PayrollReports.GeneralPay
                         Global.SaveReport(rptView.LocalReport, fileName, ReportType.Excel);
                     }
                 }
-                else if (_item.Key == "Pdf")
+                else if (_item.Key == "Pdf" || _item.Key == "1005")
                 {
                     SaveFileDialog saveFileDialog1 = new SaveFileDialog();
                     saveFileDialog1.Filter = "PDF File |*.pdf";
@@ -470,7 +470,7 @@ namespace CymeRex.Plugins.ReportManagement.PdksReports.PayrollReports.GeneralPay
                         SaveTxtFile(saveFileDialog1.FileName, _ds.Tables[0]);
                     }
                 }
-                else if (_item.Key == "Print")
+                else if (_item.Key == "Print" || _item.Key == "1002")
                 {
                     rptView.PrintDialog();
                 }

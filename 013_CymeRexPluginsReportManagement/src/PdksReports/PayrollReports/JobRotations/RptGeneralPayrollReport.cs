@@ -476,7 +476,7 @@ namespace CymeRex.Plugins.ReportManagement.PdksReports.PayrollReports.JobRotatio
         {
             try
             {
-                if (_item.Key == "Excel")
+                if (_item.Key == "Excel" || _item.Key == "1004")
                 {
                     SaveFileDialog mDialog = new SaveFileDialog();
                     mDialog.Filter = "Excel File |*.xls";
@@ -487,7 +487,7 @@ namespace CymeRex.Plugins.ReportManagement.PdksReports.PayrollReports.JobRotatio
                         Global.SaveReport(rptView.LocalReport, mDialog.FileName, ReportType.Excel);
                     }
                 }
-                else if (_item.Key == "Pdf")
+                else if (_item.Key == "Pdf" || _item.Key == "1005")
                 {
                     SaveFileDialog mDialog = new SaveFileDialog();
                     mDialog.Filter = "PDF File |*.pdf";
@@ -507,7 +507,7 @@ namespace CymeRex.Plugins.ReportManagement.PdksReports.PayrollReports.JobRotatio
                     }
 
                 }
-                else if (_item.Key == "Print")
+                else if (_item.Key == "Print" || _item.Key == "1002")
                 {
                     rptView.PrintDialog();
                 }

@@ -21,6 +21,6 @@ mariadb --socket="$sock" -e "DROP DATABASE IF EXISTS TELROZO_SYSTEM; DROP DATABA
   GRANT ALL ON *.* TO 'telrozo'@'127.0.0.1'; GRANT ALL ON *.* TO 'telrozo'@'localhost';"
 for f in "$here"/[0-9]*.sql; do
   [ -e "$f" ] || continue
-  mariadb --socket="$sock" < "$f" || { echo "db: $f failed" >&2; exit 1; }
+  mariadb --socket="$sock" --default-character-set=utf8mb4 < "$f" || { echo "db: $f failed" >&2; exit 1; }
 done
 echo "MariaDB up on 127.0.0.1:$port (socket $sock), schema loaded"

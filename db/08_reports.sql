@@ -431,7 +431,7 @@ CREATE OR REPLACE PROCEDURE SP_RPT_CUSTOMER_JOBROTATIONS(p_CustomerCode VARCHAR(
     p_StartJobRotation VARCHAR(64), p_EndJobRotation VARCHAR(64))
 SELECT r.CustomerRotationId, r.CustomerId, r.RotationDate, r.RotationId, r.Description, d.DailyTickingoffName,
        d.StartWorkingTime, d.EndWorkingTime, c.CustomerCode, c.CustomerName, c.CustomerLastName, c.NameLastName,
-       c.CustomerCompanyId, c.CompanyName, c.CustomerGroupId, c.GroupName, c.CustomerDepartmentId, c.DepartmentName
+       c.CustomerCompanyId, c.CompanyName, c.CustomerGroupId, c.GroupName, c.CustomerDepartmentId, c.DepartmentName, c.Deleted
 FROM PDKS_CUSTOMER_ROTATIONS r
 JOIN V_CUSTOMER_PUBLIC_LIST c ON c.CustomerId = r.CustomerId
 LEFT JOIN PDKS_TICKINGOFF_DAILY d ON d.DailyTickingoffId = r.RotationId

@@ -100,6 +100,12 @@ namespace Telrozo.Tests
                     }
                 }
 
+                // the work plan list of the two days
+                var plan = Open<CymeRex.Plugins.ReportManagement.PdksReports.PayrollReports.JobRotations.RptGeneralPayrollReport>();
+                Find<DateTimePicker>(plan, "dtStartTime").Value = first;
+                Find<DateTimePicker>(plan, "dtEndTime").Value = first.AddDays(1);
+                Find<TextBox>(plan, "txtFNameLastName").Text = run;
+                Assert.Equal(4, Names(Report(plan)).Length);
                 var daily = Open<CymeRex.Plugins.ReportManagement.PdksReports.PayrollReports.CustomerPayrollReport.RptCustomerPayrollReport>();
                 Find<DateTimePicker>(daily, "dtStartTime").Value = first;
                 Find<DateTimePicker>(daily, "dtEndTime").Value = first.AddDays(1);
@@ -120,14 +126,14 @@ namespace Telrozo.Tests
                     Assert.All(rows.Rows.Cast<DataRow>(), r => Assert.Equal(report.Item2, r["Type"]));
                     Assert.All(rows.Rows.Cast<DataRow>(), r => Assert.Equal(TimeSpan.FromHours(9), r["Field_0"]));
                 }
-                // each statement prints, and saves its rows as .xls and .pdf
-                foreach (DXContainerControl screen in new DXContainerControl[] { daily, general })
+                // each statement and the work plan list print, and save their rows as .xls and .pdf
+                foreach (DXContainerControl screen in new DXContainerControl[] { daily, general, plan })
                 {
                     Press(screen, "1002");
                     foreach (string extension in new[] { ".xls", ".pdf" })
                         Assert.Equal(4, Regex.Matches(Saved(screen, extension == ".xls" ? "1004" : "1005", extension), "(Ann|Bob) " + run).Count);
                 }
-                Assert.Equal(Enumerable.Repeat(new[] { "print dialog", "save dialog", "save dialog" }, 2).SelectMany(m => m), messages);
+                Assert.Equal(Enumerable.Repeat(new[] { "print dialog", "save dialog", "save dialog" }, 3).SelectMany(m => m), messages);
                 messages.Clear();
                 Find<RadioButton>(general, "mrDeletedPersonal").Checked = true;
                 Assert.Empty(Names(Report(general)));

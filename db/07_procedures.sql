@@ -75,11 +75,13 @@ WHERE l.Deleted = 0 AND (IFNULL(p_LocationId, '') = '' OR l.LocationId = p_Locat
   AND (FN_TO_DATE(p_StartModifiedDate) IS NULL OR l.ModifiedDate >= FN_TO_DATE(p_StartModifiedDate))
   AND (FN_TO_DATE(p_EndModifiedDate) IS NULL OR l.ModifiedDate <= FN_TO_DATE(p_EndModifiedDate))
   AND (FN_TO_BIT(p_Active) IS NULL OR l.Active = FN_TO_BIT(p_Active))
-  -- a location of a kind is one with a reader of that kind (ReaderType 1 refectory, 0 door); it may have both
-  AND (FN_TO_BIT(p_IsRefactory) IS NULL OR EXISTS
-       (SELECT 1 FROM ACCESSCONTROL_TERMINALS t JOIN ACCESSCONTROL_CONNECTIONS c ON c.TerminalId = t.TerminalId
+  -- a location of a kind has a reader of that kind (ReaderType 1 refectory, 0 door), so one with both
+  -- kinds is in both lists; one with no reader yet is with the door locations, as before
+  AND (FN_TO_BIT(p_IsRefactory) IS NULL OR FN_TO_BIT(p_IsRefactory) =
+       (SELECT IFNULL(IF(FN_TO_BIT(p_IsRefactory) = 1, MAX(r.ReaderType), MIN(r.ReaderType)), 0)
+        FROM ACCESSCONTROL_TERMINALS t JOIN ACCESSCONTROL_CONNECTIONS c ON c.TerminalId = t.TerminalId
         JOIN ACCESSCONTROL_READERS r ON r.ConnectionId = c.ConnectionId
-        WHERE t.LocationId = l.LocationId AND r.ReaderType = FN_TO_BIT(p_IsRefactory) AND r.Deleted = 0))
+        WHERE t.LocationId = l.LocationId AND r.Deleted = 0))
 ORDER BY l.LocationName//
 
 CREATE OR REPLACE PROCEDURE SP_GET_ACCESSCONTROL_TERMINALS(p_LocationId VARCHAR(50), p_TerminalId VARCHAR(50),

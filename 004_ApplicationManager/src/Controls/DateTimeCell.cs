@@ -24,7 +24,9 @@ namespace ApplicationManager.Controls
         public override void InitializeEditingControl(Int32 rowIndex, Object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
 
-            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            // Mono's text box cell puts its own text box in place of the grid's editing control.
+            if (Type.GetType("Mono.Runtime") == null)
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
 
             DateTimeEditingControl ctl = this.DataGridView.EditingControl as DateTimeEditingControl;
                 

@@ -62,7 +62,7 @@ namespace ApplicationManager.Controls
     /// <summary>
     /// The date picker a grid hosts while a DateTimeCell is edited; the cell gets the picker's text.
     /// </summary>
-    public class DateTimeEditingControl : DateTimePicker, IDataGridViewEditingControl
+    public class DateTimeEditingControl : UIControl.MrDateTimePicker, IDataGridViewEditingControl
     {
         DataGridView _grid;
         int _rowIndex;

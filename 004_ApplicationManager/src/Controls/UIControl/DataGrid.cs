@@ -134,6 +134,18 @@ namespace ApplicationManager.Controls.UIControl
                 gr.DrawRectangle(new Pen(this.GridColor), DrawRect1);
             }
         }
+        /// <summary>
+        /// Mono's combo box cells ignore ValueMember and DisplayMember; their columns get cells
+        /// that store the item's value and show its text, as on Windows.
+        /// </summary>
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            DataGridViewComboBoxColumn column = e.Column as DataGridViewComboBoxColumn;
+            if (Mono && column != null && !(column.CellTemplate is MrDataGridViewComboBoxCell))
+                column.CellTemplate = new MrDataGridViewComboBoxCell();
+            base.OnColumnAdded(e);
+        }
+        static readonly bool Mono = Type.GetType("Mono.Runtime") != null;
         protected override void OnKeyDown(KeyEventArgs e)
         {
             // Deleting a value clears only the current editable cell. When the whole row is
@@ -149,6 +161,39 @@ namespace ApplicationManager.Controls.UIControl
             base.OnKeyDown(e);
         }
         #endregion
+    }
+    /// <summary>
+    /// Combo box cell whose value is the ValueMember of the item its text shows (DisplayMember),
+    /// both read from its column.
+    /// </summary>
+    class MrDataGridViewComboBoxCell : DataGridViewComboBoxCell
+    {
+        object Find(object key, bool byText)
+        {
+            DataGridViewComboBoxColumn column = OwningColumn as DataGridViewComboBoxColumn;
+            if (column == null || column.DataSource == null || key == null || string.IsNullOrEmpty(column.ValueMember) || string.IsNullOrEmpty(column.DisplayMember))
+                return null;
+            System.Collections.IList list = (System.Collections.IList)ListBindingHelper.GetList(column.DataSource);
+            PropertyDescriptor value = ListBindingHelper.GetListItemProperties(list)[column.ValueMember];
+            PropertyDescriptor text = ListBindingHelper.GetListItemProperties(list)[column.DisplayMember];
+            foreach (object item in list)
+                if (Convert.ToString((byText ? text : value).GetValue(item)) == Convert.ToString(key))
+                    return (byText ? value : text).GetValue(item);
+            return null;
+        }
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            return Find(formattedValue, true) ?? base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+        }
+        protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+        {
+            return base.GetFormattedValue(Find(value, false) ?? value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+        }
+        public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+        {
+            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            ((ComboBox)DataGridView.EditingControl).Text = Convert.ToString(initialFormattedValue);
+        }
     }
     public class MrRadioButton : System.Windows.Forms.RadioButton
     {

@@ -89,6 +89,16 @@ namespace ApplicationManager.Controls.UIControl
         {
             SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
         }
+
+        /// <summary>
+        /// Text set is read as any date or time of the current culture, as on Windows; Mono's
+        /// picker reads only its own display format.
+        /// </summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set { DateTime date; if (DateTime.TryParse(value, out date)) Value = date; else base.Text = value; }
+        }
     }
 
     public class MrGroupBox : GroupBox

@@ -32,6 +32,20 @@ namespace Telrozo.Tests
             list.DataManager.Position = table.Rows.IndexOf(table.Select(column + "='" + value + "'")[0]);
         }
 
+        /// <summary>
+        /// Types into a grid cell as a user does: the cell is made current, its editor opened,
+        /// given the text (a combo box picks the item it names) and closed.
+        /// </summary>
+        static void Type(Control screen, string grid, int row, string column, string text)
+        {
+            DataGridView view = ClientSession.Field<DataGridView>(screen, grid);
+            ClientSession.WaitFor(() => view.Visible && view.IsHandleCreated);
+            view.CurrentCell = view.Rows[row].Cells[column];
+            Assert.True(view.BeginEdit(true));
+            view.EditingControl.Text = text;
+            Assert.True(view.EndEdit());
+        }
+
         static int Count(string sql, params object[] values)
         {
             return TestDb.Query(sql, values.Select((v, i) => new SqlParameter("@p" + i, v)).ToArray()).Rows.Count;
@@ -62,10 +76,12 @@ namespace Telrozo.Tests
                 ranges = Grid(edit, "gridControlLetTimes");
                 ClientSession.WaitFor(() => ranges.Rows.Count == 2);
                 ranges.Select("Description='Arife'")[0].Delete();
+                Type(edit, "gridControlLetTimes", 0, "dataGridViewTextBoxColumn4", "03.06.2030");
+                Assert.Equal("03.06.2030", ClientSession.Field<DataGridView>(edit, "gridControlLetTimes").Rows[0].Cells["dataGridViewTextBoxColumn4"].FormattedValue);
                 ClientSession.Field<TextBox>(edit, "txtDescription").Text = "Kurban " + run;
                 ClientSession.Press(edit, "1000");
                 ClientSession.WaitFor(() => edit.IsDisposed);
-                Assert.Equal(1, Count(details + " and d.StartHoliday = '2030-06-02'", "Kurban " + run));
+                Assert.Equal(1, Count(details + " and d.StartHoliday = '2030-06-03'", "Kurban " + run));
                 Assert.Equal(1, Count(details, "Kurban " + run));
 
                 Current(list, "Description", "Kurban " + run);
@@ -102,10 +118,13 @@ namespace Telrozo.Tests
                 list.StartOpenRecord();
                 LetTimeEdit change = client.Opened<LetTimeEdit>();
                 ClientSession.WaitFor(() => ClientSession.Field<TextBox>(change, "txtSimpleEatTimeName").Text == "Mazeret " + run);
+                Assert.Equal("04:00", ClientSession.Field<DateTimePicker>(change, "dtDeserveTime").Text);
+                Assert.Equal(1, ClientSession.Field<ComboBox>(change, "cboIzinSuresi").SelectedIndex);
+                Assert.True(ClientSession.Field<CheckBox>(change, "chkActive").Checked);
                 ClientSession.Field<ComboBox>(change, "cboIzinSuresi").SelectedIndex = 0;
                 ClientSession.Press(change, "1000");
                 ClientSession.WaitFor(() => change.IsDisposed);
-                Assert.Equal(1, Count("select * from TELROZO.PDKS_LETTIMES where LetTimeName = @p0 and IsDaily = 0", "Mazeret " + run));
+                Assert.Equal(1, Count("select * from TELROZO.PDKS_LETTIMES where LetTimeName = @p0 and IsDaily = 0 and Active = 1 and time(DeserveTime) = '04:00'", "Mazeret " + run));
 
                 ClientSession.Press(list, "1002");
                 RptLetTimeList report = client.Opened<RptLetTimeList>();
@@ -141,6 +160,7 @@ namespace Telrozo.Tests
                 DataTable rules = Grid(edit, "gridControlPayroll");
                 ClientSession.Field<WindowsControls.TabControl.TabControlEx>(edit, "tabControlEx1").SelectedIndex = 0;
                 ClientSession.Field<TextBox>(edit, "txtDailyTickingoffName").Text = "Gündüz " + run;
+                string payroll = ((DataTable)((DataGridViewComboBoxColumn)ClientSession.Field<DataGridView>(edit, "gridControlPayroll").Columns["cboPayroll"]).DataSource).Select("PayrollId = 2")[0]["PayrollName"].ToString();
                 ClientSession.Field<DateTimePicker>(edit, "dtStartWorkingTime").Value = DateTime.Today.AddHours(7.5);
                 DataRow pause = breaks.NewRow();
                 pause["Description"] = "Öğle";
@@ -158,19 +178,25 @@ namespace Telrozo.Tests
                 ClientSession.Press(edit, "1000");
                 ClientSession.WaitFor(() => edit.IsDisposed);
                 const string plan = "select * from TELROZO.PDKS_TICKINGOFF_DAILY t join TELROZO.PDKS_TICKINGOFF_DAILY_LETS l on l.DailyTickingoffId = t.DailyTickingoffId "
-                    + "join TELROZO.PDKS_TICKINGOFF_DAILY_PAYROLL p on p.DailyTickingoffId = t.DailyTickingoffId where t.DailyTickingoffName = @p0 and t.StartWorkingTime like '07:30%' and p.Multiplier = @p1";
-                Assert.Equal(1, Count(plan, "Gündüz " + run, 2));
+                    + "join TELROZO.PDKS_TICKINGOFF_DAILY_PAYROLL p on p.DailyTickingoffId = t.DailyTickingoffId where t.DailyTickingoffName = @p0 and t.StartWorkingTime like '07:30%' and p.Multiplier = @p1 "
+                    + "and time(l.StartTime) = @p2 and p.PayRollId = @p3";
+                Assert.Equal(1, Count(plan, "Gündüz " + run, 2, "12:00", 1));
 
                 Current(list, "DailyTickingoffName", "Gündüz " + run);
                 list.StartOpenRecord();
                 edit = client.Opened<TickinOffMonthlyEdit>();
                 rules = Grid(edit, "gridControlPayroll");
                 ClientSession.WaitFor(() => rules.Rows.Count == 1);
+                ClientSession.Field<WindowsControls.TabControl.TabControlEx>(edit, "tabControlEx1").SelectedIndex = 2;
+                Type(edit, "gridcontrolDailyLets", 0, "dateTimeTimeColumn1", "12:30");
+                ClientSession.Field<WindowsControls.TabControl.TabControlEx>(edit, "tabControlEx1").SelectedIndex = 1;
+                Assert.Equal("Fazla Mesai", ClientSession.Field<DataGridView>(edit, "gridControlPayroll").Rows[0].Cells["cboPayroll"].FormattedValue);
+                Type(edit, "gridControlPayroll", 0, "cboPayroll", payroll);
                 ClientSession.Field<WindowsControls.TabControl.TabControlEx>(edit, "tabControlEx1").SelectedIndex = 0;
                 rules.Rows[0]["Multiplier"] = 3;
                 ClientSession.Press(edit, "1000");
                 ClientSession.WaitFor(() => edit.IsDisposed);
-                Assert.Equal(1, Count(plan, "Gündüz " + run, 3));
+                Assert.Equal(1, Count(plan, "Gündüz " + run, 3, "12:30", 2));
 
                 Current(list, "DailyTickingoffName", "Gündüz " + run);
                 ClientSession.Press(list, "1001");

@@ -24,10 +24,13 @@ namespace ApplicationManager.Controls
             set { _Format = value; }
         }
 
+        /// <summary>
+        /// A null format (as a designer writes for an unset one) keeps the column's own.
+        /// </summary>
         public string CustomFormat
         {
             get { return _CustomFormat; }
-            set { _CustomFormat = value; }
+            set { _CustomFormat = value ?? _CustomFormat; }
         }
 
         public bool ShowUpDown

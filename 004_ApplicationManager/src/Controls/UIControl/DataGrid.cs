@@ -146,6 +146,72 @@ namespace ApplicationManager.Controls.UIControl
             base.OnColumnAdded(e);
         }
         static readonly bool Mono = Type.GetType("Mono.Runtime") != null;
+        /// <summary>
+        /// The bound list under Mono, whose grid adds the list's new row as soon as the new row
+        /// is entered and commits or cancels it again in the moves that follow. As on Windows,
+        /// the list's row is added here when a cell of the new row is first edited, and
+        /// committed when the row is left.
+        /// </summary>
+        CurrencyManager _MonoList;
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        {
+            if (_MonoList != null)
+                _MonoList.ListChanged -= MonoList_ListChanged;
+            _MonoList = Mono ? this.BindingContext[this.DataSource, this.DataMember] as CurrencyManager : null;
+            if (_MonoList != null)
+                _MonoList.ListChanged += MonoList_ListChanged;
+            base.OnDataBindingComplete(e);
+        }
+        /// <summary>
+        /// Committing the row left moves Mono's list, and with it the grid, to that row; the new
+        /// row is made current again.
+        /// </summary>
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        {
+            if (_MonoList == null)
+            {
+                base.OnUserAddedRow(e);
+                return;
+            }
+            DataGridViewCell cell = this.CurrentCell;
+            _MonoList.EndCurrentEdit();
+            if (cell != null && this.CurrentCell != cell)
+                this.CurrentCell = cell;
+        }
+        /// <summary>
+        /// The list's row comes in above the new row and becomes the current one; the edit
+        /// starts again there.
+        /// </summary>
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            base.OnCellBeginEdit(e);
+            if (_MonoList != null && !e.Cancel && e.RowIndex >= _MonoList.Count)
+            {
+                _MonoList.AddNew();
+                e.Cancel = true;
+                this.BeginEdit(true);
+            }
+        }
+        /// <summary>
+        /// Mono's list keeps a changed row in edit until the row is left; a row already in the
+        /// list takes each cell's change at once, so that it is saved even when Kaydet is pressed
+        /// without leaving it.
+        /// </summary>
+        protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
+        {
+            if (_MonoList != null && _MonoList.Current is System.Data.DataRowView && !((System.Data.DataRowView)_MonoList.Current).IsNew)
+                _MonoList.EndCurrentEdit();
+            base.OnCellEndEdit(e);
+        }
+        /// <summary>
+        /// Mono gives a row committed to the list a second grid row above the new row; it goes.
+        /// </summary>
+        void MonoList_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
+        {
+            for (int i = this.Rows.Count - 2; i >= _MonoList.Count; i--)
+                if (this.Rows[i] != this.CurrentRow)
+                    this.Rows.RemoveAt(i);
+        }
         protected override void OnKeyDown(KeyEventArgs e)
         {
             // Deleting a value clears only the current editable cell. When the whole row is

@@ -113,6 +113,8 @@ namespace ApplicationManager.Controls
         public void ApplyCellStyleToEditingControl(DataGridViewCellStyle dataGridViewCellStyle)
         {
             Font = dataGridViewCellStyle.Font;
+            CalendarForeColor = dataGridViewCellStyle.ForeColor;
+            CalendarMonthBackground = dataGridViewCellStyle.BackColor;
         }
 
         /// <summary>

@@ -150,7 +150,7 @@ namespace ApplicationManager.Controls.UIControl
         /// The bound list under Mono, whose grid adds the list's new row as soon as the new row
         /// is entered and commits or cancels it again in the moves that follow. As on Windows,
         /// the list's row is added here when a cell of the new row is first edited, and
-        /// committed when the row is left.
+        /// committed when the row or the grid is left.
         /// </summary>
         CurrencyManager _MonoList;
         protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
@@ -202,6 +202,12 @@ namespace ApplicationManager.Controls.UIControl
             if (_MonoList != null && _MonoList.Current is System.Data.DataRowView && !((System.Data.DataRowView)_MonoList.Current).IsNew)
                 _MonoList.EndCurrentEdit();
             base.OnCellEndEdit(e);
+        }
+        protected override void OnLeave(EventArgs e)
+        {
+            base.OnLeave(e);
+            if (_MonoList != null)
+                _MonoList.EndCurrentEdit();
         }
         /// <summary>
         /// Mono gives a row committed to the list a second grid row above the new row; it goes.

@@ -236,7 +236,7 @@ namespace Telrozo.Tests
         /// A weekly table with two rows: saved, reopened and changed (one row edited, one
         /// deleted), then deleted; the grid is the screen's own, bound to the table's rows.
         /// </summary>
-        void WeeklyTable(DXContainerControl screen, Func<DXContainerControl> reopen, string nameBox, string table, string timesTable, string idColumn, Action<DataRow> fill)
+        void WeeklyTable(DXContainerControl screen, Func<DXContainerControl> reopen, string nameBox, string table, string timesTable, string idColumn, Action<DataGridView, int> fill, Action<DataGridView> shown)
         {
             Func<DataGridView> grid = () => Find<DataGridView>(screen, "mrDataGridView1");
             screen.StartNewRecord();
@@ -251,8 +251,8 @@ namespace Telrozo.Tests
                     row[day + "TimeS"] = hours;
                     row[day + "Count"] = 1;
                 }
-                fill(row);
                 times.Rows.Add(row);
+                fill(grid(), times.Rows.Count - 1);
             }
             screen.StartUpdateRecord();
             WaitFor(() => messages.Count > 0);
@@ -261,7 +261,8 @@ namespace Telrozo.Tests
 
             screen = reopen();
             Show(screen, nameBox, "Haftalık" + Run);
-            WaitFor(() => grid().DataSource is DataTable shown && shown.Rows.Count == 2 && shown.Rows[0][idColumn].ToString() == id);
+            WaitFor(() => grid().DataSource is DataTable reopened && reopened.Rows.Count == 2 && reopened.Rows[0][idColumn].ToString() == id);
+            shown(grid());
             times = (DataTable)grid().DataSource;
             times.Rows[0]["PztTimeS"] = "09:00-12:00";
             times.Rows[1].Delete();
@@ -280,7 +281,7 @@ namespace Telrozo.Tests
         public void AWeeklyAccessTimetableIsSavedReopenedChangedAndDeleted()
         {
             Func<DXContainerControl> open = () => Open<ShiftTableEdit>(s => Find<DataGridView>(s, "mrDataGridView1").DataSource != null);
-            WeeklyTable(open(), open, "txtShiftTableName", "ACCESSCONTROL_SHIFTTABLE", "ACCESSCONTROL_SHIFTTABLE_TIMES", "ShiftTableId", row => { });
+            WeeklyTable(open(), open, "txtShiftTableName", "ACCESSCONTROL_SHIFTTABLE", "ACCESSCONTROL_SHIFTTABLE_TIMES", "ShiftTableId", (grid, row) => { }, grid => { });
         }
 
         [Fact]
@@ -289,7 +290,14 @@ namespace Telrozo.Tests
             var service = new srvcRefectoryManagement.RefectoryManagement { SecurityHeaderValue = new srvcRefectoryManagement.SecurityHeader { DataBase = TestDb.CompanyDatabase, UserId = AdminId } };
             string eatTime = service.SET_REFECTORY_EATTIME("Akşam Yemeği" + Run, "18:00", "19:00", "", AdminId, true, null).Tables[0].Rows[0]["EatTimeId"].ToString();
             Func<DXContainerControl> open = () => Open<EatTableEdit>(s => Find<DataGridView>(s, "mrDataGridView1").DataSource != null);
-            WeeklyTable(open(), open, "txtEatTableName", "REFECTORY_EATTABLE", "REFECTORY_EATTABLE_TIMES", "EatTableId", row => row["EatTimeId"] = eatTime);
+            WeeklyTable(open(), open, "txtEatTableName", "REFECTORY_EATTABLE", "REFECTORY_EATTABLE_TIMES", "EatTableId", (grid, row) => PdksScreenTests.Type(grid, row, "colShift", "Akşam Yemeği" + Run), grid =>
+            {
+                foreach (DataGridViewRow row in grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow))
+                {
+                    Assert.Equal(eatTime, ((DataRowView)row.DataBoundItem)["EatTimeId"].ToString());
+                    Assert.Equal("Akşam Yemeği" + Run, row.Cells["colShift"].FormattedValue);
+                }
+            });
         }
 
         /// <summary>

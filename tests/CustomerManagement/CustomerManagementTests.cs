@@ -225,16 +225,21 @@ namespace Telrozo.Tests
             AddEditDeleteAndPrint<CustomerGroupList, CustomerGroupEdit, RptCustomerGroupList>("Müşteri Grupları", "CUSTOMER_PUBLIC_GROUPS", "Group", "txtGroupName", (edit, run) =>
             {
                 s = run;
-                DataTable departments = Grid(edit);
                 ComboBox companies = Field<ComboBox>(edit, "cboCompany");
                 companies.SelectedIndex = companies.FindStringExact(firm);
-                DataRow department = departments.NewRow();
-                department["DepartmentCode"] = "B" + Field<TextBox>(edit, "txtGroupCode").Text;
-                department["DepartmentName"] = "Bölüm " + s;
-                departments.Rows.Add(department);
+                Field<WindowsControls.TabControl.TabControlEx>(edit, "tabControlEx1").SelectedIndex = 1;
+                DataGridView departments = Field<DataGridView>(edit, "dataGridView1");
+                foreach (string code in new[] { "B", "C" })
+                {
+                    PdksScreenTests.Type(departments, departments.NewRowIndex, "Column2", code + Field<TextBox>(edit, "txtGroupCode").Text);
+                    PdksScreenTests.Type(departments, departments.NewRowIndex - 1, "NameLastName", "Bölüm " + code + s);
+                }
+                departments.CurrentCell = departments.Rows[0].Cells["Column2"];
             });
             Assert.Equal(company, Scalar("select CustomerCompanyId from CUSTOMER_PUBLIC_GROUPS where GroupCode = @p0", "Alfa" + s).ToString());
-            Assert.Equal("Bölüm " + s, Scalar("select d.DepartmentName from CUSTOMER_PUBLIC_DEPARTMENTS d join CUSTOMER_PUBLIC_GROUPS g on g.CustomerGroupId = d.CustomerGroupId where g.GroupCode = @p0 and d.Active = 1", "Alfa" + s));
+            const string departments = "select count(*) from CUSTOMER_PUBLIC_DEPARTMENTS d join CUSTOMER_PUBLIC_GROUPS g on g.CustomerGroupId = d.CustomerGroupId where g.GroupCode = @p0";
+            Assert.Equal(2L, Convert.ToInt64(Scalar(departments, "Alfa" + s)));
+            Assert.Equal(2L, Convert.ToInt64(Scalar(departments + " and d.Active = 1 and d.DepartmentName in (@p1, @p2)", "Alfa" + s, "Bölüm B" + s, "Bölüm C" + s)));
         }
 
         [Fact]

@@ -36,12 +36,12 @@ namespace Telrozo.Tests
         /// Types into a grid cell as a user does: the cell is made current, its editor opened,
         /// given the text (a combo box picks the item it names) and closed.
         /// </summary>
-        static void Type(Control screen, string grid, int row, string column, string text)
+        internal static void Type(DataGridView view, int row, string column, string text)
         {
-            DataGridView view = ClientSession.Field<DataGridView>(screen, grid);
             ClientSession.WaitFor(() => view.Visible && view.IsHandleCreated);
             view.CurrentCell = view.Rows[row].Cells[column];
-            Assert.True(view.BeginEdit(true));
+            view.BeginEdit(true);
+            Assert.True(view.IsCurrentCellInEditMode);
             view.EditingControl.Text = text;
             Assert.True(view.EndEdit());
         }
@@ -76,7 +76,7 @@ namespace Telrozo.Tests
                 ranges = Grid(edit, "gridControlLetTimes");
                 ClientSession.WaitFor(() => ranges.Rows.Count == 2);
                 ranges.Select("Description='Arife'")[0].Delete();
-                Type(edit, "gridControlLetTimes", 0, "dataGridViewTextBoxColumn4", "03.06.2030");
+                Type(ClientSession.Field<DataGridView>(edit, "gridControlLetTimes"), 0, "dataGridViewTextBoxColumn4", "03.06.2030");
                 Assert.Equal("03.06.2030", ClientSession.Field<DataGridView>(edit, "gridControlLetTimes").Rows[0].Cells["dataGridViewTextBoxColumn4"].FormattedValue);
                 ClientSession.Field<TextBox>(edit, "txtDescription").Text = "Kurban " + run;
                 ClientSession.Press(edit, "1000");
@@ -188,10 +188,10 @@ namespace Telrozo.Tests
                 rules = Grid(edit, "gridControlPayroll");
                 ClientSession.WaitFor(() => rules.Rows.Count == 1);
                 ClientSession.Field<WindowsControls.TabControl.TabControlEx>(edit, "tabControlEx1").SelectedIndex = 2;
-                Type(edit, "gridcontrolDailyLets", 0, "dateTimeTimeColumn1", "12:30");
+                Type(ClientSession.Field<DataGridView>(edit, "gridcontrolDailyLets"), 0, "dateTimeTimeColumn1", "12:30");
                 ClientSession.Field<WindowsControls.TabControl.TabControlEx>(edit, "tabControlEx1").SelectedIndex = 1;
                 Assert.Equal("Fazla Mesai", ClientSession.Field<DataGridView>(edit, "gridControlPayroll").Rows[0].Cells["cboPayroll"].FormattedValue);
-                Type(edit, "gridControlPayroll", 0, "cboPayroll", payroll);
+                Type(ClientSession.Field<DataGridView>(edit, "gridControlPayroll"), 0, "cboPayroll", payroll);
                 ClientSession.Field<WindowsControls.TabControl.TabControlEx>(edit, "tabControlEx1").SelectedIndex = 0;
                 rules.Rows[0]["Multiplier"] = 3;
                 ClientSession.Press(edit, "1000");

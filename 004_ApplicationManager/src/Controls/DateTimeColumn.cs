@@ -113,8 +113,6 @@ namespace ApplicationManager.Controls
         public void ApplyCellStyleToEditingControl(DataGridViewCellStyle dataGridViewCellStyle)
         {
             Font = dataGridViewCellStyle.Font;
-            CalendarForeColor = dataGridViewCellStyle.ForeColor;
-            CalendarMonthBackground = dataGridViewCellStyle.BackColor;
         }
 
         /// <summary>

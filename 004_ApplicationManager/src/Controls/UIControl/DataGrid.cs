@@ -255,6 +255,8 @@ namespace ApplicationManager.Controls.UIControl
         }
         public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
         {
+            if (string.Empty.Equals(formattedValue))
+                return cellStyle.DataSourceNullValue;
             return Find(formattedValue, true) ?? base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
         }
         protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
@@ -264,7 +266,8 @@ namespace ApplicationManager.Controls.UIControl
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
             base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
-            ((ComboBox)DataGridView.EditingControl).Text = Convert.ToString(initialFormattedValue);
+            ComboBox box = (ComboBox)DataGridView.EditingControl;
+            box.SelectedIndex = box.FindStringExact(Convert.ToString(initialFormattedValue));
         }
     }
     public class MrRadioButton : System.Windows.Forms.RadioButton

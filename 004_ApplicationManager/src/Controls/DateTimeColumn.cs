@@ -24,10 +24,13 @@ namespace ApplicationManager.Controls
             set { _Format = value; }
         }
 
+        /// <summary>
+        /// A null format (as a designer writes for an unset one) keeps the column's own.
+        /// </summary>
         public string CustomFormat
         {
             get { return _CustomFormat; }
-            set { _CustomFormat = value; }
+            set { _CustomFormat = value ?? _CustomFormat; }
         }
 
         public bool ShowUpDown
@@ -62,7 +65,7 @@ namespace ApplicationManager.Controls
     /// <summary>
     /// The date picker a grid hosts while a DateTimeCell is edited; the cell gets the picker's text.
     /// </summary>
-    public class DateTimeEditingControl : DateTimePicker, IDataGridViewEditingControl
+    public class DateTimeEditingControl : UIControl.MrDateTimePicker, IDataGridViewEditingControl
     {
         DataGridView _grid;
         int _rowIndex;

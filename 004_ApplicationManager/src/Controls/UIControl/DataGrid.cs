@@ -134,6 +134,90 @@ namespace ApplicationManager.Controls.UIControl
                 gr.DrawRectangle(new Pen(this.GridColor), DrawRect1);
             }
         }
+        /// <summary>
+        /// Mono's combo box cells ignore ValueMember and DisplayMember; their columns get cells
+        /// that store the item's value and show its text, as on Windows.
+        /// </summary>
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            DataGridViewComboBoxColumn column = e.Column as DataGridViewComboBoxColumn;
+            if (Mono && column != null && !(column.CellTemplate is MrDataGridViewComboBoxCell))
+                column.CellTemplate = new MrDataGridViewComboBoxCell();
+            base.OnColumnAdded(e);
+        }
+        static readonly bool Mono = Type.GetType("Mono.Runtime") != null;
+        /// <summary>
+        /// The bound list under Mono, whose grid adds the list's new row as soon as the new row
+        /// is entered and commits or cancels it again in the moves that follow. As on Windows,
+        /// the list's row is added here when a cell of the new row is first edited, and
+        /// committed when the row or the grid is left.
+        /// </summary>
+        CurrencyManager _MonoList;
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        {
+            if (_MonoList != null)
+                _MonoList.ListChanged -= MonoList_ListChanged;
+            _MonoList = Mono ? this.BindingContext[this.DataSource, this.DataMember] as CurrencyManager : null;
+            if (_MonoList != null)
+                _MonoList.ListChanged += MonoList_ListChanged;
+            base.OnDataBindingComplete(e);
+        }
+        /// <summary>
+        /// Committing the row left moves Mono's list, and with it the grid, to that row; the new
+        /// row is made current again.
+        /// </summary>
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        {
+            if (_MonoList == null)
+            {
+                base.OnUserAddedRow(e);
+                return;
+            }
+            DataGridViewCell cell = this.CurrentCell;
+            _MonoList.EndCurrentEdit();
+            if (cell != null && this.CurrentCell != cell)
+                this.CurrentCell = cell;
+        }
+        /// <summary>
+        /// The list's row comes in above the new row and becomes the current one; the edit
+        /// starts again there.
+        /// </summary>
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            base.OnCellBeginEdit(e);
+            if (_MonoList != null && !e.Cancel && e.RowIndex >= _MonoList.Count)
+            {
+                _MonoList.AddNew();
+                e.Cancel = true;
+                this.BeginEdit(true);
+            }
+        }
+        /// <summary>
+        /// Mono's list keeps a changed row in edit until the row is left; a row already in the
+        /// list takes each cell's change at once, so that it is saved even when Kaydet is pressed
+        /// without leaving it.
+        /// </summary>
+        protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
+        {
+            if (_MonoList != null && _MonoList.Current is System.Data.DataRowView && !((System.Data.DataRowView)_MonoList.Current).IsNew)
+                _MonoList.EndCurrentEdit();
+            base.OnCellEndEdit(e);
+        }
+        protected override void OnLeave(EventArgs e)
+        {
+            base.OnLeave(e);
+            if (_MonoList != null)
+                _MonoList.EndCurrentEdit();
+        }
+        /// <summary>
+        /// Mono gives a row committed to the list a second grid row above the new row; it goes.
+        /// </summary>
+        void MonoList_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
+        {
+            for (int i = this.Rows.Count - 2; i >= _MonoList.Count; i--)
+                if (this.Rows[i] != this.CurrentRow)
+                    this.Rows.RemoveAt(i);
+        }
         protected override void OnKeyDown(KeyEventArgs e)
         {
             // Deleting a value clears only the current editable cell. When the whole row is
@@ -149,6 +233,42 @@ namespace ApplicationManager.Controls.UIControl
             base.OnKeyDown(e);
         }
         #endregion
+    }
+    /// <summary>
+    /// Combo box cell whose value is the ValueMember of the item its text shows (DisplayMember),
+    /// both read from its column.
+    /// </summary>
+    class MrDataGridViewComboBoxCell : DataGridViewComboBoxCell
+    {
+        object Find(object key, bool byText)
+        {
+            DataGridViewComboBoxColumn column = OwningColumn as DataGridViewComboBoxColumn;
+            if (column == null || column.DataSource == null || key == null || string.IsNullOrEmpty(column.ValueMember) || string.IsNullOrEmpty(column.DisplayMember))
+                return null;
+            System.Collections.IList list = (System.Collections.IList)ListBindingHelper.GetList(column.DataSource);
+            PropertyDescriptor value = ListBindingHelper.GetListItemProperties(list)[column.ValueMember];
+            PropertyDescriptor text = ListBindingHelper.GetListItemProperties(list)[column.DisplayMember];
+            foreach (object item in list)
+                if (Convert.ToString((byText ? text : value).GetValue(item)) == Convert.ToString(key))
+                    return (byText ? value : text).GetValue(item);
+            return null;
+        }
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            if (string.Empty.Equals(formattedValue))
+                return cellStyle.DataSourceNullValue;
+            return Find(formattedValue, true) ?? base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+        }
+        protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+        {
+            return base.GetFormattedValue(Find(value, false) ?? value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+        }
+        public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+        {
+            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            ComboBox box = (ComboBox)DataGridView.EditingControl;
+            box.SelectedIndex = box.FindStringExact(Convert.ToString(initialFormattedValue));
+        }
     }
     public class MrRadioButton : System.Windows.Forms.RadioButton
     {

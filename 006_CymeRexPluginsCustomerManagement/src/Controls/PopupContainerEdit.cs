@@ -127,6 +127,16 @@ namespace CymeRex.Plugins.CustomerManagement.Controls
             }
         }
 
+        /// <summary>
+        /// Only Mono gets here: it sends no CBN_DROPDOWN and drops its own list down, which is
+        /// closed for the popup, as the WndProc branch does, once the dropping down is handled.
+        /// </summary>
+        protected override void OnDropDown(EventArgs e)
+        {
+            base.OnDropDown(e);
+            BeginInvoke(new MethodInvoker(delegate { DroppedDown = false; ShowDropDown(); }));
+        }
+
         //迫使 combobox 显示下来 
         private void ShowDropDown()
         {

@@ -82,7 +82,9 @@ namespace CymeRex.Plugins.CustomerManagement.Customers
             btnClear = Button(dxFindBar, "btnClear", "Temizle", 100, 240, btnClear_Click);
             RightControl = dxExplorerPanel2;
 
+            // Laid out between the side panels by the container, as in the other edit screens.
             tabControlEx1 = Tabs("tabControlEx1");
+            tabControlEx1.Dock = DockStyle.None;
             tabControlEx1.TabIndexChanged += tabControlEx1_TabIndexChanged;
             Panel = tabControlEx1;
 
@@ -212,9 +214,9 @@ namespace CymeRex.Plugins.CustomerManagement.Customers
             gridControlTransactions.CellContentClick += gridControlTransactions_CellContentClick;
             gridControlTransactions.CellFormatting += gridControlTransactions_CellFormatting;
 
-            Controls.Add(tabControlEx1);
             Controls.Add(dxExplorerPanel1);
             Controls.Add(dxExplorerPanel2);
+            Controls.Add(tabControlEx1);
             ResumeLayout(false);
         }
 

@@ -647,8 +647,12 @@ namespace CymeRex.Plugins.CustomerManagement.Customers
 
                 // These sources chain through the relation names. The current company narrows bs2
                 // to its groups, and the current group narrows bs3 to its departments.
-                BindingSource bs2 = new BindingSource(bs1, "GroupsRTCOMPNY");
-                BindingSource bs3 = new BindingSource(bs2, "GroupsRT");
+                // Set as properties: Mono's constructor leaves a source deaf to its parent's
+                // current row. The groups go back to their first row before a new company's list
+                // replaces them, or Mono reads the departments' group past that list's end.
+                BindingSource bs2 = new BindingSource { DataMember = "GroupsRTCOMPNY", DataSource = bs1 };
+                BindingSource bs3 = new BindingSource { DataMember = "GroupsRT", DataSource = bs2 };
+                bs1.CurrentChanged += delegate { bs2.Position = 0; };
 
                 cboCompanyId.DisplayMember = "CompanyName";
                 cboCompanyId.ValueMember = "CompanyId";

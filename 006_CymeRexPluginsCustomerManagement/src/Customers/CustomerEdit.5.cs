@@ -24,6 +24,8 @@ namespace CymeRex.Plugins.CustomerManagement.Customers
             _ChangedNameOrLastname = false;
             tabControlEx1.Focus();
             txtCustomerCode.Focus();
+            // Mono's grid keeps a ticked job title in the row's edit when it loses the focus.
+            dataGridView1.BindingContext[dataGridView1.DataSource].EndCurrentEdit();
             this.Cursor = Cursors.WaitCursor;
             try
             {

@@ -89,6 +89,16 @@ namespace ApplicationManager.Controls.UIControl
         {
             SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
         }
+
+        /// <summary>
+        /// An empty text sets now and any other is read in the current culture, as .NET's picker
+        /// does; Mono's reads only its own display format and throws on an empty text.
+        /// </summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set { Value = string.IsNullOrEmpty(value) ? DateTime.Now : DateTime.Parse(value, CultureInfo.CurrentCulture); }
+        }
     }
 
     public class MrGroupBox : GroupBox

@@ -72,14 +72,15 @@ namespace CymeRex.Plugins.CustomerManagement.Customers
             dxExplorerPanel2 = new DXExplorerPanel { Name = "dxExplorerPanel2", Size = new Size(198, 600) };
             dxFindBar = Bar(dxExplorerPanel2, "dxFindBar", "Arama", 10, 300);
             dxFindBar.Paint += dxFindBar_Paint;
-            txtFCustomerCode = Field(dxFindBar, new MrTextBox(), "txtFCustomerCode", "Sicil No", 14, 40, 170, true);
-            txtFNameLastName = Field(dxFindBar, new MrTextBox(), "txtFNameLastName", "Adı Soyadı", 14, 80, 170, true);
+            dxFindBar.ForeColor = Color.Black;
+            txtFCustomerCode = Field(dxFindBar, new MrTextBox(), "txtFCustomerCode", "Sicil No", 14, 40, 150, true);
+            txtFNameLastName = Field(dxFindBar, new MrTextBox(), "txtFNameLastName", "Adı Soyadı", 14, 80, 150, true);
             txtFNameLastName.KeyUp += txtFNameLastName_KeyUp;
-            cboCompanyId = Field(dxFindBar, new MrCombobox(), "cboCompanyId", "Firma", 14, 120, 170, true);
-            cboGroupId = Field(dxFindBar, new MrCombobox(), "cboGroupId", "Grup", 14, 160, 170, true);
-            cboDepartmentId = Field(dxFindBar, new MrCombobox(), "cboDepartmentId", "Bölüm", 14, 200, 170, true);
+            cboCompanyId = Field(dxFindBar, new MrCombobox(), "cboCompanyId", "Firma", 14, 120, 150, true);
+            cboGroupId = Field(dxFindBar, new MrCombobox(), "cboGroupId", "Grup", 14, 160, 150, true);
+            cboDepartmentId = Field(dxFindBar, new MrCombobox(), "cboDepartmentId", "Bölüm", 14, 200, 150, true);
             btnFind = Button(dxFindBar, "btnFind", "Bul", 14, 240, btnFind_Click);
-            btnClear = Button(dxFindBar, "btnClear", "Temizle", 100, 240, btnClear_Click);
+            btnClear = Button(dxFindBar, "btnClear", "Temizle", 94, 240, btnClear_Click);
             RightControl = dxExplorerPanel2;
 
             // Laid out between the side panels by the container, as in the other edit screens.
@@ -245,12 +246,13 @@ namespace CymeRex.Plugins.CustomerManagement.Customers
         }
 
         /// <summary>
-        /// Adds the control with its label on the left, or above it when the column is narrow.
+        /// Adds the control with its label on the left, or above it (in the parent's colour) when
+        /// the column is narrow.
         /// </summary>
         static T Field<T>(Control parent, T control, string name, string label, int x, int y, int width, bool labelAbove = false) where T : Control
         {
             if (label != "")
-                parent.Controls.Add(new MrLabel { Text = label, Location = new Point(x, labelAbove ? y - 16 : y + 3), AutoSize = true, ForeColor = Color.White, BackColor = Color.Transparent });
+                parent.Controls.Add(new MrLabel { Text = label, Location = new Point(x, labelAbove ? y - 16 : y + 3), AutoSize = true, ForeColor = labelAbove ? parent.ForeColor : Color.White, BackColor = Color.Transparent });
             control.Name = name;
             control.SetBounds(labelAbove ? x : x + 100, y, width, control.Height);
             parent.Controls.Add(control);

@@ -149,6 +149,8 @@ namespace Telrozo.Tests
             return new SqlHelper(TestDb.ConnectionString).ExecuteScalar("USE [" + TestDb.CompanyDatabase + "] " + sql, values.Select((v, i) => new SqlParameter("@p" + i, v)).ToArray());
         }
 
+        const string WorkingYearId = "5c1f2d7e-0b3a-4e57-9a61-2f4d8c9e1a01";
+
         static string Suffix()
         {
             return Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -252,19 +254,20 @@ namespace Telrozo.Tests
         }
 
         /// <summary>
-        /// A company with a group and a department, a job title, a door reader on a terminal of a
-        /// location with its connection, and a shift table, as the other screens leave them.
+        /// A company with a group and a department, a job title, a door and a refectory reader on a
+        /// terminal of a location with its connection, a shift table and an eat table, as the other
+        /// screens leave them.
         /// </summary>
         sealed class Organisation
         {
-            public string Department, Reader, Shift = Guid.NewGuid().ToString();
+            public string Company, Group, Department, Reader, Refectory = Guid.NewGuid().ToString(), Shift = Guid.NewGuid().ToString(), EatTable = Guid.NewGuid().ToString();
 
             public Organisation(string s)
             {
                 srvcCustomerManagement.CustomerManagement customers = Service();
-                string company = customers.SET_CUSTOMER_PUBLIC_COMPANY(null, "F" + s, "Firma " + s, "", null, true, null);
-                string group = customers.SET_CUSTOMER_PUBLIC_GROUP("G" + s, "Grup " + s, company, "", null, true, null);
-                Department = customers.SET_CUSTOMER_PUBLIC_DEPARTMENT(group, "B" + s, "Bölüm " + s, "", null, true, null);
+                Company = customers.SET_CUSTOMER_PUBLIC_COMPANY(null, "F" + s, "Firma " + s, "", null, true, null);
+                Group = customers.SET_CUSTOMER_PUBLIC_GROUP("G" + s, "Grup " + s, Company, "", null, true, null);
+                Department = customers.SET_CUSTOMER_PUBLIC_DEPARTMENT(Group, "B" + s, "Bölüm " + s, "", null, true, null);
                 customers.SET_CUSTOMER_PUBLIC_TASKS("T" + s, "Görev " + s, "", null, true, null);
                 string location = Guid.NewGuid().ToString(), terminal = Guid.NewGuid().ToString(), connection = Guid.NewGuid().ToString();
                 Reader = Guid.NewGuid().ToString();
@@ -272,7 +275,9 @@ namespace Telrozo.Tests
                 Scalar("insert into ACCESSCONTROL_TERMINALS (TerminalId, LocationId, TerminalName) values (@p0, @p1, @p2)", terminal, location, "Terminal " + s);
                 Scalar("insert into ACCESSCONTROL_CONNECTIONS (ConnectionId, TerminalId, ConnectionName) values (@p0, @p1, @p2)", connection, terminal, "Bağlantı " + s);
                 Scalar("insert into ACCESSCONTROL_READERS (ReaderId, ConnectionId, ReaderName, ReaderType) values (@p0, @p1, @p2, 0)", Reader, connection, "Kapı " + s);
+                Scalar("insert into ACCESSCONTROL_READERS (ReaderId, ConnectionId, ReaderName, ReaderType) values (@p0, @p1, @p2, 1)", Refectory, connection, "Yemekhane " + s);
                 Scalar("insert into ACCESSCONTROL_SHIFTTABLE (ShiftTableId, ShiftTableNo, ShiftTableName) values (@p0, 3, @p1)", Shift, "Vardiya " + s);
+                Scalar("insert into REFECTORY_EATTABLE (EatTableId, EatTableNo, EatTableName) values (@p0, 4, @p1)", EatTable, "Yemek " + s);
             }
         }
 
@@ -287,13 +292,61 @@ namespace Telrozo.Tests
             Field<TextBox>(card, "txtCustomerName").Text = "Ali";
             Field<TextBox>(card, "txtCustomerLastName").Text = "Veli" + s;
             Field<TextBox>(card, "txtCardNumber").Text = cardNumber;
-            Field<CymeRex.Plugins.CustomerManagement.Controls.TreeComboBox>(card, "treeComboBox1").EditValue = organisation.Department;
-            ((DataTable)Field<DataGridView>(card, "dataGridView1").DataSource).Select("TaskCode = 'T" + s + "'")[0]["Active"] = true;
+            // The department is double-clicked in the tree that a click on the box drops down.
+            var departments = Field<CymeRex.Plugins.CustomerManagement.Controls.TreeComboBox>(card, "treeComboBox1");
+            Click(departments, new System.Drawing.Point(departments.Width / 2, departments.Height / 2));
+            WaitFor(() => departments.TreeList.Visible);
+            departments.TreeList.SelectedNode = departments.TreeList.GetNode(organisation.Department);
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(departments.TreeList, new object[] { EventArgs.Empty });
+            Assert.Equal("Firma " + s + "\\Grup " + s + "\\Bölüm " + s, departments.Text);
+            // The job title is ticked in its grid.
+            Field<WindowsControls.TabControl.TabControlEx>(card, "tabControlEx2").SelectedItem = Field<WindowsControls.TabControl.TabPage>(card, "tabGorevler");
+            DataGridView tasks = Field<DataGridView>(card, "dataGridView1");
+            Application.DoEvents();
+            DataGridViewRow task = tasks.Rows.Cast<DataGridViewRow>().Single(r => "Görev " + s == (string)r.Cells[0].Value);
+            tasks.FirstDisplayedScrollingRowIndex = task.Index;
+            Click(tasks, GarriLioConsoleTests.Centre(tasks.GetCellDisplayRectangle(1, task.Index, false)));
             return card;
         }
 
+        /// <summary>
+        /// Gives the reader a permission on its tab: chosen in the readers' tree, moved over with
+        /// the button, its table chosen in the dialog that opens.
+        /// </summary>
+        static void Grant(CustomerEdit card, string tab, string tree, string button, string reader, string table, string permissionTree)
+        {
+            Field<WindowsControls.TabControl.TabControlEx>(card, "tabControlEx1").SelectedItem = Field<WindowsControls.TabControl.TabPage>(card, tab);
+            Application.DoEvents();
+            var devices = Field<BradaZo.Controls.EMTreeViewBound>(card, tree);
+            devices.SelectedNode = devices.GetNode(devices.GetRows("DeviceName", reader)[0]["DeviceId"]);
+            using (System.Windows.Forms.Timer choose = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                choose.Tick += delegate
+                {
+                    frmSelectTable tables = Application.OpenForms.OfType<frmSelectTable>().FirstOrDefault();
+                    if (tables == null) return;
+                    DataGridView grid = tables.Controls.OfType<DataGridView>().First();
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => table == r.Cells[1].Value.ToString()).Cells[0];
+                    tables.AcceptButton.PerformClick();
+                };
+                choose.Start();
+                Field<Button>(card, button).PerformClick();
+            }
+            Assert.Equal(reader + " - [" + table + "]", Field<BradaZo.Controls.EMTreeViewBound>(card, permissionTree).GetRows("DeviceName", reader)[0]["DisplayName"]);
+        }
+
+        /// <summary>A click of the left button at a point of the control, which takes the focus.</summary>
+        static void Click(Control control, System.Drawing.Point point)
+        {
+            control.Focus();
+            MouseEventArgs args = new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0);
+            foreach (string step in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                typeof(Control).GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { args });
+            Application.DoEvents();
+        }
+
         [Fact]
-        public void APersonWithPhotoCardAndDoorPermissionIsSavedFoundEditedAndSentToTheReader()
+        public void APersonWithPhotoCardDoorAndMealPermissionIsSavedFoundEditedReopenedAndItsCardTakenBack()
         {
             string s = Suffix();
             Organisation organisation = new Organisation(s);
@@ -312,26 +365,13 @@ namespace Telrozo.Tests
                     // A card number of its own, shorter than 8 digits: the card pads it.
                     string number = s.Substring(0, 5).ToUpperInvariant();
                     CustomerEdit card = NewPerson(client, list, s, organisation, number);
-                    Field<PictureBox>(card, "pctPicture").Image = new System.Drawing.Bitmap(8, 8);
-
-                    Field<WindowsControls.TabControl.TabControlEx>(card, "tabControlEx1").SelectedItem = Field<WindowsControls.TabControl.TabPage>(card, "tabTELROZO");
-                    Application.DoEvents();
-                    var devices = Field<BradaZo.Controls.EMTreeViewBound>(card, "treeACDeviceList");
-                    devices.SelectedNode = devices.GetNode(devices.GetRows("DeviceName", "Kapı " + s)[0]["DeviceId"]);
-                    System.Windows.Forms.Timer choose = new System.Windows.Forms.Timer { Interval = 50 };
-                    choose.Tick += delegate
-                    {
-                        frmSelectTable tables = Application.OpenForms.OfType<frmSelectTable>().FirstOrDefault();
-                        if (tables == null) return;
-                        DataGridView grid = tables.Controls.OfType<DataGridView>().First();
-                        grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => "Vardiya " + s == r.Cells[1].Value.ToString()).Cells[0];
-                        tables.AcceptButton.PerformClick();
-                    };
-                    choose.Start();
-                    Field<Button>(card, "btnAddPermission").PerformClick();
-                    choose.Dispose();
-                    var permissions = Field<BradaZo.Controls.EMTreeViewBound>(card, "treeACDevicePermission");
-                    Assert.Equal("Kapı " + s + " - [Vardiya " + s + "]", permissions.GetRows("DeviceName", "Kapı " + s)[0]["DisplayName"]);
+                    string photo = Path.Combine(Path.GetTempPath(), "foto" + s + ".jpg");
+                    new System.Drawing.Bitmap(8, 8).Save(photo, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    client.FileToSave = photo;
+                    Field<Button>(card, "btnAddPicture").PerformClick();
+                    Assert.NotNull(Field<PictureBox>(card, "pctPicture").Image);
+                    Grant(card, "tabTELROZO", "treeACDeviceList", "btnAddPermission", "Kapı " + s, "Vardiya " + s, "treeACDevicePermission");
+                    Grant(card, "tabYKS", "treeRFDeviceList", "btnAddYKSPermission", "Yemekhane " + s, "Yemek " + s, "treeRFDevicePermission");
 
                     client.Press(card, "1000");
                     WaitFor(() => card.State == ApplicationManager.Enumerate.LoadControlState.Browse);
@@ -340,10 +380,11 @@ namespace Telrozo.Tests
                     Assert.Equal("000" + number, Scalar("select c.CardNumber from SMARTCARD_CUSTOMERCARDS k join SMARTCARD_CARDS c on c.CardId = k.CardId where k.CustomerId = @p0", customer));
                     Assert.NotEmpty((byte[])Scalar("select Picture from CUSTOMER_LIST where CustomerId = @p0", customer));
                     Assert.Equal(organisation.Shift, Scalar("select AccessControlTableId from ACCESSCONTROL_SHIFTTABLE_PERMISSIONS where CustomerId = @p0 and ReaderId = @p1", customer, organisation.Reader).ToString());
+                    Assert.Equal(organisation.EatTable, Scalar("select RefectoryTableId from REFECTORY_EATTABLE_PERMISSIONS where CustomerId = @p0 and ReaderId = @p1", customer, organisation.Refectory).ToString());
 
                     // The reader gets the card with its shift table number and the person's name.
                     WaitFor(() => { lock (received) return received.Count > 0; });
-                    DeviceMessage sent = received.Single();
+                    DeviceMessage sent = received.Single(m => m.DeviceUniqueId == new Guid(organisation.Reader));
                     Assert.Equal(MessageCommand.AccessGranted, sent.MessageCommand);
                     Assert.Equal(new Guid(organisation.Reader), sent.DeviceUniqueId);
                     object[] fields = new MessageParse().ParseCardMessage(sent.Data);
@@ -364,7 +405,66 @@ namespace Telrozo.Tests
                     Field<TextBox>(card, "txtCustomerName").Text = "Ahmet";
                     client.Press(card, "1000");
                     WaitFor(() => "Ahmet".Equals(Scalar("select CustomerName from CUSTOMER_LIST where CustomerId = @p0", customer)));
+
+                    // Reopened from the list, the card shows what was saved, and "Kartı Kaldır",
+                    // where a click on its side panel lands, takes the card back at the save.
+                    client.Show(list);
+                    int messages = client.Messages.Count;
+                    Field<ToolStripMenuItem>(list, "cntmnuOpen").PerformClick();
+                    CustomerEdit reopened = client.Opened<CustomerEdit>();
+                    WaitFor(() => !reopened.IsLoading && Field<TextBox>(reopened, "txtCardNumber").Text == "000" + number);
+                    Assert.Equal("Firma " + s + "\\Grup " + s + "\\Bölüm " + s, Field<ComboBox>(reopened, "treeComboBox1").Text);
+                    Assert.Equal(messages, client.Messages.Count);
+                    DXExplorerBar cardBar = Field<DXExplorerBar>(reopened, "dxExplorerBar2");
+                    GarriLioConsoleTests.Paint(client.Main);
+                    System.Drawing.Point takeBack = GarriLioConsoleTests.Centre(cardBar.Items.Cast<DXExplorerBarItem>().Single(i => i.Key == "1000").Bounds);
+                    Control hit = client.Main;
+                    for (Control child; (child = hit.GetChildAtPoint(hit.PointToClient(cardBar.PointToScreen(takeBack)), GetChildAtPointSkip.Invisible)) != null; )
+                        hit = child;
+                    Assert.Same(cardBar, hit);
+                    GarriLioConsoleTests.Press(cardBar, takeBack);
+                    client.Press(reopened, "1000");
+                    WaitFor(() => 1 == Convert.ToInt32(Scalar("select Deleted from SMARTCARD_CUSTOMERCARDS where CustomerId = @p0", customer)));
                 }
+            }
+        }
+
+        [Fact]
+        public void ThePersonnelListIsFilteredByCompanyThenGroupThenDepartment()
+        {
+            string s = Suffix();
+            Organisation organisation = new Organisation(s);
+            srvcCustomerManagement.CustomerManagement customers = Service();
+            string otherGroup = customers.SET_CUSTOMER_PUBLIC_GROUP("H" + s, "Grup2 " + s, organisation.Company, "", null, true, null);
+            string otherDepartment = customers.SET_CUSTOMER_PUBLIC_DEPARTMENT(organisation.Group, "C" + s, "Bölüm2 " + s, "", null, true, null);
+            string thirdDepartment = customers.SET_CUSTOMER_PUBLIC_DEPARTMENT(otherGroup, "D" + s, "Bölüm3 " + s, "", null, true, null);
+            string[][] people = { new[] { "P1" + s, organisation.Group, organisation.Department }, new[] { "P2" + s, organisation.Group, otherDepartment }, new[] { "P3" + s, otherGroup, thirdDepartment } };
+            foreach (string[] person in people)
+            {
+                string id = Guid.NewGuid().ToString();
+                Scalar("insert into CUSTOMER_LIST (CustomerId, WorkingYearId, CustomerTypeId, CustomerCode, CustomerName, CustomerLastName, Active, Deleted) values (@p0, @p1, 4, @p2, @p2, 'Kişi', 1, 0)", id, WorkingYearId, person[0]);
+                customers.SET_CUSTOMER_PUBLIC_DETAIL(WorkingYearId, id, organisation.Company, person[1], person[2], null);
+            }
+            using (Client client = new Client())
+            {
+                CustomerList list = client.Open<CustomerList>("Müşteri Tanımlama");
+                Grid(list);
+                ComboBox companies = Field<ComboBox>(list, "cboCompanyId"), groups = Field<ComboBox>(list, "cboGroupId"), departments = Field<ComboBox>(list, "cboDepartmentId");
+                Func<ComboBox, string[]> offered = box => box.Items.Cast<object>().Select(box.GetItemText).OrderBy(t => t).ToArray();
+                Func<string, string[]> find = column =>
+                {
+                    Field<Button>(list, "btnFind").PerformClick();
+                    return ((DataView)list.DataManager.List).Cast<DataRowView>().Select(r => r[column].ToString()).Distinct().OrderBy(t => t).ToArray();
+                };
+                // Each choice is made in the list its parent's choice leaves, as a user picks it.
+                companies.SelectedIndex = companies.FindStringExact("Firma " + s);
+                Assert.Equal(new[] { "Firma " + s }, find("CompanyName"));
+                Assert.Equal(new[] { "Grup " + s, "Grup2 " + s }, offered(groups));
+                groups.SelectedIndex = groups.FindStringExact("Grup " + s);
+                Assert.Equal(new[] { "Grup " + s }, find("GroupName"));
+                Assert.Equal(new[] { "Bölüm " + s, "Bölüm2 " + s }, offered(departments));
+                departments.SelectedIndex = departments.FindStringExact("Bölüm2 " + s);
+                Assert.Equal(new[] { "P2" + s }, find("CustomerCode"));
             }
         }
 

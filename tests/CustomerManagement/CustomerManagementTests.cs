@@ -268,7 +268,8 @@ namespace Telrozo.Tests
                 Company = customers.SET_CUSTOMER_PUBLIC_COMPANY(null, "F" + s, "Firma " + s, "", null, true, null);
                 Group = customers.SET_CUSTOMER_PUBLIC_GROUP("G" + s, "Grup " + s, Company, "", null, true, null);
                 Department = customers.SET_CUSTOMER_PUBLIC_DEPARTMENT(Group, "B" + s, "Bölüm " + s, "", null, true, null);
-                customers.SET_CUSTOMER_PUBLIC_TASKS("T" + s, "Görev " + s, "", null, true, null);
+                // First in the card's job titles: the row their grid starts on.
+                customers.SET_CUSTOMER_PUBLIC_TASKS("T" + s, "A Görev " + s, "", null, true, null);
                 string location = Guid.NewGuid().ToString(), terminal = Guid.NewGuid().ToString(), connection = Guid.NewGuid().ToString();
                 Reader = Guid.NewGuid().ToString();
                 Scalar("insert into ACCESSCONTROL_LOCATIONS (LocationId, LocationName) values (@p0, @p1)", location, "Bina " + s);
@@ -299,13 +300,14 @@ namespace Telrozo.Tests
             departments.TreeList.SelectedNode = departments.TreeList.GetNode(organisation.Department);
             typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(departments.TreeList, new object[] { EventArgs.Empty });
             Assert.Equal("Firma " + s + "\\Grup " + s + "\\Bölüm " + s, departments.Text);
-            // The job title is ticked in its grid.
+            // The job title's row is clicked, then its box ticked.
             Field<WindowsControls.TabControl.TabControlEx>(card, "tabControlEx2").SelectedItem = Field<WindowsControls.TabControl.TabPage>(card, "tabGorevler");
             DataGridView tasks = Field<DataGridView>(card, "dataGridView1");
             Application.DoEvents();
-            DataGridViewRow task = tasks.Rows.Cast<DataGridViewRow>().Single(r => "Görev " + s == (string)r.Cells[0].Value);
+            DataGridViewRow task = tasks.Rows.Cast<DataGridViewRow>().Single(r => "A Görev " + s == (string)r.Cells[0].Value);
             tasks.FirstDisplayedScrollingRowIndex = task.Index;
-            Click(tasks, GarriLioConsoleTests.Centre(tasks.GetCellDisplayRectangle(1, task.Index, false)));
+            foreach (int column in new[] { 0, 1 })
+                Click(tasks, GarriLioConsoleTests.Centre(tasks.GetCellDisplayRectangle(column, task.Index, false)));
             return card;
         }
 

@@ -81,6 +81,8 @@ namespace CymeRex.Plugins.CustomerManagement.Customers
             cboDepartmentId = Field(dxFindBar, new MrCombobox(), "cboDepartmentId", "Bölüm", 14, 200, 150, true);
             btnFind = Button(dxFindBar, "btnFind", "Bul", 14, 240, btnFind_Click);
             btnClear = Button(dxFindBar, "btnClear", "Temizle", 94, 240, btnClear_Click);
+            // The list's search buttons' font: Mono draws no text in the bar's bold one.
+            btnFind.Font = btnClear.Font = new Font("Tahoma", 9F);
             RightControl = dxExplorerPanel2;
 
             // Laid out between the side panels by the container, as in the other edit screens.

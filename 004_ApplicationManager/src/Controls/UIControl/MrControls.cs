@@ -99,13 +99,13 @@ namespace ApplicationManager.Controls.UIControl
         }
 
         /// <summary>
-        /// Text set is read as any date or time of the current culture, as on Windows; Mono's
-        /// picker reads only its own display format.
+        /// An empty text sets now and any other is read in the current culture, as .NET's picker
+        /// does; Mono's reads only its own display format and throws on an empty text.
         /// </summary>
         public override string Text
         {
             get { return base.Text; }
-            set { DateTime date; if (DateTime.TryParse(value, out date)) Value = date; else base.Text = value; }
+            set { Value = string.IsNullOrEmpty(value) ? DateTime.Now : DateTime.Parse(value, CultureInfo.CurrentCulture); }
         }
     }
 

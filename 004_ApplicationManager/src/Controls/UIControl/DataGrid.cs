@@ -291,6 +291,11 @@ namespace ApplicationManager.Controls.UIControl
             base.OnHandleCreated(e);
             this.BackColor = Color.White;
             this.ForeColor = Color.Black;
+            // Mono draws no line of a button's text that does not fit its height whole (a 21 px
+            // button in Verdana 8.25); Windows draws it clipped. .NET has no such field.
+            System.Reflection.FieldInfo format = typeof(ButtonBase).GetField("text_format_flags", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            if (format != null)
+                format.SetValue(this, (TextFormatFlags)format.GetValue(this) & ~TextFormatFlags.TextBoxControl);
         }
     }
 }

@@ -350,6 +350,8 @@ namespace CymeRex.Plugins.CustomerManagement.Customers
                 treeComboBox1.ValueMember = "Id";
                 treeComboBox1.ParentValueMember = "ParentId";
                 treeComboBox1.DataSource = dtCustomerGroup;
+
+                CustomerList.FillFindBar(this, _dsCustomerCompanys, _dsCustomerGroups, _dsCustomerDepartments, cboCompanyId, cboGroupId, cboDepartmentId);
             }
             catch (Exception ex)
             {

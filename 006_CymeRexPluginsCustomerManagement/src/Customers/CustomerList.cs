@@ -606,70 +606,7 @@ namespace CymeRex.Plugins.CustomerManagement.Customers
 
             try
             {
-                // A blank first row acts as the "<...>" choice. Its id columns stay DBNull, which
-                // btnFind_Click reads as no filter.
-                _dsCompanies.Tables[0].Rows.InsertAt(_dsCompanies.Tables[0].NewRow(), 0);
-                _dsCompanies.Tables[0].Rows[0]["CompanyName"] = "<" + GetControlText(Language, "Combobox", "ItemMessage", "1000", Security.Language) + ">";
-
-                _dsGroups.Tables[0].Rows.InsertAt(_dsGroups.Tables[0].NewRow(), 0);
-                _dsGroups.Tables[0].Rows[0]["GroupName"] = "<" + GetControlText(Language, "Combobox", "ItemMessage", "1001", Security.Language) + ">";
-
-                _dsGroups.Tables[0].TableName = "Groups";
-
-                DataTable dt = _dsDeparments.Tables[0].Copy();
-                dt.TableName = "Deparments";
-
-                dt.Rows.InsertAt(dt.NewRow(), 0);
-                dt.Rows[0]["DepartmentName"] = "<" + GetControlText(Language, "Combobox", "ItemMessage", "1002", Security.Language) + ">";
-
-                // A DataRelation needs both tables in one DataSet, so copies of the departments
-                // and companies are added to _dsGroups. A DataTable can belong to only one
-                // DataSet, which is why copies are used.
-                _dsGroups.Tables.Add(dt);
-
-                // This copy is taken after the placeholder insert, so the Companys table keeps the
-                // "<...>" first row.
-                dt = _dsCompanies.Tables[0].Copy();
-                dt.TableName = "Companys";
-
-                _dsGroups.Tables.Add(dt);
-
-                // The relations below add unique and foreign key constraints. Turning enforcement
-                // off keeps rows that break them from being rejected.
-                _dsGroups.EnforceConstraints = false;
-                _dsGroups.Tables["Companys"].ChildRelations.Add("GroupsRTCOMPNY",
-                _dsGroups.Tables["Companys"].Columns["CompanyId"], _dsGroups.Tables["Groups"].Columns["CustomerCompanyId"]);
-
-                BindingSource bs1 = new BindingSource(_dsGroups,"Companys");
-
-                _dsGroups.Tables["Deparments"].ParentRelations.Add("GroupsRT",
-                _dsGroups.Tables["Groups"].Columns["CustomerGroupId"], _dsGroups.Tables["Deparments"].Columns["CustomerGroupId"]);
-
-                // These sources chain through the relation names. The current company narrows bs2
-                // to its groups, and the current group narrows bs3 to its departments.
-                // Set as properties: Mono's constructor leaves a source deaf to its parent's
-                // current row. The groups go back to their first row before a new company's list
-                // replaces them, or Mono reads the departments' group past that list's end.
-                BindingSource bs2 = new BindingSource { DataMember = "GroupsRTCOMPNY", DataSource = bs1 };
-                BindingSource bs3 = new BindingSource { DataMember = "GroupsRT", DataSource = bs2 };
-                bs1.CurrentChanged += delegate { bs2.Position = 0; };
-
-                cboCompanyId.DisplayMember = "CompanyName";
-                cboCompanyId.ValueMember = "CompanyId";
-                cboCompanyId.DataSource = bs1;
-
-                cboGroupId.DisplayMember = "GroupName";
-                cboGroupId.ValueMember = "CustomerGroupId";
-                cboGroupId.DataSource = bs2;
-
-                cboDepartmentId.DisplayMember = "DepartmentName";
-                cboDepartmentId.ValueMember = "CustomerDepartmentId";
-                cboDepartmentId.DataSource = bs3;
-
-                // The text is set directly because the filtered group and department lists need
-                // not contain their placeholder row.
-                cboGroupId.Text = "<" + GetControlText(Language, "Combobox", "ItemMessage", "1001", Security.Language) + ">";
-                cboDepartmentId.Text = "<" + GetControlText(Language, "Combobox", "ItemMessage", "1002", Security.Language) + ">";
+                FillFindBar(this, _dsCompanies, _dsGroups, _dsDeparments, cboCompanyId, cboGroupId, cboDepartmentId);
             }
             catch (Exception ex) { }
 
@@ -677,6 +614,78 @@ namespace CymeRex.Plugins.CustomerManagement.Customers
 
             dxFindBar.Enabled = true;
 
+        }
+
+        /// <summary>
+        /// Fills a screen's search bar boxes of company, group and department from its lists: the
+        /// personnel list's and the personnel card's.
+        /// </summary>
+        internal static void FillFindBar(DXContainerControl screen, DataSet _dsCompanies, DataSet _dsGroups, DataSet _dsDeparments, ComboBox cboCompanyId, ComboBox cboGroupId, ComboBox cboDepartmentId)
+        {
+            // A blank first row acts as the "<...>" choice. Its id columns stay DBNull, which
+            // btnFind_Click reads as no filter.
+            _dsCompanies.Tables[0].Rows.InsertAt(_dsCompanies.Tables[0].NewRow(), 0);
+            _dsCompanies.Tables[0].Rows[0]["CompanyName"] = "<" + screen.GetControlText(screen.Language, "Combobox", "ItemMessage", "1000", screen.Security.Language) + ">";
+
+            _dsGroups.Tables[0].Rows.InsertAt(_dsGroups.Tables[0].NewRow(), 0);
+            _dsGroups.Tables[0].Rows[0]["GroupName"] = "<" + screen.GetControlText(screen.Language, "Combobox", "ItemMessage", "1001", screen.Security.Language) + ">";
+
+            _dsGroups.Tables[0].TableName = "Groups";
+
+            DataTable dt = _dsDeparments.Tables[0].Copy();
+            dt.TableName = "Deparments";
+
+            dt.Rows.InsertAt(dt.NewRow(), 0);
+            dt.Rows[0]["DepartmentName"] = "<" + screen.GetControlText(screen.Language, "Combobox", "ItemMessage", "1002", screen.Security.Language) + ">";
+
+            // A DataRelation needs both tables in one DataSet, so copies of the departments
+            // and companies are added to _dsGroups. A DataTable can belong to only one
+            // DataSet, which is why copies are used.
+            _dsGroups.Tables.Add(dt);
+
+            // This copy is taken after the placeholder insert, so the Companys table keeps the
+            // "<...>" first row.
+            dt = _dsCompanies.Tables[0].Copy();
+            dt.TableName = "Companys";
+
+            _dsGroups.Tables.Add(dt);
+
+            // The relations below add unique and foreign key constraints. Turning enforcement
+            // off keeps rows that break them from being rejected.
+            _dsGroups.EnforceConstraints = false;
+            _dsGroups.Tables["Companys"].ChildRelations.Add("GroupsRTCOMPNY",
+            _dsGroups.Tables["Companys"].Columns["CompanyId"], _dsGroups.Tables["Groups"].Columns["CustomerCompanyId"]);
+
+            BindingSource bs1 = new BindingSource(_dsGroups,"Companys");
+
+            _dsGroups.Tables["Deparments"].ParentRelations.Add("GroupsRT",
+            _dsGroups.Tables["Groups"].Columns["CustomerGroupId"], _dsGroups.Tables["Deparments"].Columns["CustomerGroupId"]);
+
+            // These sources chain through the relation names. The current company narrows bs2
+            // to its groups, and the current group narrows bs3 to its departments.
+            // Set as properties: Mono's constructor leaves a source deaf to its parent's
+            // current row. The groups go back to their first row before a new company's list
+            // replaces them, or Mono reads the departments' group past that list's end.
+            BindingSource bs2 = new BindingSource { DataMember = "GroupsRTCOMPNY", DataSource = bs1 };
+            BindingSource bs3 = new BindingSource { DataMember = "GroupsRT", DataSource = bs2 };
+            bs1.CurrentChanged += delegate { bs2.Position = 0; };
+
+            cboCompanyId.DisplayMember = "CompanyName";
+            cboCompanyId.ValueMember = "CompanyId";
+            cboCompanyId.DataSource = bs1;
+
+            cboGroupId.DisplayMember = "GroupName";
+            cboGroupId.ValueMember = "CustomerGroupId";
+            cboGroupId.DataSource = bs2;
+
+            cboDepartmentId.DisplayMember = "DepartmentName";
+            cboDepartmentId.ValueMember = "CustomerDepartmentId";
+            cboDepartmentId.DataSource = bs3;
+
+            // The text is set directly because the filtered group and department lists need
+            // not contain their placeholder row.
+            cboGroupId.Text = "<" + screen.GetControlText(screen.Language, "Combobox", "ItemMessage", "1001", screen.Security.Language) + ">";
+            cboDepartmentId.Text = "<" + screen.GetControlText(screen.Language, "Combobox", "ItemMessage", "1002", screen.Security.Language) + ">";
         }
         public override void OpenRecord()
         {

@@ -436,8 +436,10 @@ namespace Telrozo.Tests
             }
         }
 
-        [Fact]
-        public void ThePersonnelListIsFilteredByCompanyThenGroupThenDepartment()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void ThePersonnelListOrCardIsFilteredByCompanyThenGroupThenDepartmentAndCleared(bool onTheCard)
         {
             string s = Suffix();
             Organisation organisation = new Organisation(s);
@@ -456,12 +458,22 @@ namespace Telrozo.Tests
             {
                 CustomerList list = client.Open<CustomerList>("Müşteri Tanımlama");
                 Grid(list);
-                ComboBox companies = Field<ComboBox>(list, "cboCompanyId"), groups = Field<ComboBox>(list, "cboGroupId"), departments = Field<ComboBox>(list, "cboDepartmentId");
+                DXContainerControl screen = list;
+                if (onTheCard)
+                {
+                    // The first person's card, opened from the list, searches with its own bar.
+                    Select(list, "CustomerCode", "P1" + s);
+                    Field<ToolStripMenuItem>(list, "cntmnuOpen").PerformClick();
+                    screen = client.Opened<CustomerEdit>();
+                    WaitFor(() => !screen.IsLoading && Field<TextBox>(screen, "txtCustomerCode").Text == "P1" + s);
+                }
+                ComboBox companies = Field<ComboBox>(screen, "cboCompanyId"), groups = Field<ComboBox>(screen, "cboGroupId"), departments = Field<ComboBox>(screen, "cboDepartmentId");
+                TextBox code = Field<TextBox>(screen, "txtFCustomerCode");
                 Func<ComboBox, string[]> offered = box => box.Items.Cast<object>().Select(box.GetItemText).OrderBy(t => t).ToArray();
                 Func<string, string[]> find = column =>
                 {
-                    Field<Button>(list, "btnFind").PerformClick();
-                    return ((DataView)list.DataManager.List).Cast<DataRowView>().Select(r => r[column].ToString()).Distinct().OrderBy(t => t).ToArray();
+                    Field<Button>(screen, "btnFind").PerformClick();
+                    return ((DataView)screen.DataManager.List).Cast<DataRowView>().Select(r => r[column].ToString()).Distinct().OrderBy(t => t).ToArray();
                 };
                 // Each choice is made in the list its parent's choice leaves, as a user picks it.
                 companies.SelectedIndex = companies.FindStringExact("Firma " + s);
@@ -471,7 +483,18 @@ namespace Telrozo.Tests
                 Assert.Equal(new[] { "Grup " + s }, find("GroupName"));
                 Assert.Equal(new[] { "Bölüm " + s, "Bölüm2 " + s }, offered(departments));
                 departments.SelectedIndex = departments.FindStringExact("Bölüm2 " + s);
+                code.Text = "P";
                 Assert.Equal(new[] { "P2" + s }, find("CustomerCode"));
+
+                // Temizle puts the boxes back on their "<...>" row, empties the text and shows everyone.
+                Field<Button>(screen, "btnClear").PerformClick();
+                Assert.Equal(new[] { "<All Companies>", "<All Groups>", "<All Departments>", "" }, new Control[] { companies, groups, departments, code }.Select(c => c.Text));
+                Assert.Equal(people.Select(p => p[0]), find("CustomerCode").Where(c => c.EndsWith(s)));
+                Assert.Empty(client.Messages);
+                code.Text = "Yok" + s;
+                find("CustomerCode");
+                // Only the card tells of a search that finds nobody.
+                Assert.Equal(onTheCard ? new[] { "Kayıt Bulunamadı!" } : new string[0], client.Messages);
             }
         }
 

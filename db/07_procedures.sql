@@ -536,32 +536,43 @@ WHERE cc.Deleted = 0 AND (IFNULL(p_CustomerCardId, '') = '' OR cc.CustomerCardId
 ORDER BY l.CustomerName, l.CustomerLastName//
 
 -- Gives a customer its card (by id, or by number, adding the card when new): the customer's
--- earlier cards are let go. Returns the customer card.
+-- earlier cards are let go. A card another person holds (IsUsing) is not given: nothing changes
+-- and OperationType -1 comes with the Error that names the holder. Returns the customer card.
 CREATE OR REPLACE PROCEDURE SP_SET_SMARTCARD_CUSTOMERCARD_2(p_CustomerId VARCHAR(50), p_CardId VARCHAR(50),
     p_CardNumber VARCHAR(50), p_CardLabel VARCHAR(250), p_CreatedUserId VARCHAR(50), p_Description VARCHAR(250), p_Active TINYINT)
 BEGIN
   DECLARE v_CardId CHAR(36) DEFAULT NULLIF(p_CardId, '');
   DECLARE v_Id CHAR(36) DEFAULT UUID();
+  DECLARE v_HolderId CHAR(36);
+  DECLARE v_Error VARCHAR(600);
+  DECLARE v_OperationType INT DEFAULT 1;
   IF v_CardId IS NULL THEN
     SELECT CardId INTO v_CardId FROM SMARTCARD_CARDS WHERE CardNumber = p_CardNumber LIMIT 1;
   END IF;
-  IF v_CardId IS NULL THEN
-    SET v_CardId = UUID();
-    INSERT INTO SMARTCARD_CARDS (CardId, CardNumber, CardLabel, CardTypeId, IsUsing, Description, CreatedUserId, Active, Deleted)
-    SELECT v_CardId, p_CardNumber, p_CardLabel, CardTypeId, 0, p_Description, p_CreatedUserId, 1, 0
-    FROM (SELECT 1) one LEFT JOIN CUSTOMER_LIST ON CustomerId = p_CustomerId;
+  SELECT s.CustomerId, CONCAT('Bu Kart ', IFNULL(CONCAT(l.CustomerName, ' ', l.CustomerLastName), ''), ' Adlı Kişiye Aittir!')
+  INTO v_HolderId, v_Error
+  FROM SMARTCARD_CARDS s LEFT JOIN CUSTOMER_LIST l ON l.CustomerId = s.CustomerId
+  WHERE s.CardId = v_CardId AND s.IsUsing = 1 AND s.CustomerId <> p_CustomerId LIMIT 1;
+  IF v_HolderId IS NOT NULL THEN
+    SET v_OperationType = -1;
+  ELSE
+    IF v_CardId IS NULL THEN
+      SET v_CardId = UUID();
+      INSERT INTO SMARTCARD_CARDS (CardId, CardNumber, CardLabel, CardTypeId, IsUsing, Description, CreatedUserId, Active, Deleted)
+      SELECT v_CardId, p_CardNumber, p_CardLabel, CardTypeId, 0, p_Description, p_CreatedUserId, 1, 0
+      FROM (SELECT 1) one LEFT JOIN CUSTOMER_LIST ON CustomerId = p_CustomerId;
+    END IF;
+    UPDATE SMARTCARD_CUSTOMERCARDS SET Active = 0, Deleted = 1, ModifiedDate = NOW() WHERE CustomerId = p_CustomerId;
+    UPDATE SMARTCARD_CARDS SET CustomerId = NULL, IsUsing = 0 WHERE CustomerId = p_CustomerId;
+    INSERT INTO SMARTCARD_CUSTOMERCARDS (CustomerCardId, CustomerId, CardId, Description, CreatedUserId, Active, Deleted)
+    VALUES (v_Id, p_CustomerId, v_CardId, p_Description, p_CreatedUserId, p_Active, 0);
+    UPDATE SMARTCARD_CARDS SET CustomerId = p_CustomerId, IsUsing = 1, ModifiedDate = NOW(),
+        CardLabel = IF(IFNULL(p_CardLabel, '') = '', CardLabel, p_CardLabel)
+    WHERE CardId = v_CardId;
   END IF;
-  UPDATE SMARTCARD_CUSTOMERCARDS SET Active = 0, Deleted = 1, ModifiedDate = NOW() WHERE CustomerId = p_CustomerId;
-  UPDATE SMARTCARD_CARDS SET CustomerId = NULL, IsUsing = 0 WHERE CustomerId = p_CustomerId;
-  INSERT INTO SMARTCARD_CUSTOMERCARDS (CustomerCardId, CustomerId, CardId, Description, CreatedUserId, Active, Deleted)
-  VALUES (v_Id, p_CustomerId, v_CardId, p_Description, p_CreatedUserId, p_Active, 0);
-  UPDATE SMARTCARD_CARDS SET CustomerId = p_CustomerId, IsUsing = 1, ModifiedDate = NOW(),
-      CardLabel = IF(IFNULL(p_CardLabel, '') = '', CardLabel, p_CardLabel)
-  WHERE CardId = v_CardId;
-  -- OperationType -1 (with its Error) would be a card that could not be given: here it always is.
-  SELECT cc.*, s.CardNumber, s.CardLabel, 1 AS OperationType, NULL AS Error
-  FROM SMARTCARD_CUSTOMERCARDS cc JOIN SMARTCARD_CARDS s ON s.CardId = cc.CardId
-  WHERE cc.CustomerCardId = v_Id;
+  SELECT cc.*, s.CardNumber, s.CardLabel, v_OperationType AS OperationType, v_Error AS Error
+  FROM SMARTCARD_CARDS s LEFT JOIN SMARTCARD_CUSTOMERCARDS cc ON cc.CustomerCardId = v_Id
+  WHERE s.CardId = v_CardId;
 END//
 
 -- A customer's credit loads, newest first, with the current remainder of the last one.

@@ -488,5 +488,24 @@ namespace Telrozo.Tests
                 Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from CUSTOMER_LIST where CustomerCode = @p0", "S" + s)));
             }
         }
+
+        [Fact]
+        public void ACardAnotherPersonHoldsIsRefusedWithTheHoldersNameAndStaysHers()
+        {
+            string s = Suffix(), number = s.ToUpperInvariant(), holder = Guid.NewGuid().ToString();
+            Organisation organisation = new Organisation(s);
+            Scalar("insert into CUSTOMER_LIST (CustomerId, CustomerName, CustomerLastName) values (@p0, 'Ayşe', @p1)", holder, "Kaya" + s);
+            // Given as the customer card screen (008) gives it.
+            new srvcSmartCardManagement.SmartCardManagement { SecurityHeaderValue = new srvcSmartCardManagement.SecurityHeader { DataBase = TestDb.CompanyDatabase } }
+                .UPDATE_SMARTCARD_CUSTOMERCARD(holder, null, number, number, "", Guid.Empty.ToString());
+            using (Client client = new Client())
+            {
+                CustomerEdit card = NewPerson(client, client.Open<CustomerList>("Müşteri Tanımlama"), s, organisation, number);
+                client.Press(card, "1000");
+                WaitFor(() => client.Messages.Contains("Bu Kart Ayşe Kaya" + s + " Adlı Kişiye Aittir!"));
+                Assert.Equal(0L, Convert.ToInt64(Scalar("select count(*) from CUSTOMER_LIST where CustomerCode = @p0", "S" + s)));
+                Assert.Equal(holder, Scalar("select k.CustomerId from SMARTCARD_CARDS c join SMARTCARD_CUSTOMERCARDS k on k.CardId = c.CardId and k.Active = 1 where c.CardNumber = @p0 and c.CustomerId = k.CustomerId and c.IsUsing = 1", number).ToString());
+            }
+        }
     }
 }

@@ -347,9 +347,9 @@ namespace Telrozo.Tests
             return (PrilerenWebService)Activator.GetObject(typeof(PrilerenWebService), "http://127.0.0.1:" + DeviceServiceFixture.WebServicePort + "/PrilerenWebService.asmx");
         }
 
-        static int Field(DURUM state, string name)
+        static object Field(DURUM state, string name)
         {
-            return (int)typeof(DURUM).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(state);
+            return typeof(DURUM).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(state);
         }
 
         [Fact]
@@ -366,6 +366,13 @@ namespace Telrozo.Tests
                 JOIN SMARTCARD_CUSTOMERCARDS c ON c.CustomerId = l.CustomerId AND c.Active = 1 JOIN SMARTCARD_CARDS s ON s.CardId = c.CardId WHERE i.TCIdentityId = @p0", tc).Rows.Cast<DataRow>().Single();
             Assert.Equal("Ayşe", row["CustomerName"]);
             Assert.Equal(card, row["CardNumber"]);
+
+            // Her card, given to another person, is refused with the holder's name.
+            person.TCKimlikNo = tc.Substring(0, 9) + "03";
+            person.Adi = "Mehmet";
+            DURUM refused = Remote().PersonelBilgiKaydet(person, "admin", "admin");
+            Assert.Equal(13, Field(refused, "HataNumarasi"));
+            Assert.EndsWith("Kart Bilgisi Kaydedilemedi:Bu Kart Ayşe Demir Adlı Kişiye Aittir!", (string)Field(refused, "Aciklama"));
         }
 
         [Fact]

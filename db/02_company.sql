@@ -721,7 +721,9 @@ CREATE TABLE PDKS_HOLIDAYS_DETAIL (
   EndHoliday DATETIME,
   CreatedDate DATETIME DEFAULT CURRENT_TIMESTAMP,
   ModifiedDate DATETIME,
-  CreatedUserId CHAR(36)
+  CreatedUserId CHAR(36),
+  -- A holiday's delete (DELETE_PDKS_HOLIDAYS) takes its date ranges with it.
+  FOREIGN KEY (HolidayId) REFERENCES PDKS_HOLIDAYS (HolidayId) ON DELETE CASCADE
 );
 
 -- Products, price lists, point-of-sale machines, vending

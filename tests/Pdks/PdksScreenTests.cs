@@ -85,8 +85,11 @@ namespace Telrozo.Tests
                 Assert.Equal(1, Count(details, "Kurban " + run));
 
                 Current(list, "Description", "Kurban " + run);
+                object holiday = TestDb.Query("select HolidayId from TELROZO.PDKS_HOLIDAYS where Description = @p0", new SqlParameter("@p0", "Kurban " + run)).Rows[0][0];
                 ClientSession.Press(list, "1001");
                 ClientSession.WaitFor(() => Count("select * from TELROZO.PDKS_HOLIDAYS where Description = @p0", "Kurban " + run) == 0);
+                // Its date ranges go with it, so no holiday report counts their days.
+                Assert.Equal(0, Count("select * from TELROZO.PDKS_HOLIDAYS_DETAIL where HolidayId = @p0", holiday));
             }
         }
 

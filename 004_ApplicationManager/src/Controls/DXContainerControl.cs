@@ -448,6 +448,8 @@ namespace ApplicationManager.Controls
                 string text = GetControlText(_Language, GetType().Assembly.ManifestModule.Name, GetType().Name, control.Name, m_language);
                 if (text != "")
                     control.Text = text;
+                if (control is DateTimePicker)
+                    UIControl.MrDateTimePicker.ShowCalendarDays((DateTimePicker)control);
                 UpdateLanguage(control.Controls, m_language);
             }
         }

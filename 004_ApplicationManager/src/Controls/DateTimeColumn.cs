@@ -1,6 +1,4 @@
 using System;
-using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 
 namespace ApplicationManager.Controls
@@ -72,19 +70,6 @@ namespace ApplicationManager.Controls
         DataGridView _grid;
         int _rowIndex;
         bool _valueChanged;
-
-        /// <summary>
-        /// Mono's drop-down calendar draws its day names and numbers with StringFormatFlags.LineLimit
-        /// in cells one font line high, so a line a little taller (DejaVu Sans here) was not drawn
-        /// at all; without the flag the days show, as on Windows. .NET has neither field.
-        /// </summary>
-        public DateTimeEditingControl()
-        {
-            FieldInfo calendar = typeof(DateTimePicker).GetField("month_calendar", BindingFlags.Instance | BindingFlags.NonPublic);
-            FieldInfo format = typeof(MonthCalendar).GetField("centered_format", BindingFlags.Instance | BindingFlags.NonPublic);
-            if (calendar != null && format != null)
-                ((StringFormat)format.GetValue(calendar.GetValue(this))).FormatFlags &= ~StringFormatFlags.LineLimit;
-        }
 
         public DataGridView EditingControlDataGridView
         {

@@ -96,6 +96,20 @@ namespace ApplicationManager.Controls.UIControl
         public MrDateTimePicker()
         {
             SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
+            ShowCalendarDays(this);
+        }
+
+        /// <summary>
+        /// Mono's drop-down calendar draws its day names and numbers with StringFormatFlags.LineLimit
+        /// in cells one font line high, so a line a little taller (DejaVu Sans here) was not drawn
+        /// at all; without the flag the days show, as on Windows. .NET has neither field.
+        /// </summary>
+        internal static void ShowCalendarDays(DateTimePicker picker)
+        {
+            FieldInfo calendar = typeof(DateTimePicker).GetField("month_calendar", BindingFlags.Instance | BindingFlags.NonPublic);
+            FieldInfo format = typeof(MonthCalendar).GetField("centered_format", BindingFlags.Instance | BindingFlags.NonPublic);
+            if (calendar != null && format != null)
+                ((StringFormat)format.GetValue(calendar.GetValue(picker))).FormatFlags &= ~StringFormatFlags.LineLimit;
         }
 
         /// <summary>

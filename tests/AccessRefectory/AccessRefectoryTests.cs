@@ -233,8 +233,23 @@ namespace Telrozo.Tests
         }
 
         /// <summary>
+        /// Clicks the text of a grid's cell with the mouse, as a user clicks a "Sil" link, in a
+        /// window widened so that the column shows.
+        /// </summary>
+        static void Click(DataGridView grid, int row, string column)
+        {
+            grid.FindForm().Size = new System.Drawing.Size(1270, 1000);
+            System.Drawing.Rectangle cell = default(System.Drawing.Rectangle);
+            WaitFor(() => (cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false)).Right <= grid.Width);
+            MouseEventArgs text = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 8, cell.Y + cell.Height / 2, 0);
+            foreach (string step in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                typeof(Control).GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { text });
+        }
+
+        /// <summary>
         /// A weekly table with two rows: saved, reopened and changed (one row edited, one
-        /// deleted), then deleted; the grid is the screen's own, bound to the table's rows.
+        /// deleted with its "Sil" link), then deleted; the grid is the screen's own, bound to the
+        /// table's rows.
         /// </summary>
         void WeeklyTable(DXContainerControl screen, Func<DXContainerControl> reopen, string nameBox, string table, string timesTable, string idColumn, Action<DataGridView, int> fill, Action<DataGridView> shown)
         {
@@ -265,7 +280,7 @@ namespace Telrozo.Tests
             shown(grid());
             times = (DataTable)grid().DataSource;
             times.Rows[0]["PztTimeS"] = "09:00-12:00";
-            times.Rows[1].Delete();
+            Click(grid(), 1, "Column1");
             messages.Clear();
             screen.StartUpdateRecord();
             WaitFor(() => messages.Count > 0);

@@ -136,13 +136,16 @@ namespace ApplicationManager.Controls.UIControl
         }
         /// <summary>
         /// Mono's combo box cells ignore ValueMember and DisplayMember; their columns get cells
-        /// that store the item's value and show its text, as on Windows.
+        /// that store the item's value and show its text, as on Windows. Mono's link cells lose
+        /// UseColumnTextForLinkValue when cloned into rows; their columns get cells that keep it.
         /// </summary>
         protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
         {
             DataGridViewComboBoxColumn column = e.Column as DataGridViewComboBoxColumn;
             if (Mono && column != null && !(column.CellTemplate is MrDataGridViewComboBoxCell))
                 column.CellTemplate = new MrDataGridViewComboBoxCell();
+            if (Mono && e.Column is DataGridViewLinkColumn && !(e.Column.CellTemplate is MrDataGridViewLinkCell))
+                e.Column.CellTemplate = new MrDataGridViewLinkCell();
             base.OnColumnAdded(e);
         }
         static readonly bool Mono = Type.GetType("Mono.Runtime") != null;
@@ -268,6 +271,15 @@ namespace ApplicationManager.Controls.UIControl
             base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
             ComboBox box = (ComboBox)DataGridView.EditingControl;
             box.SelectedIndex = box.FindStringExact(Convert.ToString(initialFormattedValue));
+        }
+    }
+    class MrDataGridViewLinkCell : DataGridViewLinkCell
+    {
+        public override object Clone()
+        {
+            DataGridViewLinkCell cell = (DataGridViewLinkCell)base.Clone();
+            cell.UseColumnTextForLinkValue = this.UseColumnTextForLinkValue;
+            return cell;
         }
     }
     public class MrRadioButton : System.Windows.Forms.RadioButton

@@ -299,6 +299,39 @@ namespace Telrozo.Tests
             WeeklyTable(open(), open, "txtShiftTableName", "ACCESSCONTROL_SHIFTTABLE", "ACCESSCONTROL_SHIFTTABLE_TIMES", "ShiftTableId", (grid, row) => { }, grid => { });
         }
 
+        /// <summary>
+        /// Six rows typed into a new weekly access table as a user types them: no error, then no
+        /// seventh row is offered; Kaydet stores six, which the grid shows, and the table reopens
+        /// with six and no seventh.
+        /// </summary>
+        [Fact]
+        public void AWeeklyAccessTimetableTakesSixRowsAndNoSeventh()
+        {
+            Func<ShiftTableEdit> open = () => Open<ShiftTableEdit>(s => Find<DataGridView>(s, "mrDataGridView1").DataSource != null);
+            ShiftTableEdit screen = open();
+            DataGridView grid = Find<DataGridView>(screen, "mrDataGridView1");
+            object before = grid.DataSource;
+            screen.StartNewRecord();
+            WaitFor(() => grid.DataSource != before);
+            Find<TextBox>(screen, "txtShiftTableName").Text = "Altı Satır" + Run;
+            for (int i = 0; i < 6; i++)
+                PdksScreenTests.Type(grid, grid.NewRowIndex, "colPzt", "0" + i + ":00-1" + i + ":00");
+            grid.CurrentCell = grid.Rows[0].Cells["colPzt"];
+            Assert.Equal(6, grid.Rows.Count);
+            screen.StartUpdateRecord();
+            WaitFor(() => messages.Count > 0);
+            Func<DataGridView, int> shown = g => g.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow);
+            Assert.Equal(6, shown(grid));
+            string id = Rows("SELECT * FROM ACCESSCONTROL_SHIFTTABLE WHERE Deleted=0").Select("ShiftTableName='Altı Satır" + Run + "'").Single()["ShiftTableId"].ToString();
+            Assert.Equal(6, Rows("SELECT * FROM ACCESSCONTROL_SHIFTTABLE_TIMES").Select("ShiftTableId='" + id + "'").Length);
+
+            screen = open();
+            Show(screen, "txtShiftTableName", "Altı Satır" + Run);
+            grid = Find<DataGridView>(screen, "mrDataGridView1");
+            Assert.Equal(6, shown(grid));
+            Assert.False(grid.AllowUserToAddRows);
+        }
+
         [Fact]
         public void AWeeklyMealTableIsSavedReopenedChangedAndDeleted()
         {

@@ -192,6 +192,10 @@ namespace ApplicationManager.Controls.UIControl
             {
                 _MonoList.AddNew();
                 e.Cancel = true;
+                // Windows raises UserAddedRow here, for the new row below the one just added.
+                DataGridViewRowEventHandler added = (DataGridViewRowEventHandler)this.Events[typeof(DataGridView).GetField("UserAddedRowEvent", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null)];
+                if (added != null)
+                    added(this, new DataGridViewRowEventArgs(this.Rows[this.NewRowIndex]));
                 this.BeginEdit(true);
             }
         }
@@ -213,13 +217,22 @@ namespace ApplicationManager.Controls.UIControl
                 _MonoList.EndCurrentEdit();
         }
         /// <summary>
-        /// Mono gives a row committed to the list a second grid row above the new row; it goes.
+        /// Mono gives a row committed to the list a second grid row above the new row (or last,
+        /// with no new row); it goes, unheard by RowsRemoved, as no row goes on Windows.
         /// </summary>
+        bool _MonoRemoving;
+        protected override void OnRowsRemoved(DataGridViewRowsRemovedEventArgs e)
+        {
+            if (!_MonoRemoving)
+                base.OnRowsRemoved(e);
+        }
         void MonoList_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
         {
-            for (int i = this.Rows.Count - 2; i >= _MonoList.Count; i--)
-                if (this.Rows[i] != this.CurrentRow)
+            _MonoRemoving = true;
+            for (int i = this.Rows.Count - 1; i >= _MonoList.Count; i--)
+                if (!this.Rows[i].IsNewRow && this.Rows[i] != this.CurrentRow)
                     this.Rows.RemoveAt(i);
+            _MonoRemoving = false;
         }
         protected override void OnKeyDown(KeyEventArgs e)
         {

@@ -233,8 +233,23 @@ namespace Telrozo.Tests
         }
 
         /// <summary>
+        /// Clicks the text of a grid's cell with the mouse, as a user clicks a "Sil" link, in a
+        /// window widened so that the column shows.
+        /// </summary>
+        static void Click(DataGridView grid, int row, string column)
+        {
+            grid.FindForm().Size = new System.Drawing.Size(1270, 1000);
+            System.Drawing.Rectangle cell = default(System.Drawing.Rectangle);
+            WaitFor(() => (cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false)).Right <= grid.Width);
+            MouseEventArgs text = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 8, cell.Y + cell.Height / 2, 0);
+            foreach (string step in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                typeof(Control).GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { text });
+        }
+
+        /// <summary>
         /// A weekly table with two rows: saved, reopened and changed (one row edited, one
-        /// deleted), then deleted; the grid is the screen's own, bound to the table's rows.
+        /// deleted with its "Sil" link), then deleted; the grid is the screen's own, bound to the
+        /// table's rows.
         /// </summary>
         void WeeklyTable(DXContainerControl screen, Func<DXContainerControl> reopen, string nameBox, string table, string timesTable, string idColumn, Action<DataGridView, int> fill, Action<DataGridView> shown)
         {
@@ -265,7 +280,7 @@ namespace Telrozo.Tests
             shown(grid());
             times = (DataTable)grid().DataSource;
             times.Rows[0]["PztTimeS"] = "09:00-12:00";
-            times.Rows[1].Delete();
+            Click(grid(), 1, "Column1");
             messages.Clear();
             screen.StartUpdateRecord();
             WaitFor(() => messages.Count > 0);
@@ -282,6 +297,39 @@ namespace Telrozo.Tests
         {
             Func<DXContainerControl> open = () => Open<ShiftTableEdit>(s => Find<DataGridView>(s, "mrDataGridView1").DataSource != null);
             WeeklyTable(open(), open, "txtShiftTableName", "ACCESSCONTROL_SHIFTTABLE", "ACCESSCONTROL_SHIFTTABLE_TIMES", "ShiftTableId", (grid, row) => { }, grid => { });
+        }
+
+        /// <summary>
+        /// Six rows typed into a new weekly access table as a user types them: no error, then no
+        /// seventh row is offered; Kaydet stores six, which the grid shows, and the table reopens
+        /// with six and no seventh.
+        /// </summary>
+        [Fact]
+        public void AWeeklyAccessTimetableTakesSixRowsAndNoSeventh()
+        {
+            Func<ShiftTableEdit> open = () => Open<ShiftTableEdit>(s => Find<DataGridView>(s, "mrDataGridView1").DataSource != null);
+            ShiftTableEdit screen = open();
+            DataGridView grid = Find<DataGridView>(screen, "mrDataGridView1");
+            object before = grid.DataSource;
+            screen.StartNewRecord();
+            WaitFor(() => grid.DataSource != before);
+            Find<TextBox>(screen, "txtShiftTableName").Text = "Altı Satır" + Run;
+            for (int i = 0; i < 6; i++)
+                PdksScreenTests.Type(grid, grid.NewRowIndex, "colPzt", "0" + i + ":00-1" + i + ":00");
+            grid.CurrentCell = grid.Rows[0].Cells["colPzt"];
+            Assert.Equal(6, grid.Rows.Count);
+            screen.StartUpdateRecord();
+            WaitFor(() => messages.Count > 0);
+            Func<DataGridView, int> shown = g => g.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow);
+            Assert.Equal(6, shown(grid));
+            string id = Rows("SELECT * FROM ACCESSCONTROL_SHIFTTABLE WHERE Deleted=0").Select("ShiftTableName='Altı Satır" + Run + "'").Single()["ShiftTableId"].ToString();
+            Assert.Equal(6, Rows("SELECT * FROM ACCESSCONTROL_SHIFTTABLE_TIMES").Select("ShiftTableId='" + id + "'").Length);
+
+            screen = open();
+            Show(screen, "txtShiftTableName", "Altı Satır" + Run);
+            grid = Find<DataGridView>(screen, "mrDataGridView1");
+            Assert.Equal(6, shown(grid));
+            Assert.False(grid.AllowUserToAddRows);
         }
 
         [Fact]

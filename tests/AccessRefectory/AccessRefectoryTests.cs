@@ -241,9 +241,7 @@ namespace Telrozo.Tests
             grid.FindForm().Size = new System.Drawing.Size(1270, 1000);
             System.Drawing.Rectangle cell = default(System.Drawing.Rectangle);
             WaitFor(() => (cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false)).Right <= grid.Width);
-            MouseEventArgs text = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 8, cell.Y + cell.Height / 2, 0);
-            foreach (string step in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
-                typeof(Control).GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { text });
+            CustomerManagementTests.Click(grid, new System.Drawing.Point(cell.X + 8, cell.Y + cell.Height / 2));
         }
 
         /// <summary>

@@ -343,7 +343,7 @@ namespace Telrozo.Tests
         }
 
         /// <summary>A click of the left button at a point of the control, which takes the focus.</summary>
-        static void Click(Control control, System.Drawing.Point point)
+        internal static void Click(Control control, System.Drawing.Point point)
         {
             control.Focus();
             MouseEventArgs args = new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0);

@@ -181,7 +181,8 @@ namespace Telrozo.Tests
                 ClientSession.Press(edit, "1000");
                 ClientSession.WaitFor(() => edit.IsDisposed);
                 const string plan = "select * from TELROZO.PDKS_TICKINGOFF_DAILY t join TELROZO.PDKS_TICKINGOFF_DAILY_LETS l on l.DailyTickingoffId = t.DailyTickingoffId "
-                    + "join TELROZO.PDKS_TICKINGOFF_DAILY_PAYROLL p on p.DailyTickingoffId = t.DailyTickingoffId where t.DailyTickingoffName = @p0 and t.StartWorkingTime like '07:30%' and p.Multiplier = @p1 "
+                    + "join TELROZO.PDKS_TICKINGOFF_DAILY_PAYROLL p on p.DailyTickingoffId = t.DailyTickingoffId where t.DailyTickingoffName = @p0 and t.StartWorkingTime like '07:30%' and t.EndWorkingTime like '17:00%' "
+                    + "and t.LateTolerans like '00:05%' and t.EarlyTolerans like '00:05%' and p.Multiplier = @p1 "
                     + "and time(l.StartTime) = @p2 and p.PayRollId = @p3";
                 Assert.Equal(1, Count(plan, "Gündüz " + run, 2, "12:00", 1));
 
@@ -195,7 +196,7 @@ namespace Telrozo.Tests
                 ClientSession.Field<WindowsControls.TabControl.TabControlEx>(edit, "tabControlEx1").SelectedIndex = 1;
                 Assert.Equal("Fazla Mesai", ClientSession.Field<DataGridView>(edit, "gridControlPayroll").Rows[0].Cells["cboPayroll"].FormattedValue);
                 Type(ClientSession.Field<DataGridView>(edit, "gridControlPayroll"), 0, "cboPayroll", payroll);
-                ClientSession.Field<WindowsControls.TabControl.TabControlEx>(edit, "tabControlEx1").SelectedIndex = 0;
+                // Saved without Genel Bilgiler being shown: its pickers have no handle, and the plan keeps its times.
                 rules.Rows[0]["Multiplier"] = 3;
                 ClientSession.Press(edit, "1000");
                 ClientSession.WaitFor(() => edit.IsDisposed);

@@ -375,10 +375,10 @@ namespace CymeRex.Plugins.PdksManagement.TickinOffDaily
                 Data["SolstitialTime"] = System.DateTime.Now.Date;
                 // The pickers use the "HH:mm" format, so these fields receive text such as "08:00"
                 // rather than DateTime values.
-                Data["StartWorkingTime"] = this.dtStartWorkingTime.Text;
-                Data["EndWorkingTime"] = this.dtEndWorkingTime.Text;
-                Data["LateTolerans"] = this.dtLateTolerans.Text;
-                Data["EarlyTolerans"] = this.dtEarlyTolerans.Text;
+                Data["StartWorkingTime"] = this.dtStartWorkingTime.Value.ToString("HH:mm");
+                Data["EndWorkingTime"] = this.dtEndWorkingTime.Value.ToString("HH:mm");
+                Data["LateTolerans"] = this.dtLateTolerans.Value.ToString("HH:mm");
+                Data["EarlyTolerans"] = this.dtEarlyTolerans.Value.ToString("HH:mm");
                 Data["Description"] = this.txtDescription.Text;
                 // With the placeholder entry selected, this is the placeholder's empty LetTimeId.
                 Data["LetTimeId"] = this.mrCombobox1.SelectedValue;

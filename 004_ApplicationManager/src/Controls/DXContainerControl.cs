@@ -448,9 +448,27 @@ namespace ApplicationManager.Controls
                 string text = GetControlText(_Language, GetType().Assembly.ManifestModule.Name, GetType().Name, control.Name, m_language);
                 if (text != "")
                     control.Text = text;
+                UpdateLanguage(control.Controls, m_language);
+            }
+        }
+
+        /// <summary>
+        /// Every date picker of the screen draws its calendar's days under Mono, also on the
+        /// screens whose own UpdateLanguage leaves out the walk above.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            ShowCalendarDays(Controls);
+            base.OnLoad(e);
+        }
+
+        static void ShowCalendarDays(Control.ControlCollection controls)
+        {
+            foreach (Control control in controls)
+            {
                 if (control is DateTimePicker)
                     UIControl.MrDateTimePicker.ShowCalendarDays((DateTimePicker)control);
-                UpdateLanguage(control.Controls, m_language);
+                ShowCalendarDays(control.Controls);
             }
         }
 

@@ -453,8 +453,8 @@ namespace ApplicationManager.Controls
         }
 
         /// <summary>
-        /// Every date picker of the screen draws its calendar's days under Mono, also on the
-        /// screens whose own UpdateLanguage leaves out the walk above.
+        /// Every date picker of the screen draws its calendar's days under Mono, whatever the
+        /// screen's own UpdateLanguage does.
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {

@@ -25,7 +25,7 @@ namespace ApplicationManager.Controls
         {
 
             // Mono's text box cell puts its own text box in place of the grid's editing control.
-            if (Type.GetType("Mono.Runtime") == null)
+            if (!UIControl.MrDataGridView.Mono)
                 base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
 
             DateTimeEditingControl ctl = this.DataGridView.EditingControl as DateTimeEditingControl;

@@ -148,7 +148,7 @@ namespace ApplicationManager.Controls.UIControl
                 e.Column.CellTemplate = new MrDataGridViewLinkCell();
             base.OnColumnAdded(e);
         }
-        static readonly bool Mono = Type.GetType("Mono.Runtime") != null;
+        internal static readonly bool Mono = Type.GetType("Mono.Runtime") != null;
         /// <summary>
         /// The bound list under Mono, whose grid adds the list's new row as soon as the new row
         /// is entered and commits or cancels it again in the moves that follow. As on Windows,

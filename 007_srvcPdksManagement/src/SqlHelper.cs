@@ -25,7 +25,7 @@ public class SqlHelper : IDisposable
 
         try
         {
-            if (mconnection.State != ConnectionState.Closed)
+            if (!isTransactionActive && mconnection.State != ConnectionState.Closed)
             {
                 mconnection.Close();
             }

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using Xunit;
 
 namespace Telrozo.Tests
@@ -54,6 +55,28 @@ namespace Telrozo.Tests
             customers.RoolBackTranscation(transaction);
 
             Assert.Empty(TestDb.Query("USE [TELROZO] Select * from CUSTOMER_PUBLIC_COMPANIES where CompanyId=@CompanyId", new SqlParameter("@CompanyId", id)).Rows);
+        }
+
+        [Fact]
+        public void TransactionOutlivesTheCollectedServiceThatBeganIt()
+        {
+            string transaction = BeginOnADroppedService();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+
+            var pdks = new srvcPdksManagement.PdksManagement { SecurityHeaderValue = new srvcPdksManagement.SecurityHeader { DataBase = TestDb.CompanyDatabase } };
+            string id = pdks.SET_PDKS_HOLIDAYS("Kurban Bayramı", null, transaction);
+            new srvcUpdateService.UpdateService().CommitTransaction(transaction);
+
+            Assert.Single(TestDb.Query("USE [TELROZO] Select * from PDKS_HOLIDAYS where HolidayId=@HolidayId", new SqlParameter("@HolidayId", id)).Rows);
+        }
+
+        // Each SOAP call gets its own service object; this one is gone once the call returns.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static string BeginOnADroppedService()
+        {
+            TestDb.Use();
+            return new srvcUpdateService.UpdateService().BeginTransaction();
         }
 
         [Fact]

@@ -276,6 +276,8 @@ namespace Telrozo.Tests
             Show(screen, nameBox, "Haftalık" + Run);
             WaitFor(() => grid().DataSource is DataTable reopened && reopened.Rows.Count == 2 && reopened.Rows[0][idColumn].ToString() == id);
             shown(grid());
+            // The "Sil" link of the empty new-row line has no row to delete.
+            Click(grid(), grid().NewRowIndex, "Column1");
             times = (DataTable)grid().DataSource;
             times.Rows[0]["PztTimeS"] = "09:00-12:00";
             Click(grid(), 1, "Column1");

@@ -401,8 +401,9 @@ namespace CymeRex.Plugins.AccessManagement.ShiftTable
             {
                 //Odağı kaydet butonunda oluşur
                 this.tabControlEx1.Focus();
-                // Discards an uncommitted cell edit in the grid before the time rows are saved.
-                this.mrDataGridView1.CancelEdit();
+                // Commits an uncommitted cell edit in the grid before the time rows are saved.
+                this.mrDataGridView1.EndEdit();
+                this.mrDataGridView1.BindingContext[this.mrDataGridView1.DataSource].EndCurrentEdit();
 
                 // A blank or whitespace-only name throws into the catch below, so
                 // base.StartUpdateRecord is not called and nothing is saved.
@@ -657,7 +658,7 @@ namespace CymeRex.Plugins.AccessManagement.ShiftTable
             // Column 7 is Column1, the "Sil" link column, by its position in the designer's
             // Columns list, so reordering the columns changes this index. Delete only marks the
             // time row; the service call happens on save in UpdateShiftTimes.
-            if (e.RowIndex >= 0 && e.ColumnIndex == 7 && this.mrDataGridView1.CurrentRow != null)//link Sil idi
+            if (e.RowIndex >= 0 && e.ColumnIndex == 7 && this.mrDataGridView1.CurrentRow != null && this.mrDataGridView1.CurrentRow.DataBoundItem != null)//link Sil idi
             {
                 (this.mrDataGridView1.CurrentRow.DataBoundItem as DataRowView).Row.Delete();
             }

@@ -86,6 +86,7 @@ namespace BradaZo.QuavaNia {
 			// The thread state only becomes Running inside DoTask, so two calls before the loop
 			// starts can both create a thread.
 			if (m_threadState == ThreadState.Running) { return false; }
+			m_threadState = ThreadState.Unstarted;
 			th_Connection = new Thread(DoTask);
 			th_Connection.Name = this.m_ConnectionName;
 			th_Connection.Start();
@@ -97,11 +98,13 @@ namespace BradaZo.QuavaNia {
 		/// </summary>
 		/// <returns>Bu threadte bir iş yapılıyorsa ve sadece thread durdurma işlemi yapılıyorsa true dönderir, iş yoksa false</returns>
 		public bool StopDevices() {
-			if (m_threadState == ThreadState.Stopped) { return false; }
-			// Setting the state to Stopped ends the loop in DoTask after its current pass; the
-			// thread is not joined here.
-			m_WaitEvent.Reset();
-			m_threadState = ThreadState.Stopped;
+			lock (m_WaitEvent) {
+				if (m_threadState == ThreadState.Stopped) { return false; }
+				// Setting the state to Stopped ends the loop in DoTask after its current pass; the
+				// thread is not joined here.
+				m_WaitEvent.Reset();
+				m_threadState = ThreadState.Stopped;
+			}
 			return true;
 		}
 
@@ -111,9 +114,9 @@ namespace BradaZo.QuavaNia {
 		public bool PauseDevices() {
 			if (m_threadState != ThreadState.Running) { return false; }
 			
-			// Suspend is only attempted on a running or background thread, because Thread.Suspend
-			// throws on other states.
-			if (th_Connection.ThreadState != ThreadState.Running && th_Connection.ThreadState != ThreadState.Background) {
+			// Suspend is not attempted on an unstarted, stopped or already suspended thread, because
+			// Thread.Suspend throws on a thread that is not alive.
+			if ((th_Connection.ThreadState & (ThreadState.Unstarted | ThreadState.Stopped | ThreadState.Aborted | ThreadState.Suspended | ThreadState.SuspendRequested)) != 0) {
 				return false;
 			}
 			th_Connection.Suspend();
@@ -125,8 +128,9 @@ namespace BradaZo.QuavaNia {
 		/// </summary>
 		public bool ResumeDevices() {
 			if (m_threadState != ThreadState.Running) { return false; }
-			// Resume is only valid on a suspended thread, so any other state returns false.
-			if (th_Connection.ThreadState != ThreadState.Suspended) { return false; }
+			// Resume is only valid on a suspended thread, or one that suspends when its sleep ends, so
+			// any other state returns false.
+			if ((th_Connection.ThreadState & (ThreadState.Suspended | ThreadState.SuspendRequested)) == 0) { return false; }
 			th_Connection.Resume();
 			return true;
 		}
@@ -220,7 +224,9 @@ namespace BradaZo.QuavaNia {
 				m_Devices[i].SetDeviceConnection(this);
 			}
 
-			m_threadState = ThreadState.Running;
+			lock (m_WaitEvent) {
+				if (m_threadState != ThreadState.Stopped) { m_threadState = ThreadState.Running; }
+			}
 			m_WaitEvent.Set();
 			while (m_threadState == ThreadState.Running) {
 				try {

@@ -182,7 +182,7 @@ namespace BradaZo.QuavaNia
         public bool StartDevices()
         {
             // m_threadState is set to Running only by DoTask once the thread runs.
-            if (m_threadState == System.Threading.ThreadState.Running)
+            if (m_threadState == System.Threading.ThreadState.Running || (m_DeviceThread != null && m_DeviceThread.IsAlive))
                 return false;
 
             m_DeviceThread = new System.Threading.Thread(DoTask);
@@ -216,7 +216,7 @@ namespace BradaZo.QuavaNia
             if (m_threadState != System.Threading.ThreadState.Running)
                 return false;
 
-            if (m_DeviceThread.ThreadState != System.Threading.ThreadState.Running || m_DeviceThread.ThreadState != System.Threading.ThreadState.Background)
+            if (m_DeviceThread.ThreadState != System.Threading.ThreadState.Running && m_DeviceThread.ThreadState != System.Threading.ThreadState.Background)
                 return false;
 #pragma warning disable CS0618 // Type or member is obsolete
             m_DeviceThread.Suspend();
@@ -670,7 +670,7 @@ namespace BradaZo.QuavaNia
                             workingList.Add(message);
                             m_DeviceMessage.RemoveAt(0);
                         }
-                        else if (message.MessageState != MessageState.Completed)
+                        else if (message.MessageState != MessageState.Completed && message.MessageState != MessageState.Deleted)
                         {
                             message.ErrorCount++;
                             if (message.ErrorCount > 3)
@@ -1090,7 +1090,7 @@ namespace BradaZo.QuavaNia
                     continue;
                 }
 
-                if (message.MessageCommand == MessageCommand.Table)
+                if (message.MessageCommand == MessageCommand.Table || message.MessageCommand == MessageCommand.ChangeTable)
                 {
                     // Start and end times are given in minutes from midnight. For example, 510 and
                     // 1080 give 08:30 and 18:00.
@@ -1238,7 +1238,7 @@ namespace BradaZo.QuavaNia
             }
             else if (m_message.MessageCommand == MessageCommand.ClearWhiteList)//Beyaz Tablo Temizleme
             {
-                if (SmartCardControl.ClearBlackList(Program.Settings.ClearWhiteList))
+                if (SmartCardControl.ClearCardList(Program.Settings.ClearWhiteList))
                 {
                     m_message.MessageState = MessageState.Completed;
                     return true;

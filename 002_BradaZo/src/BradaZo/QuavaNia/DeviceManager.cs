@@ -370,7 +370,7 @@ namespace BradaZo.QuavaNia
         public bool StopManager()
         {
 
-            if (m_ThreadState == ThreadState.Stopped)
+            if (m_ThreadState == ThreadState.Stopped || m_ThreadState == ThreadState.Unstarted)
             {
                 return false;
             }
@@ -416,8 +416,8 @@ namespace BradaZo.QuavaNia
         public bool PauseManager()
         {
             if (m_ThreadState != ThreadState.Running) return false;
-            if ((m_ThreadSend.ThreadState != System.Threading.ThreadState.Running) |
-                 m_ThreadSend.ThreadState != System.Threading.ThreadState.Background)
+            if ((m_ThreadSend.ThreadState & (ThreadState.Unstarted | ThreadState.Stopped | ThreadState.Aborted |
+                 ThreadState.Suspended | ThreadState.SuspendRequested)) != 0)
             {
                 return false;
             }
@@ -429,7 +429,7 @@ namespace BradaZo.QuavaNia
         public bool ResumeManager()
         {
             if ((m_ThreadState != ThreadState.Running)) return false;
-            if ((m_ThreadSend.ThreadState != ThreadState.Suspended))
+            if ((m_ThreadSend.ThreadState & (ThreadState.Suspended | ThreadState.SuspendRequested)) == 0)
             {
                 return false;
             }

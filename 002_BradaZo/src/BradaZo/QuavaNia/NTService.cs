@@ -217,14 +217,15 @@ namespace BradaZo.QuavaNia
                             conn.IpAddress = drConnection["TCP/IP"].ToString().Replace(" ", "");
                             conn.Port = Convert.ToInt32(drConnection["TCPIpPort"]);
                         }
-                        Program.m_deviceManager.DeviceConnections.Add(connStr, conn);
-                        // If construction throws after the Add, the connection stays registered
-                        // without its id; if it throws before, conn stays null and the readers
-                        // below are created on a null connection.
+                        // The connection is registered only once its id is set; if construction
+                        // throws, the error is logged and this connection and its readers are skipped.
                         conn.ConnectionUniqueId = (Guid)drConnection["ConnectionId"];
+                        Program.m_deviceManager.DeviceConnections.Add(connStr, conn);
                     }
                     catch (Exception ex)
                     {
+                        Program.WriteEvent(2, ex.Message, EventLogEntryType.Error);
+                        continue;
                     }
 
                 }

@@ -52,9 +52,8 @@ namespace BradaZo.QuavaNia
             DeviceControl myDeviceControl = deviceControl as DeviceControl;
 
             List<string> removeList = new List<string>();
-            // The lock guards only the purge; the lookup and insert further down run outside it,
-            // so two swipes of one card racing on two readers can both miss the key, and the
-            // second Add then throws on the duplicate key.
+            // The purge here and the lookup and insert further down each run under the same lock,
+            // so two swipes of one card racing on two readers see one entry.
             lock (this)
             {
                 try
@@ -137,6 +136,8 @@ namespace BradaZo.QuavaNia
                   myDeviceControl.Settings.Antipasspack != Antipasspack.Off ||
                   myDeviceControl.Settings.DeviceOriantation == DeviceOriantation.All))
                 {
+                    lock (this)
+                    {
                     if (antipassback.ContainsKey(cardNumber))
                     {
                         AntipassbackCheck item = antipassback[cardNumber];
@@ -169,6 +170,7 @@ namespace BradaZo.QuavaNia
                         i.time = DateTime.Now;
                         i.Oriantation = myDeviceControl.Settings.DeviceOriantation;
                         antipassback.Add(cardNumber, i);
+                    }
                     }
                 }
 

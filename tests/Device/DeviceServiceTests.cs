@@ -357,15 +357,16 @@ namespace Telrozo.Tests
         {
             string tc = new Random().Next(100000000, 999999999).ToString() + "01";
             string card = ((long)new Random().Next(0x10000000, int.MaxValue)).ToString("X8");
-            PersonelBilgi person = new PersonelBilgi { TCKimlikNo = tc, Adi = "Ayşe", Soyadi = "Demir", KartId = card, FirmaKodu = "F1", FirmaTanimi = "Firma", DepartmanKodu = "D1", DepartmanTanimi = "Departman", BolumKodu = "B1", BolumTanimi = "Bölüm", GorevKodu = "G1", GorevTanimi = "Görev", KartinSonKulTarihi = new DateTime(2099, 1, 1) };
+            PersonelBilgi person = new PersonelBilgi { TCKimlikNo = tc, Adi = "Ayşe", Soyadi = "Demir", KartId = card, FirmaKodu = "F1", FirmaTanimi = "Firma", DepartmanKodu = "D1", DepartmanTanimi = "Departman", BolumKodu = "B1", BolumTanimi = "Bölüm", GorevKodu = "G1", GorevTanimi = "Görev", KartinSonKulTarihi = new DateTime(2030, 6, 30) };
 
             DURUM state = Remote().PersonelBilgiKaydet(person, "admin", "admin");
 
             Assert.Equal(1, Field(state, "Kod"));
-            DataRow row = DeviceServiceFixture.Query(@"SELECT l.CustomerName, s.CardNumber FROM CUSTOMER_IDENTITYCARD i JOIN CUSTOMER_LIST l ON l.CustomerId = i.CustomerId
+            DataRow row = DeviceServiceFixture.Query(@"SELECT l.CustomerName, l.EndPermissionDate, s.CardNumber FROM CUSTOMER_IDENTITYCARD i JOIN CUSTOMER_LIST l ON l.CustomerId = i.CustomerId
                 JOIN SMARTCARD_CUSTOMERCARDS c ON c.CustomerId = l.CustomerId AND c.Active = 1 JOIN SMARTCARD_CARDS s ON s.CardId = c.CardId WHERE i.TCIdentityId = @p0", tc).Rows.Cast<DataRow>().Single();
             Assert.Equal("Ayşe", row["CustomerName"]);
             Assert.Equal(card, row["CardNumber"]);
+            Assert.Equal(new DateTime(2030, 6, 30), Convert.ToDateTime(row["EndPermissionDate"]));
 
             // Her card, given to another person, is refused with the holder's name.
             person.TCKimlikNo = tc.Substring(0, 9) + "03";
@@ -403,6 +404,12 @@ namespace Telrozo.Tests
             Assert.Equal(1000, Field(refused, "HataNumarasi"));
 
             Assert.Equal(14, Field(Remote().YetkiIptalEt("99999999999", "admin", "admin"), "HataNumarasi"));
+
+            // A mistyped card id saves neither the person nor a card.
+            string tc = new Random().Next(100000000, 999999999).ToString() + "04";
+            PersonelBilgi person = new PersonelBilgi { TCKimlikNo = tc, Adi = "Ali", Soyadi = "Yılmaz", KartId = "0A1B2C3G", FirmaKodu = "F1", FirmaTanimi = "Firma", DepartmanKodu = "D1", DepartmanTanimi = "Departman", BolumKodu = "B1", BolumTanimi = "Bölüm", GorevKodu = "G1", GorevTanimi = "Görev", KartinSonKulTarihi = new DateTime(2099, 1, 1) };
+            Assert.Equal(0, Field(Remote().PersonelBilgiKaydet(person, "admin", "admin"), "Kod"));
+            Assert.Empty(DeviceServiceFixture.Query("SELECT 1 FROM CUSTOMER_IDENTITYCARD WHERE TCIdentityId = @p0", tc).Rows);
         }
     }
 }

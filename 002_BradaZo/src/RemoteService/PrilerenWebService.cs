@@ -141,7 +141,7 @@ namespace RemoteService
                 }
 
 
-                long CardId = ToDec(personel.KartId);
+                long CardId = Convert.ToInt64(personel.KartId, 16);
 
                 long currentCardNumber = -1;
                 DateTime currentCardEndDate = new DateTime();
@@ -249,7 +249,7 @@ DELETE FROM CUSTOMER_PUBLIC_CUSTOMERSTASK Where CustomerId='" + customerId + @"'
                 }
                 else
                 {
-                    customerId = customerEngine.SET_CUSTOMER_PUPLIC_LIST(defaultCompany, personel.Adi.Trim(), personel.Soyadi.Trim(), 4, new DateTime(2099, 1, 1), "", 0, new byte[1], "", Guid.Empty.ToString(), true, null);
+                    customerId = customerEngine.SET_CUSTOMER_PUPLIC_LIST(defaultCompany, personel.Adi.Trim(), personel.Soyadi.Trim(), 4, personel.KartinSonKulTarihi, "", 0, new byte[1], "", Guid.Empty.ToString(), true, null);
 
                     customerEngine.SET_CUSTOMER_IDENTITYCARD(defaultCompany, customerId, "", "", personel.TCKimlikNo, "", "", "", new DateTime(2000, 1, 1), "", "", "", "", "", "", "", "", "", "", new DateTime(2000, 1, 1), "", "", "");
                     customerEngine.SET_CUSTOMER_PUBLIC_DETAIL(defaultCompany, customerId, companyId, groupId, departmanId, "");

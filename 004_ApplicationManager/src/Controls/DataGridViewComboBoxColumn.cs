@@ -72,6 +72,13 @@ namespace ApplicationManager.Controls
             _editingControl.SelectedValueChanged += new EventHandler(_editingControl_SelectedValueChanged);
         }
 
+        public override void DetachEditingControl()
+        {
+            base.DetachEditingControl();
+            if (_editingControl != null)
+                _editingControl.SelectedValueChanged -= new EventHandler(_editingControl_SelectedValueChanged);
+        }
+
         void _editingControl_SelectedValueChanged(object sender, EventArgs e)
         {
             if (this.DataGridView != null)

@@ -334,8 +334,8 @@ namespace CymeRex.Plugins.CustomerManagement.Customers
                     {
                         // Passing a null transaction means these removals run outside any
                         // transaction.
-                        DeleteTELROZOPermission(Data["CustomerId"].ToString(), Data["NameLastName"].ToString(), Convert.ToDateTime(Data["EndPermissionDate"]), _dsCustomerCard.Tables[0].Rows[0]["CardId"].ToString(), _dsCustomerCard.Tables[0].Rows[0]["CardNumber"].ToString(), dtACDEVICE_PERMISSION, null);
-                        DeleteYKSPermission(Data["CustomerId"].ToString(), Data["NameLastName"].ToString(), Convert.ToDateTime(Data["EndPermissionDate"]), _dsCustomerCard.Tables[0].Rows[0]["CardId"].ToString(), _dsCustomerCard.Tables[0].Rows[0]["CardNumber"].ToString(), dtRFDEVICE_PERMISSION, null);
+                        DeleteTELROZOPermission(Data["CustomerId"].ToString(), Data["NameLastName"].ToString(), Convert.ToDateTime(Data["EndPermissionDate"]), _dsCustomerTempCard.Tables[0].Rows[0]["CardId"].ToString(), _dsCustomerTempCard.Tables[0].Rows[0]["CardNumber"].ToString(), dtACDEVICE_PERMISSION, null);
+                        DeleteYKSPermission(Data["CustomerId"].ToString(), Data["NameLastName"].ToString(), Convert.ToDateTime(Data["EndPermissionDate"]), _dsCustomerTempCard.Tables[0].Rows[0]["CardId"].ToString(), _dsCustomerTempCard.Tables[0].Rows[0]["CardNumber"].ToString(), dtRFDEVICE_PERMISSION, null);
 
                         MessageSender.SendMessage(MessageList);
 
@@ -536,12 +536,12 @@ namespace CymeRex.Plugins.CustomerManagement.Customers
 
         /// <summary>
         /// The single detail row is inserted only when company, group and department are all set.
-        /// CustomerId is stamped either way, so later saves take the update path.
+        /// CustomerId is stamped either way; a row without a PublicDetailId takes the insert path on later saves.
         /// </summary>
         private void UpdateCustomerDetail(string CustomerId, string _transactionId)
         {
             DataRow drCustomersDetail = _dsCustomerDetail.Tables[0].Rows[0];
-            if (drCustomersDetail["CustomerId"] == DBNull.Value)
+            if (drCustomersDetail["PublicDetailId"] == DBNull.Value)
             {
                 if (drCustomersDetail["CustomerCompanyId"] != DBNull.Value && drCustomersDetail["CustomerGroupId"] != DBNull.Value && drCustomersDetail["CustomerDepartmentId"] != DBNull.Value)
                     drCustomersDetail["PublicDetailId"] = _srvCustomerManager.SET_CUSTOMER_PUBLIC_DETAIL(WorkingYear.WorkingYearId, CustomerId, drCustomersDetail["CustomerCompanyId"].ToString(), drCustomersDetail["CustomerGroupId"].ToString(), drCustomersDetail["CustomerDepartmentId"].ToString(), _transactionId);
@@ -596,7 +596,7 @@ namespace CymeRex.Plugins.CustomerManagement.Customers
             DataTable dtChanges = _dsCustomerTask.Tables[0].GetChanges();
             if (dtChanges != null)
             {
-                foreach (DataRow drTask in dtChanges.Rows)
+                foreach (DataRow drTask in _dsCustomerTask.Tables[0].Select(null, null, DataViewRowState.Added | DataViewRowState.ModifiedCurrent))
                 {
                     if (drTask["CustomerId"] == DBNull.Value && Convert.ToBoolean(drTask["Active"]))
                     {

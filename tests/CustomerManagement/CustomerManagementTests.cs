@@ -357,6 +357,7 @@ namespace Telrozo.Tests
         {
             string s = Suffix();
             Organisation organisation = new Organisation(s);
+            Scalar("insert into PDKS_LETTIMES (LetTimeId, LetTimeName, IsDaily) values (@p0, @p1, 1)", Guid.NewGuid().ToString(), "Yıllık İzin " + s);
             TcpListener free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();
             int port = ((IPEndPoint)free.LocalEndpoint).Port;
@@ -412,6 +413,20 @@ namespace Telrozo.Tests
                     Field<TextBox>(card, "txtCustomerName").Text = "Ahmet";
                     client.Press(card, "1000");
                     WaitFor(() => "Ahmet".Equals(Scalar("select CustomerName from CUSTOMER_LIST where CustomerId = @p0", customer)));
+
+                    // A leave day added with "Ekle" and saved, then "Tümünü Sil" and saved again on
+                    // the same open card, is gone.
+                    const string leaves = "select count(*) from PDKS_PERSONEL_LETS where CustomerId = @p0";
+                    Field<WindowsControls.TabControl.TabControlEx>(card, "tabControlEx1").SelectedItem = Field<WindowsControls.TabControl.TabPage>(card, "tabIzinler");
+                    Field<Button>(card, "mrButton1").PerformClick();
+                    int saves = client.Messages.Count;
+                    client.Press(card, "1000");
+                    WaitFor(() => client.Messages.Count > saves);
+                    Assert.Equal(1L, Convert.ToInt64(Scalar(leaves, customer)));
+                    LinkLabel deleteAll = Field<LinkLabel>(card, "linkLabel1");
+                    typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(deleteAll, new object[] { new LinkLabelLinkClickedEventArgs(deleteAll.Links[0]) });
+                    client.Press(card, "1000");
+                    WaitFor(() => 0L == Convert.ToInt64(Scalar(leaves, customer)));
 
                     // Reopened from the list, the card shows what was saved, and "Kartı Kaldır",
                     // where a click on its side panel lands, takes the card back at the save.

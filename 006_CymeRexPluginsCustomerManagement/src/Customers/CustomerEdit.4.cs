@@ -41,7 +41,7 @@ namespace CymeRex.Plugins.CustomerManagement.Customers
             DataTable dtChanges = _dsCustomerAdvance.Tables[0].GetChanges();
             if (dtChanges != null)
             {
-                foreach (DataRow drProcessRow in dtChanges.Rows)
+                foreach (DataRow drProcessRow in _dsCustomerAdvance.Tables[0].Select("", "", DataViewRowState.Added | DataViewRowState.ModifiedCurrent | DataViewRowState.Deleted))
                 {
                     #region -> yeni eklennen kayıt
                     if (drProcessRow.RowState == DataRowState.Added)
@@ -99,7 +99,7 @@ namespace CymeRex.Plugins.CustomerManagement.Customers
             DataTable dtChanges = _dsCustomerBonus.Tables[0].GetChanges();
             if (dtChanges != null)
             {
-                foreach (DataRow drProcessRow in dtChanges.Rows)
+                foreach (DataRow drProcessRow in _dsCustomerBonus.Tables[0].Select("", "", DataViewRowState.Added | DataViewRowState.ModifiedCurrent | DataViewRowState.Deleted))
                 {
                     #region -> yeni eklennen kayıt
                     if (drProcessRow.RowState == DataRowState.Added)
@@ -155,7 +155,7 @@ namespace CymeRex.Plugins.CustomerManagement.Customers
             DataTable dtChanges = _dsCustomerLets.Tables[0].GetChanges();
             if (dtChanges != null)
             {
-                foreach (DataRow drProcessRow in dtChanges.Rows)
+                foreach (DataRow drProcessRow in _dsCustomerLets.Tables[0].Select("", "", DataViewRowState.Added | DataViewRowState.ModifiedCurrent | DataViewRowState.Deleted))
                 {
                     #region -> yeni eklennen kayıt
                     if (drProcessRow.RowState == DataRowState.Added)
@@ -248,7 +248,7 @@ namespace CymeRex.Plugins.CustomerManagement.Customers
             DataTable dtChanges = _dsCustomerPdksTransactions.Tables[0].GetChanges();
             if (dtChanges != null)
             {
-                foreach (DataRow drProcessRow in dtChanges.Rows)
+                foreach (DataRow drProcessRow in _dsCustomerPdksTransactions.Tables[0].Select("", "", DataViewRowState.Added | DataViewRowState.ModifiedCurrent | DataViewRowState.Deleted))
                 {
                     #region -> kaydi sil islemi
                     if (drProcessRow.RowState == DataRowState.Deleted)
@@ -661,7 +661,7 @@ namespace CymeRex.Plugins.CustomerManagement.Customers
             DataTable dtChanges = _dsCustomerJobRotations.Tables[0].GetChanges();
             if (dtChanges != null)
             {
-                foreach (DataRow drProcessRow in dtChanges.Rows)
+                foreach (DataRow drProcessRow in _dsCustomerJobRotations.Tables[0].Select("", "", DataViewRowState.Added | DataViewRowState.ModifiedCurrent | DataViewRowState.Deleted))
                 {
                     #region -> yeni eklennen kayıt
                     if (drProcessRow.RowState == DataRowState.Added)

@@ -703,9 +703,10 @@ namespace CymeRex.Plugins.CustomerManagement.Customers
 
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            while (_dsCustomerLets.Tables[0].Rows.Count > 0)
+            for (int i = _dsCustomerLets.Tables[0].Rows.Count - 1; i >= 0; i--)
             {
-                _dsCustomerLets.Tables[0].Rows[0].Delete();
+                if (_dsCustomerLets.Tables[0].Rows[i].RowState != DataRowState.Deleted)
+                    _dsCustomerLets.Tables[0].Rows[i].Delete();
             }
         }
 

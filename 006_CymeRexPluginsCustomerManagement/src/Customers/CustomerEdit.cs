@@ -165,7 +165,7 @@ namespace CymeRex.Plugins.CustomerManagement.Customers
                 #endregion
 
                 #region Pdks Modulu activasyon ve read/write permission
-                if (!_PdksPermissionSecurity.IsRead && !_PdksPermissionSecurity.IsActive)
+                if (!_PdksPermissionSecurity.IsRead || !_PdksPermissionSecurity.IsActive)
                 {
                     tabControlEx1.Tabs.Remove(tabAvans);
                     tabControlEx1.Tabs.Remove(tabPrim);

@@ -151,7 +151,7 @@ public class SqlHelper : IDisposable
             oServer = new Microsoft.SqlServer.Management.Smo.Server(new ServerConnection(mconnection));
             oServer.ConnectionContext.ExecuteNonQuery(query);
         }
-        catch { }
+        catch { throw; }
         finally
         {
             try

@@ -71,6 +71,20 @@ namespace Telrozo.Tests
             Assert.Single(TestDb.Query("USE [TELROZO] Select * from PDKS_HOLIDAYS where HolidayId=@HolidayId", new SqlParameter("@HolidayId", id)).Rows);
         }
 
+        [Fact]
+        public void CustomerTasksAreFlushedInsideATransaction()
+        {
+            var customers = Customers();
+            string customer = Guid.NewGuid().ToString();
+            string task = customers.SET_CUSTOMER_PUBLIC_CUSTOMERTASK(customer, Guid.NewGuid().ToString(), null, true, null);
+            Assert.Single(TestDb.Query("USE [TELROZO] Select * from CUSTOMER_PUBLIC_CUSTOMERSTASK where CustomerTaskId=@Id", new SqlParameter("@Id", task)).Rows);
+
+            string transaction = customers.BeginTransaction();
+            customers.FLUSH_CUSTOMER_TASKS(customer, transaction);
+            customers.CommitTransaction(transaction);
+            Assert.Empty(TestDb.Query("USE [TELROZO] Select * from CUSTOMER_PUBLIC_CUSTOMERSTASK where CustomerId=@CustomerId", new SqlParameter("@CustomerId", customer)).Rows);
+        }
+
         // Each SOAP call gets its own service object; this one is gone once the call returns.
         [MethodImpl(MethodImplOptions.NoInlining)]
         static string BeginOnADroppedService()

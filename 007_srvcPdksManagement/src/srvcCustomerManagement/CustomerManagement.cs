@@ -340,7 +340,7 @@ namespace srvcCustomerManagement
             parameters[3] = new SqlParameter("@CustomerLastName", CustomerLastName);
             parameters[4] = new SqlParameter("@CustomerCode", CustomerCode);
             parameters[5] = new SqlParameter("@SexId", SexId);
-            parameters[6] = new SqlParameter("@Picture", Picture);
+            parameters[6] = new SqlParameter("@Picture", (Picture == null ? (object)DBNull.Value : Picture));
             parameters[7] = new SqlParameter("@Description", Description);
             parameters[8] = new SqlParameter("@CreatedUserId", CreatedUserId);
             parameters[9] = new SqlParameter("@Active", Active); 
@@ -1653,7 +1653,7 @@ namespace srvcCustomerManagement
                 oData.ExecuteScalar(SQLString, parameters);
             }
             else
-            { oData.ExecuteScalar(SQLString, parameters, TransactionId).ToString (); }
+            { oData.ExecuteScalar(SQLString, parameters, TransactionId); }
         }
 
 

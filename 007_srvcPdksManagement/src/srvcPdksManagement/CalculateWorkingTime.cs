@@ -18,9 +18,9 @@ namespace srvcPdksManagement
             TimeSpan[] a1 = IntersectionA_B(new TimeSpan[] { StartLetTime, EndLetTime }, new TimeSpan[] { StartBreakTime, EndBreakTime });
             TimeSpan[] x = IntersectionA_B(new TimeSpan[] { a[0], a[1] }, new TimeSpan[] { StartBreakTime, EndBreakTime });
             TimeSpan[] y = IntersectionA_B(new TimeSpan[] { a[0], a[1] }, new TimeSpan[] { StartLetTime, EndLetTime });
-            TimeSpan[][] arTimespanArray4 = DifferenceA_B(new TimeSpan[] { a[0], a[1] }, a1);
-            TimeSpan[][] arTimespanArray5 = DifferenceA_B(new TimeSpan[] { a[0], a[1] }, x);
-            TimeSpan[][] arTimespanArray6 = DifferenceA_B(new TimeSpan[] { a[0], a[1] }, y);
+            TimeSpan[][] arTimespanArray4 = DifferenceA_B(new TimeSpan[] { a[0], a[1] }, a1 ?? x ?? y);
+            TimeSpan[][] arTimespanArray5 = DifferenceA_B(new TimeSpan[] { a[0], a[1] }, x ?? a1 ?? y);
+            TimeSpan[][] arTimespanArray6 = DifferenceA_B(new TimeSpan[] { a[0], a[1] }, y ?? a1 ?? x);
             TimeSpan[] dt = null;
             // A side is counted only when every difference left a piece on that side. Otherwise
             // that side adds nothing.
@@ -60,9 +60,9 @@ namespace srvcPdksManagement
             TimeSpan[] a1 = IntersectionA_B(new TimeSpan[] { StartLetTime, EndLetTime }, new TimeSpan[] { StartBreakTime, EndBreakTime });
             TimeSpan[] x = IntersectionA_B(new TimeSpan[] { a[0], a[1] }, new TimeSpan[] { StartBreakTime, EndBreakTime });
             TimeSpan[] y = IntersectionA_B(new TimeSpan[] { a[0], a[1] }, new TimeSpan[] { StartLetTime, EndLetTime });
-            TimeSpan[][] arTimespanArray4 = DifferenceA_B(new TimeSpan[] { StartLetTime, EndLetTime }, a1);
-            TimeSpan[][] arTimespanArray5 = DifferenceA_B(new TimeSpan[] { StartLetTime, EndLetTime }, x);
-            TimeSpan[][] arTimespanArray6 = DifferenceA_B(new TimeSpan[] { StartLetTime, EndLetTime }, y);
+            TimeSpan[][] arTimespanArray4 = DifferenceA_B(new TimeSpan[] { StartLetTime, EndLetTime }, a1 ?? x ?? y);
+            TimeSpan[][] arTimespanArray5 = DifferenceA_B(new TimeSpan[] { StartLetTime, EndLetTime }, x ?? a1 ?? y);
+            TimeSpan[][] arTimespanArray6 = DifferenceA_B(new TimeSpan[] { StartLetTime, EndLetTime }, y ?? a1 ?? x);
             TimeSpan[] dt = null;
             if (((arTimespanArray4[0] != null) && (arTimespanArray5[0] != null)) && (arTimespanArray6[0] != null))
             {
@@ -75,14 +75,14 @@ namespace srvcPdksManagement
                 dt2 = IntersectionA_B(arTimespanArray4[1], arTimespanArray5[1]);
                 dt2 = IntersectionA_B(dt2, arTimespanArray6[1]);
             }
+            dt = IntersectionA_B(new TimeSpan[] { StartJobRotationTime, EndJobRotationTime }, dt);
             if (dt != null)
             {
-                dt = IntersectionA_B(new TimeSpan[] { StartJobRotationTime, EndJobRotationTime }, dt);
                 zero = zero.Add(dt[1] - dt[0]);
             }
+            dt2 = IntersectionA_B(new TimeSpan[] { StartJobRotationTime, EndJobRotationTime }, dt2);
             if (dt2 != null)
             {
-                dt2 = IntersectionA_B(new TimeSpan[] { StartJobRotationTime, EndJobRotationTime }, dt2);
                 zero = zero.Add(dt2[1] - dt2[0]);
             }
             return zero;
@@ -106,25 +106,33 @@ namespace srvcPdksManagement
                 t = IntersectionA_B(new TimeSpan[] { StartJobRotationTime, EndJobRotationTime }, t);
                 zero = zero.Add(t[1] - t[0]);
             }
-            // The attendance-break span is added only when both its endpoints differ from the
-            // leave-break span. This stops the same break period from being counted twice.
-            if ((y != null) && ((t == null) || ((y[0] != t[0]) && (y[1] != t[1]))))
+            // The attendance-break span is added less its overlap with the leave-break span.
+            // This stops the same break period from being counted twice.
+            if (y != null)
             {
                 y = IntersectionA_B(new TimeSpan[] { StartJobRotationTime, EndJobRotationTime }, y);
                 zero = zero.Add(y[1] - y[0]);
+                TimeSpan[] ty = IntersectionA_B(t, y);
+                if (ty != null)
+                    zero = zero.Subtract(ty[1] - ty[0]);
             }
             return zero;
         }
 
         /// <summary>
         /// Returns slot 0 for the part of A before B and slot 1 for the part after B. Either slot
-        /// stays null when no such part exists. B must hold two elements, because it is read
-        /// without a null check. Example: A = {8h,17h} and B = {12h,13h} give {8h,12h} and
+        /// stays null when no such part exists. A null B removes nothing, so A is returned in
+        /// slot 0. Example: A = {8h,17h} and B = {12h,13h} give {8h,12h} and
         /// {13h,17h}.
         /// </summary>
         public static TimeSpan[][] DifferenceA_B(TimeSpan[] A, TimeSpan[] B)
         {
             TimeSpan[][] spanArray = new TimeSpan[2][];
+            if (B == null)
+            {
+                spanArray[0] = new TimeSpan[] { A[0], A[1] };
+                return spanArray;
+            }
             // B lies strictly inside A, so both remainders exist. The comparisons are strict, so
             // shared endpoints fall through to the cases below.
             if (((A[0] < B[0]) && (A[0] < B[1])) && ((A[1] > B[0]) && (A[1] > B[1])))
@@ -133,17 +141,19 @@ namespace srvcPdksManagement
                 spanArray[1] = new TimeSpan[] { B[1], A[1] };
                 return spanArray;
             }
-            if (((A[0] < B[0]) && (A[0] < B[1])) && ((A[1] > B[0]) && (A[1] < B[1])))
+            if (((A[0] < B[0]) && (A[0] < B[1])) && ((A[1] >= B[0]) && (A[1] <= B[1])))
                 spanArray[0] = new TimeSpan[] { A[0], B[0] };
             else
             {
-                // A lies strictly inside B, so nothing remains and both slots stay null.
-                if (((A[0] > B[0]) && (A[0] < B[1])) && ((A[1] > B[0]) && (A[1] < B[1])))
+                // A lies inside B, so nothing remains and both slots stay null.
+                if (((A[0] >= B[0]) && (A[0] <= B[1])) && ((A[1] >= B[0]) && (A[1] <= B[1])))
                     return spanArray;
-                if ((((A[0] > B[0]) && (A[0] < B[1])) && ((A[1] > B[0]) && (A[1] > B[1]))) && (A[1] != B[1]))
+                if ((((A[0] >= B[0]) && (A[0] <= B[1])) && ((A[1] > B[0]) && (A[1] > B[1]))) && (A[1] != B[1]))
                     spanArray[1] = new TimeSpan[] { B[1], A[1] };
                 else if (((A[0] > B[0]) && (A[0] > B[1])) && ((A[1] > B[0]) && (A[1] > B[1])))
                     spanArray[1] = new TimeSpan[] { A[0], A[1] };
+                else if (A[1] < B[0])
+                    spanArray[0] = new TimeSpan[] { A[0], A[1] };
             }
             return spanArray;
         }

@@ -404,7 +404,7 @@ namespace srvcPdksManagement
             new SqlParameter("@OutTransactionDate",IsDBNULL(m_OutTransactionDate)),
             new SqlParameter("@InManuelData",m_InManuelData),
             new SqlParameter("@OutManuelData",m_OutManuelData),
-            new SqlParameter("@Description",m_Description),
+            new SqlParameter("@Description",(object)m_Description ?? DBNull.Value),
             new SqlParameter("@CreatedUserId",IsDBNULL(m_CreatedUserId)),
             };
             if (TransactionId == null)

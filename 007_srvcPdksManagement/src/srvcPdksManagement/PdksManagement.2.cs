@@ -255,6 +255,8 @@ EndTime=@EndTime Where TickinOfDailyLetId=@TickinOfDailyLetId
                         DataRow drNew = null;
                         // Customer details come from the first transaction of the day, not from
                         // dtCustomers.
+                        if (drTransactions.Length == 0)
+                            continue;
                         DataRow drCustomer = drTransactions[0];
 
                         #region "Fill Customer Row"
@@ -274,6 +276,7 @@ EndTime=@EndTime Where TickinOfDailyLetId=@TickinOfDailyLetId
                         drNew["CustomerGroupId"] = drCustomer["CustomerGroupId"];
                         drNew["CustomerCode"] = drCustomer["CustomerCode"];
                         drNew["TransactionDate"] = actualDate;
+                        dt.Rows.Add(drNew);
 
                         #endregion
 

@@ -230,11 +230,9 @@ namespace srvcPdksManagement
                         {
                             summaryRow["JobRotationName"] = tickingoffRows[0]["DailyTickingoffName"].ToString();
                             summaryRow["JobRotationId"] = tickingoffRows[0]["DailyTickingoffId"].ToString();
-                            // The stored time is parsed by joining it to the date in day-first
-                            // text. The result depends on the current culture accepting that
-                            // format. Only the time of day is kept.
-                            shiftStart = Convert.ToDateTime(date.ToString("dd/MM/yyyy") + " " + tickingoffRows[0]["StartWorkingTime"].ToString()).TimeOfDay;
-                            shiftEnd = Convert.ToDateTime(date.ToString("dd/MM/yyyy") + " " + tickingoffRows[0]["EndWorkingTime"].ToString()).TimeOfDay;
+                            // The stored time is parsed as a time of day, and only that is kept.
+                            shiftStart = Convert.ToDateTime(tickingoffRows[0]["StartWorkingTime"].ToString()).TimeOfDay;
+                            shiftEnd = Convert.ToDateTime(tickingoffRows[0]["EndWorkingTime"].ToString()).TimeOfDay;
                             // Overnight shift handling. For example, 22:00 to 06:00 becomes 22:00
                             // to 30:00, so the end is after the start and date.Add(shiftEnd) falls
                             // on the next day.
@@ -244,8 +242,8 @@ namespace srvcPdksManagement
                             }
                             // Tolerances are stored as clock times but used as durations. For
                             // example, "00:15" gives a 15-minute allowance.
-                            earlyTolerance = Convert.ToDateTime(date.ToString("dd/MM/yyyy") + " " + tickingoffRows[0]["EarlyTolerans"].ToString()).TimeOfDay;
-                            lateTolerance = Convert.ToDateTime(date.ToString("dd/MM/yyyy") + " " + tickingoffRows[0]["LateTolerans"].ToString()).TimeOfDay;
+                            earlyTolerance = Convert.ToDateTime(tickingoffRows[0]["EarlyTolerans"].ToString()).TimeOfDay;
+                            lateTolerance = Convert.ToDateTime(tickingoffRows[0]["LateTolerans"].ToString()).TimeOfDay;
                             // When a shift carries a leave definition, the whole shift is recorded
                             // as leave. An assignment row covering shiftStart to shiftEnd is added
                             // here. It must be added before the letTimeAssignmentTable.Select
@@ -612,7 +610,10 @@ namespace srvcPdksManagement
                                 letSummaryRow["Type"] = 0;
                                 letSummaryRow["Error"] = PdksManagement.PDKS_ERROR.Hata_Yok;
                             }
-                            summaryRow["Holiday"] = 0;
+                            if (tickingoffRows[0]["LetTimeId"] == DBNull.Value)
+                            {
+                                summaryRow["Holiday"] = 0;
+                            }
                             System.TimeSpan pricedLet = new System.TimeSpan();
                             System.TimeSpan unpricedLet = new System.TimeSpan();
                             System.TimeSpan letRecess = new System.TimeSpan();

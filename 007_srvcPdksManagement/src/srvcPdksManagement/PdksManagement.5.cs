@@ -463,9 +463,15 @@ namespace srvcPdksManagement
                                         foreach (object obj1 in arrayListIsCalculateTime)
                                         {
                                             TimeSpan[] timeCalculateSpans = CalculateWorkingTime.IntersectionA_B(obj1 as TimeSpan[], new TimeSpan[2] { dailyTickingOffDetailStartTime, dailyTickingOffDetailEndTime });
+                                            // A piece that misses the break passes on whole.
+                                            if (timeCalculateSpans == null)
+                                            {
+                                                arrayListDifferenceTime.Add(obj1);
+                                                continue;
+                                            }
                                             tsTotalDailyLetTimeSpan = tsTotalDailyLetTimeSpan + (timeCalculateSpans[1] - timeCalculateSpans[0]);
                                             if (!timeCalculateSpans[0].Equals(timeCalculateSpans[1]))
-                                                remainingBreakTime = remainingBreakTime + (dailyTickingOffDetailEndTime - dailyTickingOffDetailStartTime - tsTotalDailyLetTimeSpan);
+                                                remainingBreakTime = remainingBreakTime + (dailyTickingOffDetailEndTime - dailyTickingOffDetailStartTime - (timeCalculateSpans[1] - timeCalculateSpans[0]));
                                             if (!timeCalculateSpans[0].Equals(timeCalculateSpans[1]))
                                                 arrayListSumIsCalculateTime.Add(new TimeSpan[2] { dailyTickingOffDetailStartTime, dailyTickingOffDetailEndTime });
 
@@ -683,20 +689,18 @@ namespace srvcPdksManagement
                             }
                             befForCalculate = true;
                         }
-                        // These sums cover every row in the output table for the day, across all
-                        // customers processed so far, not only this customer.
-                        object TotalNotIsPriceToplam = dtbl.Compute("Sum(TotalNotIsPriceTime)+Sum(TotalNotIsPriceLet)", "TransactionDate='" + sdt.ToString("yyyy/MM/dd 00:00:00") + "'");
-                        object TotalIsPriceToplam = dtbl.Compute("Sum(TotalIsPriceTime)+Sum(TotalIsPriceLet)", "TransactionDate='" + sdt.ToString("yyyy/MM/dd 00:00:00") + "'");
-                        object ToplamTotalDailyTime = dtbl.Compute("Sum(TotalDailyLetLong)", "TransactionDate='" + sdt.ToString("yyyy/MM/dd 00:00:00") + "'");
+                        // These sums cover this customer's rows in the output table for the day.
+                        object TotalNotIsPriceToplam = dtbl.Compute("Sum(TotalNotIsPriceTime)+Sum(TotalNotIsPriceLet)", "CustomerId='" + customerId + "' And TransactionDate='" + sdt.ToString("yyyy/MM/dd 00:00:00") + "'");
+                        object TotalIsPriceToplam = dtbl.Compute("Sum(TotalIsPriceTime)+Sum(TotalIsPriceLet)", "CustomerId='" + customerId + "' And TransactionDate='" + sdt.ToString("yyyy/MM/dd 00:00:00") + "'");
+                        object ToplamTotalDailyTime = dtbl.Compute("Sum(TotalDailyLetLong)", "CustomerId='" + customerId + "' And TransactionDate='" + sdt.ToString("yyyy/MM/dd 00:00:00") + "'");
                         DataRow[] drsTotalunTopIsPriceTotalunplam = dtblCustomerExceptions.Select("CustomerId='" + customerId + "' And StartDate='" + sdt.ToString("yyyy/MM/dd 00:00:00") + "' And IsPrice=1");
                         DataRow[] drsTotalunTopIsPriceFalseTotalunplam = dtblCustomerExceptions.Select("CustomerId='" + customerId + "' And StartDate='" + sdt.ToString("yyyy/MM/dd 00:00:00") + "' And IsPrice=0");
                         DataRow drNewRow = null;
                         // When the exception's recorded TotalTime for paid leave is more than the
                         // paid minutes already counted, an extra row is added to hold the
                         // difference. dtblRow is the last row built for this customer. If there
-                        // were none, dtblRow is null, and passing it on depends on
-                        // GetPdksTransactionNewRow.
-                        if (drsTotalunTopIsPriceTotalunplam.Length > 0 && Convert.ToInt32(drsTotalunTopIsPriceTotalunplam[0]["TotalTime"]) > Convert.ToInt32(TotalIsPriceToplam))
+                        // were none, there is no row to copy and no extra row is added.
+                        if (dtblRow != null && drsTotalunTopIsPriceTotalunplam.Length > 0 && Convert.ToInt32(drsTotalunTopIsPriceTotalunplam[0]["TotalTime"]) > Convert.ToInt32(TotalIsPriceToplam))
                         {
                             drNewRow = GetPdksTransactionNewRow(dtblRow);
                             if (drNewRow["DailyTickingOffId"] != DBNull.Value)
@@ -732,7 +736,7 @@ namespace srvcPdksManagement
                             drNewRow["TotalIsPriceLet"] = ((TimeSpan)drNewRow["Field_4"]).TotalMinutes;
                         }
 
-                        if (drsTotalunTopIsPriceFalseTotalunplam.Length > 0 && Convert.ToInt32(drsTotalunTopIsPriceFalseTotalunplam[0]["TotalTime"]) > Convert.ToInt32(TotalNotIsPriceToplam))
+                        if (dtblRow != null && drsTotalunTopIsPriceFalseTotalunplam.Length > 0 && Convert.ToInt32(drsTotalunTopIsPriceFalseTotalunplam[0]["TotalTime"]) > Convert.ToInt32(TotalNotIsPriceToplam))
                         {
                             // The paid and unpaid differences share one extra row, so a single row
                             // can carry both Field_4 and Field_5.

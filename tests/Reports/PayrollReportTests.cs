@@ -147,6 +147,39 @@ namespace Telrozo.Tests
         }
 
         [Fact]
+        public void TheGeneralPayrollReportCountsEachPassOfADayOnceOnAMonthFirstServer()
+        {
+            CultureInfo before = CultureInfo.DefaultThreadCurrentCulture;
+            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                var pdks = Pdks();
+                DateTime day = new DateTime(2026, 3, 16), midnight = DateTime.Today;
+                string shift = pdks.SET_PDKS_TICKINGOFF_DAILY("Day" + run, null, null, "08:00", "17:00", "00:10", "00:15", "", AdminId, true, null);
+                pdks.SET_PDKS_TICKINGOFF_DAILY_PAYROLL(shift, 0, midnight.AddHours(8), midnight.AddHours(17), midnight, midnight, midnight, 1, 0, null);
+                pdks.SET_PDKS_TICKINGOFF_DAILY_PAYROLL(shift, 1, midnight.AddHours(17), midnight.AddHours(20), midnight, midnight, midnight, 2, 0, null);
+                string person = Person("Ann", Company("Pairs" + run), "A" + run);
+                pdks.SET_PDKS_CUSTOMER_ROTATIONS(person, day, shift, "", AdminId, null);
+                pdks.SET_PDKS_TRANSACTION_LIST(person, null, day, day.AddHours(8), day.AddHours(12), false, false, "", AdminId, null);
+                pdks.SET_PDKS_TRANSACTION_LIST(person, null, day, day.AddHours(17.5), day.AddHours(19), false, false, "", AdminId, null);
+
+                // 08:00-12:00 in the normal window and 17:30-19:00 in the overtime one.
+                var general = Open<CymeRex.Plugins.ReportManagement.PdksReports.PayrollReports.GeneralPayrollReport.RptGeneralPayrollReport>();
+                Find<DateTimePicker>(general, "dtStartTime").Value = day;
+                Find<DateTimePicker>(general, "dtEndTime").Value = day;
+                Find<TextBox>(general, "txtFNameLastName").Text = run;
+                DataRow summary = Report(general).Rows.Cast<DataRow>().Single(r => r["NameLastName"].ToString() == "Ann " + run);
+                Assert.Equal(TimeSpan.FromHours(4), summary["Field_0"]);
+                Assert.Equal(TimeSpan.FromHours(1.5), summary["Field_1"]);
+                Assert.Empty(messages);
+            }
+            finally
+            {
+                CultureInfo.DefaultThreadCurrentCulture = before;
+            }
+        }
+
+        [Fact]
         public void AdvancesBonusesAndLeavesAreListedPerCompany()
         {
             var pdks = Pdks();

@@ -243,10 +243,10 @@ namespace srvcPdksManagement
 							drRow ["JobRotationName"]=drsDailyTicktingoff[0]["DailyTickingoffName"].ToString();
 							drRow ["JobRotationId"]=drsDailyTicktingoff[0]["DailyTickingoffId"].ToString();
 
-							// The shift start and end times are joined to the date as text and
-							// parsed, so parsing follows the current culture's date format.
-							m_TimeStart=Convert.ToDateTime(m_Date.ToString("dd/MM/yyyy")+" "+drsDailyTicktingoff[0]["StartWorkingTime"].ToString());
-							m_TimeEnd=Convert.ToDateTime(m_Date.ToString("dd/MM/yyyy")+" "+drsDailyTicktingoff[0]["EndWorkingTime"].ToString());
+							// The shift start and end times are parsed as times of day and added
+							// to the reported date.
+							m_TimeStart=m_Date.Add(Convert.ToDateTime(drsDailyTicktingoff[0]["StartWorkingTime"].ToString()).TimeOfDay);
+							m_TimeEnd=m_Date.Add(Convert.ToDateTime(drsDailyTicktingoff[0]["EndWorkingTime"].ToString()).TimeOfDay);
 
 							// Handles overnight shifts. For 22:00-06:00, the end moves to 06:00 on
 							// the next day.
@@ -256,8 +256,8 @@ namespace srvcPdksManagement
 							// The tolerances are stored as times of day and used as durations. For
 							// example, an end of 17:00 with EarlyTolerans 00:10 gives 16:50, and a
 							// start of 08:00 with LateTolerans 00:15 gives 08:15.
-							m_TimeEndTolerans=m_TimeEnd.Add(-Convert.ToDateTime(m_Date.ToString("dd/MM/yyyy")+" "+drsDailyTicktingoff[0]["EarlyTolerans"].ToString()).TimeOfDay);
-							m_TimeStartTolerans=m_TimeStart.Add(Convert.ToDateTime(m_Date.ToString("dd/MM/yyyy")+" "+drsDailyTicktingoff[0]["LateTolerans"].ToString()).TimeOfDay);
+							m_TimeEndTolerans=m_TimeEnd.Add(-Convert.ToDateTime(drsDailyTicktingoff[0]["EarlyTolerans"].ToString()).TimeOfDay);
+							m_TimeStartTolerans=m_TimeStart.Add(Convert.ToDateTime(drsDailyTicktingoff[0]["LateTolerans"].ToString()).TimeOfDay);
 
 							// With the fixed two hours, a shift starting at 08:00 accepts entries
 							// from 06:00 up to the shift end.
@@ -396,6 +396,16 @@ namespace srvcPdksManagement
 							{
 								DataRow drRowLet=LocalDt.NewRow();
 								drRowLet.ItemArray     =drRow.ItemArray;
+								for(int i=0;i<11;i++)
+								{
+									drRowLet["Field_"+i.ToString()]              =new TimeSpan();
+									drRowLet["Field_Let_"+i.ToString()]          =new TimeSpan();
+									drRowLet["Field_Let_Recess_"+i.ToString()]   =new TimeSpan();
+									drRowLet["Field_"+i.ToString()+"_Price"]     =new decimal(0,0,0,false,1);
+								}
+								drRowLet["PriceLet"]   =new TimeSpan();
+								drRowLet["NotPriceLet"]=new TimeSpan();
+								drRowLet["Recess"]     =new TimeSpan();
 								drRowLet["Type"]                =1;
 								drRowLet["InTransactionDate"] =drRowTransaction["InTransactionDate"];
 								drRowLet["OutTransactionDate"]=drRowTransaction["OutTransactionDate"];
@@ -495,8 +505,8 @@ namespace srvcPdksManagement
 											bool m_IsPrice=Convert.ToBoolean(drRest["IsPrice"]);									
 
 
-											TimeSpan m_StartCustomerTime   = Convert.ToDateTime(drRest["StartTime"]).TimeOfDay;
-											TimeSpan m_EndCustomerTime     = Convert.ToDateTime(drRest["EndTime"]).TimeOfDay;
+											TimeSpan m_StartCustomerTime   = drRest["StartTime"]==DBNull.Value?m_TimeStart.TimeOfDay:Convert.ToDateTime(drRest["StartTime"]).TimeOfDay;
+											TimeSpan m_EndCustomerTime     = drRest["EndTime"]==DBNull.Value?m_TimeEnd.TimeOfDay:Convert.ToDateTime(drRest["EndTime"]).TimeOfDay;
 
 											// A daily leave covers the whole shift instead of its
 											// own StartTime and EndTime.
@@ -644,8 +654,8 @@ namespace srvcPdksManagement
 
 									bool m_IsPrice=Convert.ToBoolean(drRowLet["IsPrice"]);									
 
-									DateTime m_StartLetTime=m_Date.Date.Add(Convert.ToDateTime(drRowLet["StartTime"]).TimeOfDay);
-									DateTime m_EndLetTime  =m_Date.Date.Add(Convert.ToDateTime(drRowLet["EndTime"]).TimeOfDay);
+									DateTime m_StartLetTime=drRowLet["StartTime"]==DBNull.Value?m_TimeStart:m_Date.Date.Add(Convert.ToDateTime(drRowLet["StartTime"]).TimeOfDay);
+									DateTime m_EndLetTime  =drRowLet["EndTime"]==DBNull.Value?m_TimeEnd:m_Date.Date.Add(Convert.ToDateTime(drRowLet["EndTime"]).TimeOfDay);
 
 									if(Convert.ToBoolean(drRowLet["IsDaily"]))
 									{

@@ -72,6 +72,19 @@ namespace Telrozo.Tests
         }
 
         [Fact]
+        public void CustomerJobRotationsAreDeleted()
+        {
+            TestDb.Use();
+            var pdks = new srvcPdksManagement.PdksManagement { SecurityHeaderValue = new srvcPdksManagement.SecurityHeader { DataBase = TestDb.CompanyDatabase } };
+            string customer = Guid.NewGuid().ToString();
+            pdks.SET_PDKS_CUSTOMER_JOB_ROTATIONS(Guid.NewGuid().ToString(), customer, "08:00", "16:00", DateTime.Today, null, null);
+            Assert.Single(pdks.GET_PDKS_CUSTOMER_JOB_ROTATIONS(customer, null).Tables[0].Rows);
+
+            pdks.DELETE_PDKS_CUSTOMER_JOB_ROTATIONS(customer, null);
+            Assert.Empty(pdks.GET_PDKS_CUSTOMER_JOB_ROTATIONS(customer, null).Tables[0].Rows);
+        }
+
+        [Fact]
         public void CustomerTasksAreFlushedInsideATransaction()
         {
             var customers = Customers();

@@ -98,7 +98,7 @@ public partial class PdksManagement
         {
             _securityHeader.CheckUser();
             String sSQL;
-            sSQL = _securityHeader.DataBase + "SELECT * FROM [PDKS_PERSONEL_LETS]\r\n" +
+            sSQL = _securityHeader.DataBase + "DELETE FROM [PDKS_CUSTOMER_JOB_ROTATIONS]\r\n" +
                                               "Where  [CustomerId]=@CustomerId ";
 
             SqlParameter[] sqlParams = new SqlParameter[]
@@ -208,9 +208,9 @@ public partial class PdksManagement
             }
             else
             {
-                outPut = oData.ExecuteScalar(sSQL, sqlParams, TransactionId).ToString();
+                outPut = oData.ExecuteScalar(sSQL, sqlParams, TransactionId);
             }
-            if (outPut != null)
+            if (outPut != null && outPut != DBNull.Value)
             {
                 return Convert.ToDecimal(outPut);
             }

@@ -114,6 +114,7 @@ INSERT INTO [POSMACHINE_LIST]
                                                           ,[Arg_1] = Arg_1
                                                           ,[Arg_2] = Arg_2
                                                           ,[Arg_3] = Arg_3
+                                                          ,[Description] = @Description
                                                           ,[CreatedUserId] = @CreatedUserId
                                                           ,[ModifiedDate] = GetDate()
                                                           ,[Active] = @Active

@@ -245,11 +245,13 @@ namespace srvcProductManagement
                             INSERT INTO [PRODUCTS_GROUPS]
                                        ([ProductGroupId]
                                        ,[ProductGroupName]
+                                       ,[Description]
                                        ,[CreatedUserId]
                                        ,[Active])
                                  VALUES
                                        (@ProductGroupId
                                        ,@ProductGroupName
+                                       ,@Description
                                        ,@CreatedUserId
                                        ,@Active);Select @ProductGroupId";
             SqlParameter[] cmdParms = new SqlParameter[] { new SqlParameter("@ProductGroupName", ProductGroupName)
@@ -466,11 +468,13 @@ namespace srvcProductManagement
                             INSERT INTO [PRODUCTS_PRICELIST]
                                        ([PriceListId]
                                        ,[PriceListName]
+                                       ,[Description]
                                        ,[CreatedUserId]
                                        ,[Active])
                                  VALUES
                                        (@PriceListId
                                        ,@PricelistName
+                                       ,@Description
                                        ,@CreatedUserId
                                        ,@Active);Select @PriceListId";
             SqlParameter[] cmdParms = new SqlParameter[] { new SqlParameter("@PriceListName", PriceListName)

@@ -901,8 +901,8 @@ namespace srvcReportManagement
 
                     foreach (DataRow drRow in drCollection)
                     {
-                        object StartTime = null;
-                        object EndTime = null;
+                        object StartTime = StartWorkTime;
+                        object EndTime = EndWorkTime;
                         if (drRow["StartTime"] != DBNull.Value)
                         {
                             StartTime = System.Convert.ToDateTime(drRow["StartTime"]).TimeOfDay;
@@ -1306,8 +1306,8 @@ Where CUSTOMER_PUBLIC_CUSTOMERSTASK.Active=1 And  CUSTOMER_PUBLIC_CUSTOMERSTASK.
 
                     foreach (DataRow drRow in drCollection)
                     {
-                        object StartTime = null;
-                        object EndTime = null;
+                        object StartTime = StartWorkTime;
+                        object EndTime = EndWorkTime;
                         if (drRow["StartTime"] != DBNull.Value)
                         {
                             StartTime = Convert.ToDateTime(drRow["StartTime"]).TimeOfDay;

@@ -357,6 +357,7 @@ public class VendingManagement : System.Web.Services.WebService
                                            , object Active
                                            , string TransactionId)
     {
+        _securityHeader.CheckUser();
         string strSql = _securityHeader.DataBase + @"DECLARE @LoadingTypeId uniqueidentifier
                             SET @LoadingTypeId=newid();
                         INSERT INTO [VENDING_AUTOLOADINGTYPE]
@@ -400,6 +401,7 @@ public class VendingManagement : System.Web.Services.WebService
                                             , object Active
                                             , string TransactionId)
     {
+        _securityHeader.CheckUser();
         string strSql = _securityHeader.DataBase + @"UPDATE [VENDING_AUTOLOADINGTYPE]
                                                SET [LoadingTypeCode] = @LoadingTypeCode
                                                   ,[LoadingTypeName] =@LoadingTypeName
@@ -429,6 +431,7 @@ public class VendingManagement : System.Web.Services.WebService
     [SoapHeader("_securityHeader")]
     public void DELETE_VENDING_AUTOLOADINGTYPE(string LoadingTypeId,string CreatedUserId,  string TransactionId)
     {
+        _securityHeader.CheckUser();
         string strSql = _securityHeader.DataBase + @"UPDATE [VENDING_AUTOLOADINGTYPE]
                                                SET [CreatedUserId] = @CreatedUserId
                                                   ,[ModifiedDate] = getdate()

@@ -219,8 +219,9 @@ namespace CymeRex.Plugins.SmartCardManagement.CustomerCard
                 // sign that the assignment was saved.
                 row["CustomerCardId"] = _dsTemp.Tables[0].Rows[0]["CustomerCardId"].ToString();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ErrorMessage(ex.Message);
                 System.Threading.Thread.CurrentThread.Abort();
             }
         }

@@ -146,7 +146,7 @@ namespace CymeRex.Plugins.SmartCardManagement.CustomerCard
             catch (Exception ex)
             {
                 ErrorMessage(ex.Message);
-                Thread.CurrentThread.Abort();
+                return;
             }
         }
         public override void StartLoadRecord()
@@ -200,11 +200,11 @@ namespace CymeRex.Plugins.SmartCardManagement.CustomerCard
                     base.Toolbarsettings.NewButton = true;
                     if(_ds.Tables[0].Rows.Count>0)
                     {
-                        base.Toolbarsettings.OpenButton = false;
+                        base.Toolbarsettings.OpenButton = true;
                         base.Toolbarsettings.NextButton = false;
                         base.Toolbarsettings.LastButton = false;
-                        base.Toolbarsettings.CopyButton = false;
-                        base.Toolbarsettings.DeleteButton = false;
+                        base.Toolbarsettings.CopyButton = true;
+                        base.Toolbarsettings.DeleteButton = true;
                     }
                     else
                     {

@@ -244,8 +244,11 @@ namespace GarriLio.DXUI
 
         private void DrawCaptionArea(Graphics e)
         {
-            System.Drawing.Drawing2D.LinearGradientBrush filpgb = new System.Drawing.Drawing2D.LinearGradientBrush(_captionrect, _style.CaptionAreaBackColor, _style.CaptionAreaFadeColor, System.Drawing.Drawing2D.LinearGradientMode.Vertical);
-            e.FillRectangle(filpgb, _captionrect);
+            if (_captionrect.Width > 0 && _captionrect.Height > 0)
+            {
+                System.Drawing.Drawing2D.LinearGradientBrush filpgb = new System.Drawing.Drawing2D.LinearGradientBrush(_captionrect, _style.CaptionAreaBackColor, _style.CaptionAreaFadeColor, System.Drawing.Drawing2D.LinearGradientMode.Vertical);
+                e.FillRectangle(filpgb, _captionrect);
+            }
             // The outline is drawn on _captionBorderrect, which DrawCaptionBorderArea then fills
             // over.
             e.DrawRectangle(new Pen(_style.CaptionAreaBorderColor), _captionBorderrect);

@@ -31,32 +31,32 @@ namespace GarriLio.Framework
                     // The centred X is worked out like this: with X = 10, Width = 100 and an image
                     // 20 wide, the result is 10 + 40 = 50, leaving 40 pixels on each side.
                     empty.X = descrect.X + ((descrect.Width - srcSize.Width) / 2);
-                    empty.Y = descrect.Height - srcSize.Height;
+                    empty.Y = descrect.Y + descrect.Height - srcSize.Height;
                     break;
 
                 case ContentAlignment.BottomLeft:
                     empty.X = descrect.X + 2f;
-                    empty.Y = descrect.Height - srcSize.Height;
+                    empty.Y = descrect.Y + descrect.Height - srcSize.Height;
                     break;
 
                 case ContentAlignment.BottomRight:
-                    empty.X = descrect.Width - srcSize.Width;
-                    empty.Y = descrect.Height - srcSize.Height;
+                    empty.X = descrect.X + descrect.Width - srcSize.Width;
+                    empty.Y = descrect.Y + descrect.Height - srcSize.Height;
                     break;
 
                 case ContentAlignment.MiddleCenter:
                     empty.X = descrect.X + ((descrect.Width - srcSize.Width) / 2);
-                    empty.Y = (descrect.Height - srcSize.Height) / 2;
+                    empty.Y = descrect.Y + ((descrect.Height - srcSize.Height) / 2);
                     break;
 
                 case ContentAlignment.MiddleLeft:
                     empty.X = descrect.X + 2f;
-                    empty.Y = (descrect.Height - srcSize.Height) / 2;
+                    empty.Y = descrect.Y + ((descrect.Height - srcSize.Height) / 2);
                     break;
 
                 case ContentAlignment.MiddleRight:
-                    empty.X = descrect.Width - srcSize.Width;
-                    empty.Y = (descrect.Height - srcSize.Height) / 2;
+                    empty.X = descrect.X + descrect.Width - srcSize.Width;
+                    empty.Y = descrect.Y + ((descrect.Height - srcSize.Height) / 2);
                     break;
 
                 case ContentAlignment.TopCenter:
@@ -70,7 +70,7 @@ namespace GarriLio.Framework
                     break;
 
                 case ContentAlignment.TopRight:
-                    empty.X = descrect.Width - srcSize.Width;
+                    empty.X = descrect.X + descrect.Width - srcSize.Width;
                     empty.Y = descrect.Y + 2f;
                     break;
 
@@ -1681,7 +1681,9 @@ namespace GarriLio.Framework
             ms.Position = 0;
             ms.Flush();
             StreamReader sr = new StreamReader(ms);
-            Image image = Image.FromStream(sr.BaseStream);
+            Image source = Image.FromStream(sr.BaseStream);
+            Image image = new Bitmap(source);
+            source.Dispose();
             sr.Close();
             ms.Close();
 

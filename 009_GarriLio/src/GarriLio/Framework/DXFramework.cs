@@ -50,7 +50,11 @@ namespace GarriLio.Framework
             _stream.Position = 0;
             _stream.Flush();
             System.IO.StreamReader _reader = new System.IO.StreamReader(_stream);
-            Image _image = Image.FromStream(_reader.BaseStream);
+            Image _image;
+            using (Image _source = Image.FromStream(_reader.BaseStream))
+            {
+                _image = new Bitmap(_source);
+            }
             _reader.Close();
             _stream.Close();
             _reader.Dispose();

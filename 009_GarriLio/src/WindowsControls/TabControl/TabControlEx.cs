@@ -555,8 +555,8 @@ namespace WindowsControls.TabControl
             }
             else if (this._TabsLayout == TabsLayout.Bottom)
             {
-                this._TabArea = new Rectangle(2, this.Bottom - this.UpperSpace - this.TabHeight, this.Width - 4, this.TabHeight);
-                int center = this.Bottom - this.TabHeight - this.UpperSpace - (this.TabHeight - 16) / 2;
+                this._TabArea = new Rectangle(2, this.Height - this.UpperSpace - this.TabHeight, this.Width - 4, this.TabHeight);
+                int center = this.Height - this.UpperSpace - this.TabHeight / 2;
                 this._LeftIconRect = new Rectangle(this.Width - 36, center - 8, 16, 16);
                 this._RightIconRect = new Rectangle(this.Width - 18, center - 8, 16, 16);
                 int width = 46;
@@ -860,6 +860,8 @@ namespace WindowsControls.TabControl
                 if (this._UpperSpace == value)
                     return;
                 this._UpperSpace = value;
+                this.CalculateVariables();
+                this.Tabs.Calculated = false;
                 this.Invalidate();
             }
         }
@@ -880,6 +882,8 @@ namespace WindowsControls.TabControl
                 if (this._TabHeight == value)
                     return;
                 this._TabHeight = value;
+                this.CalculateVariables();
+                this.Tabs.Calculated = false;
                 this.Invalidate();
             }
         }
@@ -895,7 +899,7 @@ namespace WindowsControls.TabControl
             set
             {
 
-                this._BorderColor = System.Drawing.SystemColors.ControlDarkDark;
+                this._BorderColor = value;
                 this.Invalidate();
             }
         }
@@ -912,7 +916,7 @@ namespace WindowsControls.TabControl
             {
                 if (this._SelectedTabColor == value)
                     return;
-                this._SelectedTabColor = Color.Black;
+                this._SelectedTabColor = value;
                 if (this.DrawMode == TabDrawMode.Normal)
                     foreach (TabPage tb in this.Tabs)
                         tb.BackColor = value;
@@ -932,7 +936,7 @@ namespace WindowsControls.TabControl
             {
                 if (this._TabColor == value)
                     return;
-                this._TabColor = Color.Silver;
+                this._TabColor = value;
                 this.Invalidate();
             }
         }
@@ -950,7 +954,7 @@ namespace WindowsControls.TabControl
             {
                 if (this._TabsBackColor == value)
                     return;
-                this._TabsBackColor = Color.Black;
+                this._TabsBackColor = value;
                 this.Invalidate();
             }
         }
@@ -1087,7 +1091,7 @@ namespace WindowsControls.TabControl
             {
                 if (this._TabGradientColor == value)
                     return;
-                this._TabGradientColor = Color.Black;
+                this._TabGradientColor = value;
                 this.Invalidate();
             }
         }

@@ -810,12 +810,13 @@ namespace CymeRex.Plugins.GuestManagement.CardList
                 if (this.dataGridView1.CurrentRow.DataBoundItem != null)
                 {
 
-                    // Description is not copied from the row, so the description box keeps its
-                    // previous text when another row is selected.
+                    // Description is copied from the row along with the other fields when another
+                    // row is selected.
                     DataRowView drowView = ((DataRowView)this.dataGridView1.CurrentRow.DataBoundItem);
 
                     this.txtCardNumber.Text = drowView.Row["CardNumber"].ToString();
                     this.txtCardLabel.Text = drowView.Row["CardLabel"].ToString();
+                    this.txtDescription.Text = drowView.Row["Description"].ToString();
                     this.checkBox1.Checked = Convert.ToBoolean(drowView.Row["Active"]);
                 }
             }

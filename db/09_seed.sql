@@ -189,6 +189,6 @@ INSERT INTO SMARTCARD_CARDTYPES VALUES (1, 'Personel Kartı', 1), (2, 'Ziyaretç
 INSERT INTO PRODUCTS_UNITS VALUES (1, 'Adet');
 -- PayrollId n is the report's column Field_n (0..10).
 INSERT INTO PDKS_PAYROLL VALUES (0, 'Normal Çalışma'), (1, 'Fazla Mesai'), (2, 'Tatil Çalışması');
--- The screens pick these by list position, so Id equals the position.
+-- The screens pick the permit types (PDKS_PERMITTYPE) by list position, so their Id equals the position.
 INSERT INTO PDK_LETTIME_ACCOUNT_TYPE VALUES (0, 'Çalışmadan Düşülür'), (1, 'Çalışmadan Düşülmez'), (2, 'İzinden Düşülür');
 INSERT INTO PDKS_PERMITTYPE VALUES (0, 'Ücretli'), (1, 'Ücretsiz');

@@ -162,7 +162,10 @@ namespace CymeRex.Plugins.PdksManagement.LetTime
             }
 
             cboIsPrice.SelectedIndex = dr["IsPrice"] != DBNull.Value ? Convert.ToInt16(!Convert.ToBoolean(dr["IsPrice"])) : 0;
-            cboAccountType.SelectedIndex = dr["AccountType"] != DBNull.Value ? Convert.ToInt16(dr["AccountType"]) : 0;
+            if (dr["AccountType"] != DBNull.Value)
+                cboAccountType.SelectedValue = Convert.ToInt16(dr["AccountType"]);
+            else
+                cboAccountType.SelectedIndex = 0;
             // Payroll is matched by PayRollId through SelectedValue. A null selects the item whose
             // id is 0, if there is one.
             cboPayroll.SelectedValue = dr["Payroll"] != DBNull.Value ? Convert.ToInt16(dr["Payroll"]) : 0;
@@ -305,8 +308,8 @@ namespace CymeRex.Plugins.PdksManagement.LetTime
                 dr["Description"] = txtDescription.Text;
                 dr["Active"] = chkActive.Checked;
                 dr["IsPrice"] = cboIsPrice.SelectedIndex != 0 ? 0 : 1;
-                // Saves the position in the bound table, not its Id value.
-                dr["AccountType"] = cboAccountType.SelectedIndex;
+                // Saves the Id value of the selected account type.
+                dr["AccountType"] = cboAccountType.SelectedValue;
                 dr["Payroll"] = cboPayroll.SelectedValue;
                 // The picker's full DateTime is stored even though only HH:mm is shown.
                 dr["DeserveTime"] = dtDeserveTime.Value;

@@ -75,6 +75,10 @@ namespace CymeRex.Plugins.PdksManagement.LetTime
         {
             // The grid is bound to a DataTable, so the current item of its currency manager is a
             // DataRowView and the row is taken from it.
+            if (this.dataGridView1.BindingContext[_ds.Tables[0]].Count == 0)
+            {
+                return;
+            }
             this.LoadingData(((DataRowView)this.dataGridView1.BindingContext[_ds.Tables[0]].Current).Row);
         }
         public override void NewRecord()
@@ -111,6 +115,10 @@ namespace CymeRex.Plugins.PdksManagement.LetTime
         }
         public override void StartDeleteRecord()
         {
+            if (this.dataGridView1.BindingContext[_ds.Tables[0]].Count == 0)
+            {
+                return;
+            }
             Data = ((DataRowView)this.dataGridView1.BindingContext[_ds.Tables[0]].Current).Row;
             if (Data != null)
             {

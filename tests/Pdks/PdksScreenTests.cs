@@ -175,6 +175,7 @@ namespace Telrozo.Tests
                 rule["StartTime"] = DateTime.Today.AddHours(17);
                 rule["EndTime"] = DateTime.Today.AddHours(20);
                 rule["AddTime"] = DateTime.Today;
+                rule["MaxJobRotation"] = DateTime.Today.AddHours(2);
                 rule["Multiplier"] = 2;
                 rule["Price"] = 0;
                 rules.Rows.Add(rule);
@@ -183,7 +184,7 @@ namespace Telrozo.Tests
                 const string plan = "select * from TELROZO.PDKS_TICKINGOFF_DAILY t join TELROZO.PDKS_TICKINGOFF_DAILY_LETS l on l.DailyTickingoffId = t.DailyTickingoffId "
                     + "join TELROZO.PDKS_TICKINGOFF_DAILY_PAYROLL p on p.DailyTickingoffId = t.DailyTickingoffId where t.DailyTickingoffName = @p0 and t.StartWorkingTime like '07:30%' and t.EndWorkingTime like '17:00%' "
                     + "and t.LateTolerans like '00:05%' and t.EarlyTolerans like '00:05%' and p.Multiplier = @p1 "
-                    + "and time(l.StartTime) = @p2 and p.PayRollId = @p3";
+                    + "and time(l.StartTime) = @p2 and p.PayRollId = @p3 and time(p.MinWorkingTime) = '00:00' and time(p.MaxJobRotation) = '02:00'";
                 Assert.Equal(1, Count(plan, "Gündüz " + run, 2, "12:00", 1));
 
                 Current(list, "DailyTickingoffName", "Gündüz " + run);

@@ -442,14 +442,15 @@ namespace CymeRex.Plugins.PdksManagement.TickinOffDaily
                         // Only the date part is replaced: a stored StartTime of 1900-01-01 08:30
                         // is sent as today at 08:30. Multiplier and Price go through
                         // Convert.ToInt16, so a null cell or a value above 32767 throws, and
-                        // UpdateRecord then rolls back the whole save.
+                        // UpdateRecord then rolls back the whole save. A blank minimum or maximum
+                        // is sent as midnight, which the calculation takes as no limit.
                         if(dr["DailyPayrollId"]== DBNull.Value)
                             dr["DailyPayrollId"] = _srvPdksManagement.SET_PDKS_TICKINGOFF_DAILY_PAYROLL(DailyTickingoffId,
                              Convert.ToInt16(dr["PayrollId"]),
                              System.DateTime.Now.Date.Add(Convert.ToDateTime(dr["StartTime"]).TimeOfDay),
                              System.DateTime.Now.Date.Add(Convert.ToDateTime(dr["EndTime"]).TimeOfDay),
-                             System.DateTime.Now.Date,
-                             System.DateTime.Now.Date,
+                             System.DateTime.Now.Date.Add(dr["MinWorkingTime"] == DBNull.Value ? TimeSpan.Zero : Convert.ToDateTime(dr["MinWorkingTime"]).TimeOfDay),
+                             System.DateTime.Now.Date.Add(dr["MaxJobRotation"] == DBNull.Value ? TimeSpan.Zero : Convert.ToDateTime(dr["MaxJobRotation"]).TimeOfDay),
                              System.DateTime.Now.Date.Add(Convert.ToDateTime(dr["AddTime"]).TimeOfDay),
                              Convert.ToInt16(dr["Multiplier"]),
                              Convert.ToInt16(dr["Price"]),

@@ -75,6 +75,7 @@ namespace CymeRex.Plugins.PdksManagement.TickinOffDaily
         }
         public override void StartOpenRecord()
         {
+            if (dataGridView1.BindingContext[_ds.Tables[0]].Count == 0) return;
             this.LoadingData(((DataRowView)dataGridView1.BindingContext[_ds.Tables[0]].Current).Row);
         }
         public override void NewRecord()
@@ -113,6 +114,7 @@ namespace CymeRex.Plugins.PdksManagement.TickinOffDaily
         {
             // DeleteRecord reads this.Data, so it must hold the current row before
             // base.StartDeleteRecord runs.
+            if (dataGridView1.BindingContext[_ds.Tables[0]].Count == 0) return;
             this.Data = ((DataRowView)dataGridView1.BindingContext[_ds.Tables[0]].Current).Row;
             if (Data != null)
             {

@@ -634,7 +634,7 @@ namespace CymeRex.Plugins.RefectoryManagement.EatTable
             // Index 15 is the "Sil" link column. Delete only marks the row; the server delete
             // happens on save. An Added row is removed from the table at once and never reaches
             // the server.
-            if (e.RowIndex >= 0 && e.ColumnIndex == 15 && this.mrDataGridView1.CurrentRow!=null)
+            if (e.RowIndex >= 0 && e.ColumnIndex == 15 && this.mrDataGridView1.CurrentRow!=null && this.mrDataGridView1.CurrentRow.DataBoundItem != null)
             {
                 ((DataRowView)this.mrDataGridView1.CurrentRow.DataBoundItem).Row.Delete();
             }

@@ -536,7 +536,7 @@ namespace CymeRex.Plugins.ReportManagement.CustomerReports.CustomerList
                     try
                     {
                         tn2 = (Terminals)_node.Tag;
-                        tn2.Data["Checked"] = status;
+                        tn2.Data["Checked"] = _node.Checked;
                     }
                     catch
                     {

@@ -539,7 +539,7 @@ namespace CymeRex.Plugins.ReportManagement.RefectoryReports.RefectoryTransaction
                     try
                     {
                         td = (Terminals)nodeX.Tag;
-                        td.Data["Checked"] = checkTrue;
+                        td.Data["Checked"] = nodeX.Checked;
                     }
                     catch { }
                     if (nodeX.Checked)

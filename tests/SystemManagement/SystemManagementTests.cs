@@ -276,6 +276,15 @@ namespace Telrozo.Tests
                 Assert.Single(module.Rows);
                 Assert.Single(Grid(list).Select("ModuleName='" + name + "'"));
 
+                // Reopened and moved to the first module, the edit shows that module, not the one it was opened on.
+                Select(list, "ModuleName", name);
+                list.StartOpenRecord();
+                ModuleEdit reopened = client.Opened<ModuleEdit>();
+                Client.WaitFor(() => Field<TextBox>(reopened, "txtProgramNode").Text == name);
+                reopened.StartFirstRecord();
+                Client.WaitFor(() => reopened.Data == reopened.Data.Table.Rows[0] && Field<TextBox>(reopened, "txtDescription").Text == reopened.Data["Description"].ToString());
+                Assert.Equal(reopened.Data["ModuleName"].ToString(), Field<TextBox>(reopened, "txtProgramNode").Text);
+
                 // The explorer lists the modules that a role of the user may read (after the next login).
                 string admin = AdminId;
                 string role = TestDb.Query("select RoleId from SYSTEM_USERS_ROLES where UserId = @id", new SqlParameter("@id", admin)).Rows[0][0].ToString();

@@ -119,6 +119,7 @@ namespace CymeRex.Plugins.SystemManagement.Modules
             this.cboGroupName.SelectedIndex = -1;
             if (data["type"] != null)
             {
+                this._dsLoadModules.Tables["Modules"].Rows.Clear();
                 DataRow row = this._dsLoadModules.Tables["Modules"].NewRow();
                 row["ModuleName"] = data["ModuleName"];
                 row["AssemblyName"] = data["Assembly"];
@@ -364,7 +365,6 @@ namespace CymeRex.Plugins.SystemManagement.Modules
                 this.RefreshState();
                 base.StartPreviousRecord();
             }
-            base.StartPreviousRecord();
         }
 
         public override void StartFirstRecord()

@@ -374,6 +374,7 @@ namespace CymeRex.Plugins.SystemManagement.Modules
         public override void StartOpenRecord()
         {
             // This opens the binding manager's current row, so _ds must already be loaded.
+            if (dataGridView1.BindingContext[_ds.Tables[0]].Count == 0) return;
             LoadingData((((DataRowView)dataGridView1.BindingContext[_ds.Tables[0]].Current).Row));
         }
 
@@ -414,6 +415,7 @@ namespace CymeRex.Plugins.SystemManagement.Modules
         }
         public override void StartDeleteRecord()
         {
+            if (dataGridView1.BindingContext[_ds.Tables[0]].Count == 0) return;
             DataRow _data = (((DataRowView)dataGridView1.BindingContext[_ds.Tables[0]].Current).Row);
             if (_data != null)
             {
@@ -499,6 +501,8 @@ namespace CymeRex.Plugins.SystemManagement.Modules
         /// </summary>
         public override void RefreshState()
         {
+            if (_ds == null)
+                return;
             LoadControlState _state = State;
             // Only the Normal state changes the toolbar; in other states the previous flags stay
             // as they were.

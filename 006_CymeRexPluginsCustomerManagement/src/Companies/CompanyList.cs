@@ -81,6 +81,11 @@ namespace CymeRex.Plugins.CustomerManagement.Companies
 
         public override void StartOpenRecord()
         {
+            if (dataGridView1.BindingContext[_ds.Tables[0]].Position == -1)
+            {
+                return;
+            }
+
             LoadingData(((DataRowView)dataGridView1.BindingContext[_ds.Tables[0]].Current).Row);
         }
         #endregion

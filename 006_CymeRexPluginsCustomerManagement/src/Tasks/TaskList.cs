@@ -78,6 +78,11 @@ namespace CymeRex.Plugins.CustomerManagement.Tasks
         {
             // This opens the row at the CurrencyManager's current position, not the clicked cell,
             // and needs _ds to be loaded.
+            if (dataGridView1.BindingContext[_ds.Tables[0]].Position == -1)
+            {
+                return;
+            }
+
             LoadingData((DataRow)((DataRowView)dataGridView1.BindingContext[_ds.Tables[0]].Current).Row);
 
         }

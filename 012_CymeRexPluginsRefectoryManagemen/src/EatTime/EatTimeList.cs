@@ -517,6 +517,7 @@ namespace CymeRex.Plugins.RefectoryManagement.EatTime
 
         public override void StartDeleteRecord()
         {
+            if (this.dataGridView1.BindingContext[this._ds.Tables[0]].Count == 0) return;
             // The refusal message appears only when the user has no delete right and the row is
             // not Detached. A Detached row skips the check.
             if (!base.Security.IsDelete && (Data.RowState != DataRowState.Detached))
@@ -556,6 +557,7 @@ namespace CymeRex.Plugins.RefectoryManagement.EatTime
 
         public override void StartOpenRecord()
         {
+            if (this.dataGridView1.BindingContext[this._ds.Tables[0]].Count == 0) return;
             this.LoadingData(((DataRowView)this.dataGridView1.BindingContext[this._ds.Tables[0]].Current).Row);
         }
         public override void StartNextRecord()

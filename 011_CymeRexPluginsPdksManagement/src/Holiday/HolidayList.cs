@@ -92,6 +92,7 @@ namespace CymeRex.Plugins.PdksManagement.Holiday
        
         public override void StartOpenRecord()
         {
+            if (dataGridView1.BindingContext[_ds.Tables[0]].Count == 0) return;
             LoadingData(((DataRowView)dataGridView1.BindingContext[_ds.Tables[0]].Current).Row);
         }
 
@@ -141,6 +142,7 @@ namespace CymeRex.Plugins.PdksManagement.Holiday
         {
             // DeleteRecord reads base.Data, so it must be set from the current grid row before
             // base.StartDeleteRecord runs.
+            if (dataGridView1.BindingContext[_ds.Tables[0]].Count == 0) return;
             base.Data = ((DataRowView)dataGridView1.BindingContext[_ds.Tables[0]].Current).Row;
 
             if (base.Data != null)

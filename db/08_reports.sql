@@ -446,7 +446,7 @@ ORDER BY r.RotationDate, c.NameLastName//
 
 -- ---------------------------------------------------------------- PDKS reports
 
--- The rows GenerateReport (PdksManagement.6) reads by position: 0 customers, 1 attendance
+-- The rows GenerateReport (PdksManagement.GenerateReport.cs) reads by position: 0 customers, 1 attendance
 -- records, 2 pay categories, 3 breaks of the daily tick-offs, 4 their pay windows (with the category's
 -- name), 5 leaves,
 -- 6 advances, 7 bonuses, 8 leave kinds, 9 the customers' shifts by day, 10 the daily tick-offs.
@@ -488,7 +488,7 @@ BEGIN
   DROP TEMPORARY TABLE RptCustomers;
 END//
 
--- The rows CalculateEx (PdksManagement.5) reads by position: 0 customers, 1 attendance records
+-- The rows CalculateEx (PdksManagement.CalculateEx.cs) reads by position: 0 customers, 1 attendance records
 -- of each day with the customer and the day's shift, 2 pay categories, 3 breaks of the daily
 -- tick-offs, 4 the daily tick-offs, 5 leaves of job-rotation kind, 6 advances, 7 bonuses,
 -- 8 the customers' other leaves, 9 the pay windows by leave kind.

@@ -151,7 +151,6 @@ public class SqlHelper : IDisposable
             oServer = new Microsoft.SqlServer.Management.Smo.Server(new ServerConnection(mconnection));
             oServer.ConnectionContext.ExecuteNonQuery(query);
         }
-        catch { throw; }
         finally
         {
             try

@@ -73,6 +73,7 @@ namespace srvcPdksManagement
         [WebMethod(), SoapHeader("_securityHeader")]
         public string SET_PDKS_HOLIDAYS(string Description, string CreatedUserId, string TransactionId)
         {
+            _securityHeader.CheckUser();
             string strSQL = _securityHeader.DataBase + @"
                         DECLARE @HolidayId uniqueidentifier
                         SET @HolidayId=newid();
@@ -100,6 +101,7 @@ namespace srvcPdksManagement
         [WebMethod(), SoapHeader("_securityHeader")]
         public void UPDATE_PDKS_HOLIDAYS(string HolidayId, string Description, string CreatedUserId, string TransactionId)
         {
+            _securityHeader.CheckUser();
             string strSQL = _securityHeader.DataBase + @"
                         UPDATE [PDKS_HOLIDAYS]
                            SET 
@@ -141,6 +143,7 @@ namespace srvcPdksManagement
         [WebMethod(), SoapHeader("_securityHeader")]
         public string SET_PDKS_HOLIDAYS_DETAIL(string HolidayId, string Description, object StartHoliday, object EndHoliday, string CreatedUserId, string TransactionId)
         {
+            _securityHeader.CheckUser();
             string strSQL = _securityHeader.DataBase + @"
                         DECLARE @DetailId uniqueidentifier
                         SET @DetailId=newid();
@@ -178,6 +181,7 @@ namespace srvcPdksManagement
         [WebMethod(), SoapHeader("_securityHeader")]
         public void UPDATE_PDKS_HOLIDAYS_DETAIL(string DetailId, string HolidayId, string Description, DateTime StartHoliday, DateTime EndHoliday, string CreatedUserId, string TransactionId)
         {
+            _securityHeader.CheckUser();
             string strSQL = _securityHeader.DataBase + @"
             UPDATE [PDKS_HOLIDAYS_DETAIL]
                SET 
@@ -204,6 +208,7 @@ namespace srvcPdksManagement
         [WebMethod(), SoapHeader("_securityHeader")]
         public void DELETE_PDKS_HOLIDAYS_DETAIL(string HolidayId, string TransactionId)
         {
+            _securityHeader.CheckUser();
             string strSQL = _securityHeader.DataBase + "DELETE FROM PDKS_HOLIDAYS_DETAIL where HolidayId=@HolidayId";
             SqlParameter[] _param ={
 				new SqlParameter("@HolidayId",HolidayId),

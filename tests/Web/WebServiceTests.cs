@@ -93,6 +93,20 @@ namespace Telrozo.Tests
         }
 
         [Fact]
+        public void PosProductAndVendingRefuseAnUnknownUser()
+        {
+            string userId = AdminUserId();
+            foreach (var (service, method) in new[] { ("PosManagement", "GET_POSMACHINE_PRODUCTGROUPS"),
+                ("ProductManagement", "GET_PRODUCTS_UNITS"), ("VendingManagement", "GET_VENDING_AUTOLOADINGTYPE") })
+            {
+                Assert.Equal(HttpStatusCode.OK, Soap(service, method, Header(userId, TestDb.CompanyDatabase)).Status);
+                var (status, body) = Soap(service, method, Header(Guid.NewGuid().ToString(), TestDb.CompanyDatabase));
+                Assert.Equal(HttpStatusCode.InternalServerError, status);
+                Assert.Contains("Access Denied", Values(body, "faultstring").Single());
+            }
+        }
+
+        [Fact]
         public void HeaderNamingAMissingDatabaseGivesSoapFault()
         {
             var (status, body) = Soap("CustomerManagement", "GET_CUSTOMER_PUBLIC_COMPANIES", Header(AdminUserId(), "NO_SUCH_DATABASE"));

@@ -51,7 +51,8 @@ namespace srvcPosManagement
 
         internal void CheckUser()
         {
-
+            if (!_sysmanager.CheckUserId(_UserId))
+                throw new System.Exception("Access Denied");
         }
 
     }

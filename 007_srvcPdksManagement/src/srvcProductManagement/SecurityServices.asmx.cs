@@ -32,6 +32,8 @@ namespace srvcProductManagement
 
         internal void CheckUser()
         {
+            if (!_sysmanager.CheckUserId(_UserId))
+                throw new System.Exception("Access Denied");
         }
 
         SystemManagement _sysmanager = new SystemManagement();

@@ -59,7 +59,8 @@ namespace srvcVendingManagement
 
         internal void CheckUser()
         {
-
+            if (!_sysmanager.CheckUserId(_UserId))
+                throw new System.Exception("Access Denied");
         }
 
     }

@@ -293,6 +293,7 @@ WHERE c.Deleted = 0 AND (IFNULL(p_WorkingYearId, '') = '' OR c.WorkingYearId = p
 ORDER BY c.CustomerName, c.CustomerLastName//
 
 -- Staff (Table), their passes with the day in TransactionDate (Table1) and their leaves (Table2).
+-- The time table report counts the passes whose Arg_1 is 1: every pass here is.
 CREATE OR REPLACE PROCEDURE SP_RPT_GET_CUSTOMER_TRANSACTION_LETS(p_StartDate VARCHAR(64), p_EndDate VARCHAR(64),
     p_CustomerCompanyId VARCHAR(50), p_CustomerGroupId VARCHAR(50), p_CustomerDepartmentId VARCHAR(50))
 BEGIN
@@ -304,7 +305,7 @@ BEGIN
     AND (IFNULL(p_CustomerGroupId, '') = '' OR c.CustomerGroupId = p_CustomerGroupId)
     AND (IFNULL(p_CustomerDepartmentId, '') = '' OR c.CustomerDepartmentId = p_CustomerDepartmentId);
   SELECT * FROM RptCustomers ORDER BY CustomerName, CustomerLastName;
-  SELECT a.CustomerId, a.ReaderId, a.Direction, a.CreatedDate, CAST(DATE(a.CreatedDate) AS DATETIME) AS TransactionDate
+  SELECT a.CustomerId, a.ReaderId, a.Direction, a.CreatedDate, CAST(DATE(a.CreatedDate) AS DATETIME) AS TransactionDate, 1 AS Arg_1
   FROM CUSTOMER_ACCESS_TRANSACTIONS a JOIN RptCustomers c ON c.CustomerId = a.CustomerId
   WHERE IFNULL(a.ReaderType, 0) <> 1
     AND (FN_TO_DATE(p_StartDate) IS NULL OR a.CreatedDate >= DATE(FN_TO_DATE(p_StartDate)))

@@ -307,6 +307,27 @@ namespace Telrozo.Tests
         }
     
         [Fact]
+        public void TheTimeTableListGivesEachLessonOfTheWeekItsPassesOrItsAbsence()
+        {
+            DateTime monday = new DateTime(2026, 2, 2);
+            string company = Company("Lessons" + run), reader = Reader("Class" + run);
+            foreach (string name in new[] { "Ann", "Bob" })
+                Customers().INSERT_CUSTOMER_TIMETABLE(Person(name, company, name + run), 1, "Math", "08:00-12:00", "08:00-12:00", "", "", "", "", "", null);
+            Pass(reader, "Ann" + run, monday.AddHours(7.75), 1);
+            Pass(reader, "Ann" + run, monday.AddHours(11.5), 2);
+
+            var screen = Open<CymeRex.Plugins.ReportManagement.AccessReports.AccessTransationListTimeTable.RptAccessTransationListTimeTable>();
+            Find<DateTimePicker>(screen, "dtStartTime").Value = monday;
+            Find<DateTimePicker>(screen, "dtEndTime").Value = monday.AddDays(6);
+            Pick(screen, "cboCompanyId", "Lessons" + run);
+            DataTable rows = Report(screen);
+
+            Assert.Equal(new[] { "Ann 2 Erken Çıktı 03:30:00", "Bob 2 Gelmedi ", "Ann 3 Gelmedi ", "Bob 3 Gelmedi " },
+                rows.Rows.Cast<DataRow>().Select(r => r["CustomerName"] + " " + ((DateTime)r["TransactionDate"]).Day + " " + r["State"] + " " + r["WorkTime"]));
+            Assert.Empty(messages);
+        }
+
+        [Fact]
         public void TheRefectoryReportCountsTheMealsOfACompanyPerPersonAndPrintsAndExportsThem()
         {
             DateTime day = DateTime.Today.AddDays(-2);

@@ -1696,6 +1696,7 @@ Where CUSTOMER_PUBLIC_CUSTOMERSTASK.Active=1 And  CUSTOMER_PUBLIC_CUSTOMERSTASK.
                 }
                 catch
                 {
+                    throw;
                 }
             }
             return lRet;

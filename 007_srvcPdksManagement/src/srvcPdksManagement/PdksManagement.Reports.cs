@@ -291,10 +291,8 @@ EndTime=@EndTime Where TickinOfDailyLetId=@TickinOfDailyLetId
             }
             catch (Exception)
             {
-
+                throw;
             }
-            // Whatever reached dsReport before an exception is returned, because the catch block
-            // is empty.
             return dsReport;
         }
 

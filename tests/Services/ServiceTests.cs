@@ -131,6 +131,15 @@ namespace Telrozo.Tests
         }
 
         [Fact]
+        public void PassesOutsideTheShiftWorkNothingAndLeaveTheLeaveLessTheBreak()
+        {
+            Func<double, TimeSpan> h = TimeSpan.FromHours;
+            // shift 08-17, passes 18-20, break 12-13, leave 11-14
+            Assert.Equal(TimeSpan.Zero, srvcPdksManagement.CalculateWorkingTime.CalculateWorkingTimeEx(h(8), h(17), h(18), h(20), h(12), h(13), h(11), h(14)));
+            Assert.Equal(h(2), srvcPdksManagement.CalculateWorkingTime.CalculateLetTimeEx(h(8), h(17), h(18), h(20), h(12), h(13), h(11), h(14)));
+        }
+
+        [Fact]
         public void InsertReturnsTheIdsSetInTheBatch()
         {
             TestDb.Use();

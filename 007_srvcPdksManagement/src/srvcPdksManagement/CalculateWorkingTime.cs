@@ -12,9 +12,10 @@ namespace srvcPdksManagement
         public static TimeSpan CalculateWorkingTimeEx(TimeSpan StartJobRotationTime, TimeSpan EndJobRotationTime, TimeSpan CommingTime, TimeSpan GoingTime, TimeSpan StartBreakTime, TimeSpan EndBreakTime, TimeSpan StartLetTime, TimeSpan EndLetTime)
         {
             TimeSpan zero = new TimeSpan();
-            // Clock-in and clock-out must overlap the shift. a is indexed on the next lines
-            // without a null check.
+            // Clock-in and clock-out must overlap the shift, else no time is worked.
             TimeSpan[] a = IntersectionA_B(new TimeSpan[] { StartJobRotationTime, EndJobRotationTime }, new TimeSpan[] { CommingTime, GoingTime });
+            if (a == null)
+                return zero;
             TimeSpan[] a1 = IntersectionA_B(new TimeSpan[] { StartLetTime, EndLetTime }, new TimeSpan[] { StartBreakTime, EndBreakTime });
             TimeSpan[] x = IntersectionA_B(new TimeSpan[] { a[0], a[1] }, new TimeSpan[] { StartBreakTime, EndBreakTime });
             TimeSpan[] y = IntersectionA_B(new TimeSpan[] { a[0], a[1] }, new TimeSpan[] { StartLetTime, EndLetTime });
@@ -58,8 +59,8 @@ namespace srvcPdksManagement
             TimeSpan zero = new TimeSpan();
             TimeSpan[] a = IntersectionA_B(new TimeSpan[] { StartJobRotationTime, EndJobRotationTime }, new TimeSpan[] { CommingTime, GoingTime });
             TimeSpan[] a1 = IntersectionA_B(new TimeSpan[] { StartLetTime, EndLetTime }, new TimeSpan[] { StartBreakTime, EndBreakTime });
-            TimeSpan[] x = IntersectionA_B(new TimeSpan[] { a[0], a[1] }, new TimeSpan[] { StartBreakTime, EndBreakTime });
-            TimeSpan[] y = IntersectionA_B(new TimeSpan[] { a[0], a[1] }, new TimeSpan[] { StartLetTime, EndLetTime });
+            TimeSpan[] x = IntersectionA_B(a, new TimeSpan[] { StartBreakTime, EndBreakTime });
+            TimeSpan[] y = IntersectionA_B(a, new TimeSpan[] { StartLetTime, EndLetTime });
             TimeSpan[][] arTimespanArray4 = DifferenceA_B(new TimeSpan[] { StartLetTime, EndLetTime }, a1 ?? x ?? y);
             TimeSpan[][] arTimespanArray5 = DifferenceA_B(new TimeSpan[] { StartLetTime, EndLetTime }, x ?? a1 ?? y);
             TimeSpan[][] arTimespanArray6 = DifferenceA_B(new TimeSpan[] { StartLetTime, EndLetTime }, y ?? a1 ?? x);

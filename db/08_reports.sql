@@ -491,7 +491,7 @@ END//
 
 -- The rows CalculateEx (PdksManagement.CalculateEx.cs) reads by position: 0 customers, 1 attendance records
 -- of each day with the customer and the day's shift, 2 pay categories, 3 breaks of the daily
--- tick-offs, 4 the daily tick-offs, 5 leaves of job-rotation kind, 6 advances, 7 bonuses,
+-- tick-offs, 4 the pay windows of the daily tick-offs, 5 leaves of job-rotation kind, 6 advances, 7 bonuses,
 -- 8 the customers' other leaves, 9 the pay windows by leave kind.
 CREATE OR REPLACE PROCEDURE SP_RPT_GET_PDKS_TRANSACTION_LIST(p_StartTransactionDate VARCHAR(64), p_EndTransactionDate VARCHAR(64),
     p_CustomerCode VARCHAR(50), p_NameLastName VARCHAR(250), p_CustomerCompanyId VARCHAR(50), p_CustomerGroupId VARCHAR(50),
@@ -512,12 +512,14 @@ BEGIN
   SELECT t.PdksTransactionId, CAST(DATE(t.TransactionDate) AS DATETIME) AS TransactionDate, t.InTransactionDate,
          t.OutTransactionDate, t.ReaderId, c.CustomerId, c.CustomerCode, c.CustomerName, c.CustomerLastName, c.NameLastName,
          c.CustomerCompanyId, c.CompanyName, c.CustomerGroupId, c.GroupName, c.CustomerDepartmentId, c.DepartmentName,
-         c.StartWorkingDate, c.FinishWorkingDate, c.MountlyPrice, c.HourPrice1 AS HourPrice, c.HourPrice1, c.HourPrice2,
-         c.HourPrice3, w.WorkPlanName, d.DailyTickingoffId AS DailyTickingOffId, d.DailyTickingoffName AS JobRotationName,
+         c.StartWorkingDate, c.FinishWorkingDate, c.MountlyPrice, IFNULL(c.HourPrice1, 0) AS HourPrice, IFNULL(c.HourPrice1, 0) AS HourPrice1,
+         IFNULL(c.HourPrice2, 0) AS HourPrice2, IFNULL(c.HourPrice3, 0) AS HourPrice3, w.WorkPlanName, d.DailyTickingoffId AS DailyTickingOffId, d.DailyTickingoffName AS JobRotationName,
          d.LetTimeId AS JobRotationLetTimeId, d.StartWorkingTime AS InCommingTime, d.EndWorkingTime AS OutGoingTime,
          TIME_TO_SEC(TIMEDIFF(TIME(t.InTransactionDate), d.StartWorkingTime)) AS LateTimeINT,
          TIME_TO_SEC(TIMEDIFF(d.EndWorkingTime, TIME(t.OutTransactionDate))) AS EarlyTimeINT,
-         TIME_TO_SEC(d.LateTolerans) AS LateToleransINT, TIME_TO_SEC(d.EarlyTolerans) AS EarlyToleransINT
+         TIME_TO_SEC(d.LateTolerans) AS LateToleransINT, TIME_TO_SEC(d.EarlyTolerans) AS EarlyToleransINT,
+         (SELECT MIN(m.InTransactionDate) FROM PDKS_TRANSACTION_LIST m WHERE m.CustomerId = t.CustomerId AND DATE(m.TransactionDate) = DATE(t.TransactionDate)) AS MinInTransactionDate,
+         (SELECT MAX(m.OutTransactionDate) FROM PDKS_TRANSACTION_LIST m WHERE m.CustomerId = t.CustomerId AND DATE(m.TransactionDate) = DATE(t.TransactionDate)) AS MaxOutTransactionDate
   FROM PDKS_TRANSACTION_LIST t JOIN RptCustomers c ON c.CustomerId = t.CustomerId
   LEFT JOIN PDKS_CUSTOMER_ROTATIONS r ON r.CustomerId = t.CustomerId AND r.RotationDate = DATE(t.TransactionDate)
   LEFT JOIN PDKS_WORKPLANS w ON w.WorkPlanId = r.WorkPlanId
@@ -526,7 +528,7 @@ BEGIN
   ORDER BY t.InTransactionDate;
   SELECT * FROM PDKS_PAYROLL ORDER BY PayrollId;
   SELECT DailyTickingoffId AS DailyTickingOffId, StartTime, EndTime, Description FROM PDKS_TICKINGOFF_DAILY_LETS;
-  SELECT d.*, d.DailyTickingoffId AS DailyTickingOffId FROM PDKS_TICKINGOFF_DAILY d WHERE d.Deleted = 0;
+  SELECT DailyTickingoffId AS DailyTickingOffId, PayrollId AS PayRollId, StartTime, EndTime, Multiplier, Price FROM PDKS_TICKINGOFF_DAILY_PAYROLL;
   SELECT p.CustomerId, p.StartDate, p.StartTime, p.EndTime, t.LetTimeName, t.IsPrice, t.AccountType,
          IF(t.AccountType = 1, 0, 1) AS IsCalculate
   FROM PDKS_PERSONEL_LETS p JOIN RptCustomers c ON c.CustomerId = p.CustomerId
@@ -536,10 +538,10 @@ BEGIN
   WHERE (v_Start IS NULL OR a.AdvanceDate >= DATE(v_Start)) AND (v_End IS NULL OR a.AdvanceDate <= v_End);
   SELECT b.* FROM PDKS_CUSTOMER_BONUS b JOIN RptCustomers c ON c.CustomerId = b.CustomerId
   WHERE (v_Start IS NULL OR b.BonusDate >= DATE(v_Start)) AND (v_End IS NULL OR b.BonusDate <= v_End);
-  SELECT p.*, t.LetTimeName, t.IsPrice FROM PDKS_PERSONEL_LETS p JOIN RptCustomers c ON c.CustomerId = p.CustomerId
-  LEFT JOIN PDKS_LETTIMES t ON t.LetTimeId = p.LetTimeId
+  SELECT p.*, t.LetTimeName, t.IsPrice, TIMESTAMPDIFF(MINUTE, p.StartTime, p.EndTime) AS TotalTime FROM PDKS_PERSONEL_LETS p
+  JOIN RptCustomers c ON c.CustomerId = p.CustomerId LEFT JOIN PDKS_LETTIMES t ON t.LetTimeId = p.LetTimeId
   WHERE (v_Start IS NULL OR p.StartDate >= DATE(v_Start)) AND (v_End IS NULL OR p.StartDate <= v_End);
-  SELECT t.LetTimeId, t.LetTimeName, t.IsPrice, y.PayrollId AS PayRollId, y.Multiplier, y.Price, y.StartTime, y.EndTime
+  SELECT t.LetTimeId, t.LetTimeName, t.IsPrice, t.Payroll, t.DeserveTime, y.PayrollId AS PayRollId, y.Multiplier, y.Price, y.StartTime, y.EndTime
   FROM PDKS_LETTIMES t JOIN PDKS_TICKINGOFF_DAILY d ON d.LetTimeId = t.LetTimeId
   JOIN PDKS_TICKINGOFF_DAILY_PAYROLL y ON y.DailyTickingoffId = d.DailyTickingoffId
   WHERE t.Deleted = 0;

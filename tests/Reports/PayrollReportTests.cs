@@ -210,5 +210,29 @@ namespace Telrozo.Tests
             }
             Assert.Empty(messages);
         }
+
+        [Fact]
+        public void TheAttendanceListCountsTheWorkAroundTheBreakAndTheLeaveOutsideAWorkedPiece()
+        {
+            var pdks = Pdks();
+            DateTime day = new DateTime(2026, 3, 19), midnight = DateTime.Today;
+            string company = Company("List" + run), ann = Person("Ann", company, "A" + run), bob = Person("Bob", company, "B" + run);
+            string shift = pdks.SET_PDKS_TICKINGOFF_DAILY("Day" + run, null, null, "08:00", "17:00", "00:10", "00:15", "", AdminId, true, null);
+            pdks.SET_PDKS_TICKINGOFF_DAILY_LETS(shift, "lunch", midnight.AddHours(12), midnight.AddHours(13), null);
+            pdks.SET_PDKS_TICKINGOFF_DAILY_PAYROLL(shift, 0, midnight.AddHours(8), midnight.AddHours(17), midnight, midnight, midnight, 1, 0, null);
+            pdks.SET_PDKS_TICKINGOFF_DAILY_PAYROLL(shift, 1, midnight.AddHours(18), midnight.AddHours(20), midnight, midnight, midnight, 2, 0, null);
+            // Ann works all day with an hour's leave that counts beside work, Bob leaves at noon on leave for the afternoon.
+            foreach (var pass in new[] { Tuple.Create(ann, 17, 9, 1), Tuple.Create(bob, 12, 14, 0) })
+            {
+                pdks.SET_PDKS_CUSTOMER_ROTATIONS(pass.Item1, day, shift, "", AdminId, null);
+                pdks.SET_PDKS_TRANSACTION_LIST(pass.Item1, null, day, day.AddHours(8), day.AddHours(pass.Item2), false, false, "", AdminId, null);
+                string leave = pdks.SET_PDKS_LETTIMES_EX("Leave" + run, true, false, midnight, "", 4, pass.Item4, AdminId, true, null);
+                pdks.SET_PDKS_CUSTOMERLETS(pass.Item1, day, day.AddHours(pass.Item3), day.AddHours(pass.Item3 == 9 ? 10 : 17), leave, "", AdminId, null);
+            }
+
+            DataTable rows = pdks.SP_RPT_GET_PDKS_TRANSACTION_LIST(day, day, null, run, null, null, null).Tables[0];
+            Assert.Equal(new[] { "Ann " + run + " 08:00:00 01:00:00", "Bob " + run + " 00:00:00 03:00:00", "Bob " + run + " 04:00:00 00:00:00" },
+                rows.Rows.Cast<DataRow>().Select(r => r["NameLastName"] + " " + r["Field_0"] + " " + r["Field_4"]).OrderBy(r => r));
+        }
     }
 }

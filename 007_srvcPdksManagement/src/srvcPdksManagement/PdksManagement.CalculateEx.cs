@@ -12,7 +12,7 @@ namespace srvcPdksManagement
         /// inclusive, comparing each employee's shifts, clock times, breaks and leave. Input tables
         /// are read by position: 0 shifts, 1 transactions, 3 break details, 4 daily timetables, 5
         /// leave periods, 6 advances, 7 bonuses, 8 exceptions, 9 leave definitions. Any exception
-        /// stops the loop and returns the rows built so far.
+        /// stops the loop and reaches the caller.
         /// </summary>
         private DataSet CalculateEx(DataSet _ds, DateTime m_StartTransactionDate, DateTime m_EndTransactionDate)
         {
@@ -433,7 +433,7 @@ namespace srvcPdksManagement
                                     do
                                     {
                                         TimeSpan[] timeSpans = CalculateWorkingTime.IntersectionA_B(new TimeSpan[2] { letTimeStartTime, letTimeFinishTime }, new TimeSpan[2] { tsDailyLetMin, tsDailyLetMax });
-                                        if (firstTime && timeSpans[0].Equals(timeSpans[1]))
+                                        if (timeSpans == null || firstTime && timeSpans[0].Equals(timeSpans[1]))
                                             break;
                                         if (!timeSpans[0].Equals(timeSpans[1]))
                                             arrayListIsCalculateTime.Add(timeSpans);
@@ -605,6 +605,8 @@ namespace srvcPdksManagement
                                         foreach (object obj1 in arrayListIsCalculateTime)
                                         {
                                             TimeSpan[] timeCalculateSpans = CalculateWorkingTime.IntersectionA_B(obj1 as TimeSpan[], new TimeSpan[2] { jobRotationsStartTime, jobRotationsEndTime });
+                                            if (timeCalculateSpans == null)
+                                                continue;
                                             if (AccountType == 0)
                                             {
                                                 tsLetTimeTotal += timeCalculateSpans[1] - timeCalculateSpans[0];
@@ -623,6 +625,8 @@ namespace srvcPdksManagement
                                         foreach (object obj1 in arrayListSumIsCalculateTime)
                                         {
                                             TimeSpan[] timeCalculateSpans = CalculateWorkingTime.IntersectionA_B(obj1 as TimeSpan[], new TimeSpan[2] { jobRotationsStartTime, jobRotationsEndTime });
+                                            if (timeCalculateSpans == null)
+                                                continue;
                                             if (Convert.ToBoolean(drJobRotation["IsPrice"]))
                                                 dtblRow["TotalIsPriceTime"] = Convert.ToInt32(dtblRow["TotalIsPriceTime"]) + (timeCalculateSpans[1] - timeCalculateSpans[0]).TotalMinutes;
                                             else
@@ -720,7 +724,8 @@ namespace srvcPdksManagement
                                         dt = Convert.ToDateTime(drDailyTickingOffDetail["EndTime"]);
                                         TimeSpan dailyTickingOffDetailEndTime = dt.TimeOfDay;
                                         TimeSpan[] timeSpans = CalculateWorkingTime.IntersectionA_B(new TimeSpan[2] { letTimeStartTime, letTimeFinishTime }, new TimeSpan[2] { dailyTickingOffDetailStartTime, dailyTickingOffDetailEndTime });
-                                        drNewRow["TotalDailyLet"] = (TimeSpan)drNewRow["TotalDailyLet"] + (timeSpans[1] - timeSpans[0]);
+                                        if (timeSpans != null)
+                                            drNewRow["TotalDailyLet"] = (TimeSpan)drNewRow["TotalDailyLet"] + (timeSpans[1] - timeSpans[0]);
                                     }
                                 }
                             }
@@ -760,7 +765,8 @@ namespace srvcPdksManagement
                                         dt = Convert.ToDateTime(drDailyTickingOffDetail["EndTime"]);
                                         TimeSpan dailyTickingOffDetailEndTime = dt.TimeOfDay;
                                         TimeSpan[] timeSpans = CalculateWorkingTime.IntersectionA_B(new TimeSpan[2] { letTimeStartTime, letTimeFinishTime }, new TimeSpan[2] { dailyTickingOffDetailStartTime, dailyTickingOffDetailEndTime });
-                                        drNewRow["TotalDailyLet"] = (TimeSpan)drNewRow["TotalDailyLet"] + (timeSpans[1] - timeSpans[0]);
+                                        if (timeSpans != null)
+                                            drNewRow["TotalDailyLet"] = (TimeSpan)drNewRow["TotalDailyLet"] + (timeSpans[1] - timeSpans[0]);
                                     }
                                 }
                             }
@@ -786,7 +792,7 @@ namespace srvcPdksManagement
             }
             catch (Exception Ex)
             {
-
+                throw;
             }
             return _dsReturn;
         }

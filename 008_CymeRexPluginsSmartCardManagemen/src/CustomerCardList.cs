@@ -541,6 +541,7 @@ namespace CymeRex.Plugins.SmartCardManagement.CustomerCard
             this.colCardLabel,
             this.Active,
             this.CreatedDate});
+            this.dataGridView1.ContextMenuStrip = this.contextMenuStrip1;
             this.dataGridView1.Dock = DockStyle.Fill;
             this.dataGridView1.Location = new Point(0, 0);
             this.dataGridView1.MultiSelect = false;
@@ -565,6 +566,7 @@ namespace CymeRex.Plugins.SmartCardManagement.CustomerCard
             this.dataGridView1.ShowRowErrors = false;
             this.dataGridView1.Size = new Size(724, 626);
             this.dataGridView1.TabIndex = 3;
+            this.dataGridView1.CellMouseDown += new DataGridViewCellMouseEventHandler(this.dataGridView1_CellMouseDown);
             this.dataGridView1.CellMouseDoubleClick += new DataGridViewCellMouseEventHandler(this.dataGridView1_CellMouseDoubleClick_1);
             this.dataGridView1.CurrentCellChanged += new EventHandler(this.dataGridView1_CurrentCellChanged);
             // 

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -139,13 +140,18 @@ namespace Telrozo.Tests
                 ClientSession.WaitFor(() => ((DataTable)grid.DataSource).Rows.Count == 1 && ((DataTable)grid.DataSource).Rows[0]["CustomerId"].ToString() == customers[0]);
 
                 ClientSession.Field<TextBox>(list, "textBox2").Text = "";
-                ClientSession.Field<TextBox>(list, "textBox3").Text = "Mehmet Kart" + run;
+                ClientSession.Field<TextBox>(list, "textBox3").Text = "Kart" + run;
                 ClientSession.Field<Button>(list, "button1").PerformClick();
-                ClientSession.WaitFor(() => ((DataTable)grid.DataSource).Rows.Count == 1 && ((DataTable)grid.DataSource).Rows[0]["CustomerId"].ToString() == customers[1]);
+                ClientSession.WaitFor(() => ((DataTable)grid.DataSource).Rows.Count == 2 && ((DataTable)grid.DataSource).Rows[1]["CustomerId"].ToString() == customers[1]);
 
-                list.GetType().GetMethod("dataGridView1_CellMouseDoubleClick_1", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { grid, null });
-                ClientSession.Press(client.Opened<CustomerCardEdit>(), "1001");
-                ClientSession.WaitFor(() => ((DataTable)grid.DataSource).Rows.Count == 0);
+                // A right click on Mehmet's row, then Open in the grid's menu.
+                Rectangle cell = grid.GetCellDisplayRectangle(0, 1, false);
+                typeof(DataGridView).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Right, 1, cell.X + 5, cell.Y + 5, 0) });
+                grid.ContextMenuStrip.Items["cntmnuOpen"].PerformClick();
+                CustomerCardEdit opened = client.Opened<CustomerCardEdit>();
+                ClientSession.WaitFor(() => ClientSession.Field<TextBox>(opened, "txtNameLastName").Text == "Mehmet Kart" + run);
+                ClientSession.Press(opened, "1001");
+                ClientSession.WaitFor(() => ((DataTable)grid.DataSource).Rows.Count == 1);
                 Assert.Equal(0, Count(given, "51" + run, customers[1]));
                 Assert.Equal(1, Count(given, "50" + run, customers[0]));
             }

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace ApplicationManager.Controls.UIControl
 {
     /// <summary>
-    /// A header range over Lenght columns starting at column StartIndex.
+    /// A header range from column StartIndex over the Lenght columns that follow it.
     /// </summary>
     [Serializable()] 
     public class MrDataGridViewMergeColumn

@@ -215,7 +215,7 @@ namespace Telrozo.Tests
 
             BindingManagerBase position = list.BindingContext[shown];
             position.Position = shown.Rows.IndexOf(shown.Select("EatTimeName='" + "Kahvaltı" + Run + "'")[0]);
-            list.StartOpenRecord();
+            Find<DataGridView>(list, "dataGridView1").ContextMenuStrip.Items["cntmnuOpen"].PerformClick();
             WaitFor(() => edit() != null);
             EatTimeEdit opened = edit();
             Assert.Equal("Kahvaltı" + Run, Text(opened, "txtEatTimeName"));
@@ -224,7 +224,7 @@ namespace Telrozo.Tests
             WaitFor(() => opened.IsDisposed);
 
             position.Position = shown.Rows.IndexOf(shown.Select("EatTimeName='" + "Öğle Yemeği" + Run + "'")[0]);
-            list.StartDeleteRecord();
+            Find<DataGridView>(list, "dataGridView1").ContextMenuStrip.Items["cntmnuDelete"].PerformClick();
             WaitFor(() => Count(shown, "EatTimeName", "Öğle Yemeği" + Run) == 0);
             DataTable stored = Rows("SELECT * FROM REFECTORY_EATTIMES WHERE Deleted=0");
             Assert.Equal(1, Count(stored, "EatTimeName", "Sabah Kahvaltısı" + Run));

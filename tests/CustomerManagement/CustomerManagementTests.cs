@@ -182,7 +182,7 @@ namespace Telrozo.Tests
                 Assert.Equal(2, Grid(list).Select(code + " like '%" + s + "'").Length);
 
                 Select(list, code, "Alfa" + s);
-                Field<ToolStripMenuItem>(list, "cntmnuOpen").PerformClick();
+                Field<DataGridView>(list, "dataGridView1").ContextMenuStrip.Items["cntmnuOpen"].PerformClick();
                 TEdit opened = client.Opened<TEdit>();
                 WaitFor(() => Field<TextBox>(opened, nameBox).Text == "Alfa " + s);
                 Field<TextBox>(opened, nameBox).Text = "Gama " + s;
@@ -197,7 +197,7 @@ namespace Telrozo.Tests
 
                 list.Security.IsDelete = false;
                 Select(list, code, "Alfa" + s);
-                Field<ToolStripMenuItem>(list, "cntmnuDelete").PerformClick();
+                Field<DataGridView>(list, "dataGridView1").ContextMenuStrip.Items["cntmnuDelete"].PerformClick();
                 Assert.Equal("You may not delete records!", client.Messages.Last());
                 Assert.Single(Grid(list).Select(code + " = 'Alfa" + s + "'"));
 
@@ -432,7 +432,7 @@ namespace Telrozo.Tests
                     // where a click on its side panel lands, takes the card back at the save.
                     client.Show(list);
                     int messages = client.Messages.Count;
-                    Field<ToolStripMenuItem>(list, "cntmnuOpen").PerformClick();
+                    Field<DataGridView>(list, "dataGridView1").ContextMenuStrip.Items["cntmnuOpen"].PerformClick();
                     CustomerEdit reopened = client.Opened<CustomerEdit>();
                     WaitFor(() => !reopened.IsLoading && Field<TextBox>(reopened, "txtCardNumber").Text == "000" + number);
                     Assert.Equal("Firma " + s + "\\Grup " + s + "\\Bölüm " + s, Field<ComboBox>(reopened, "treeComboBox1").Text);
@@ -478,7 +478,7 @@ namespace Telrozo.Tests
                 {
                     // The first person's card, opened from the list, searches with its own bar.
                     Select(list, "CustomerCode", "P1" + s);
-                    Field<ToolStripMenuItem>(list, "cntmnuOpen").PerformClick();
+                    Field<DataGridView>(list, "dataGridView1").ContextMenuStrip.Items["cntmnuOpen"].PerformClick();
                     screen = client.Opened<CustomerEdit>();
                     WaitFor(() => !screen.IsLoading && Field<TextBox>(screen, "txtCustomerCode").Text == "P1" + s);
                 }

@@ -71,7 +71,7 @@ namespace Telrozo.Tests
                 Assert.Equal(2, Count(details, "Bayram " + run));
 
                 Current(list, "Description", "Bayram " + run);
-                list.StartOpenRecord();
+                ClientSession.Field<DataGridView>(list, "dataGridView1").ContextMenuStrip.Items["cntmnuOpen"].PerformClick();
                 edit = client.Opened<HolidayEdit>();
                 ranges = Grid(edit, "gridControlLetTimes");
                 ClientSession.WaitFor(() => ranges.Rows.Count == 2);
@@ -118,7 +118,7 @@ namespace Telrozo.Tests
                 Assert.Equal(1, Count(paid, "Mazeret " + run, 0));
 
                 Current(list, "LetTimeName", "Mazeret " + run);
-                list.StartOpenRecord();
+                ClientSession.Field<DataGridView>(list, "dataGridView1").ContextMenuStrip.Items["cntmnuOpen"].PerformClick();
                 LetTimeEdit change = client.Opened<LetTimeEdit>();
                 ClientSession.WaitFor(() => ClientSession.Field<TextBox>(change, "txtSimpleEatTimeName").Text == "Mazeret " + run);
                 Assert.Equal("04:00", ClientSession.Field<DateTimePicker>(change, "dtDeserveTime").Text);
@@ -188,7 +188,7 @@ namespace Telrozo.Tests
                 Assert.Equal(1, Count(plan, "Gündüz " + run, 2, "12:00", 1));
 
                 Current(list, "DailyTickingoffName", "Gündüz " + run);
-                list.StartOpenRecord();
+                ClientSession.Field<DataGridView>(list, "dataGridView1").ContextMenuStrip.Items["cntmnuOpen"].PerformClick();
                 edit = client.Opened<TickinOffMonthlyEdit>();
                 rules = Grid(edit, "gridControlPayroll");
                 ClientSession.WaitFor(() => rules.Rows.Count == 1);

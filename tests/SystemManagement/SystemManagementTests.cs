@@ -232,7 +232,7 @@ namespace Telrozo.Tests
                 Assert.Equal(2, Count(sql, role));
 
                 Select(list, "RoleName", role);
-                list.StartOpenRecord();
+                Field<DataGridView>(list, "dataGridView1").ContextMenuStrip.Items["cntmnuOpen"].PerformClick();
                 edit = client.Opened<SystemUserRoleEdit>();
                 Field<WindowsControls.TabControl.TabControlEx>(edit, "tabControlEx1").SelectedIndex = 1;
                 Grid(edit).Select("ModuleId='" + modules[1] + "'")[0]["IsWrite"] = false;
@@ -241,7 +241,7 @@ namespace Telrozo.Tests
                 Assert.Equal(1, Count(sql + " and s.ModuleId = @p1", role, modules[0]));
 
                 Select(list, "RoleName", role);
-                list.StartOpenRecord();
+                Field<DataGridView>(list, "dataGridView1").ContextMenuStrip.Items["cntmnuOpen"].PerformClick();
                 edit = client.Opened<SystemUserRoleEdit>();
                 Client.WaitFor(() => edit.DescriptionText == role);
                 client.Press(edit, "1001");
@@ -278,7 +278,7 @@ namespace Telrozo.Tests
 
                 // Reopened and moved to the first module, the edit shows that module, not the one it was opened on.
                 Select(list, "ModuleName", name);
-                list.StartOpenRecord();
+                Field<DataGridView>(list, "dataGridView1").ContextMenuStrip.Items["cntmnuOpen"].PerformClick();
                 ModuleEdit reopened = client.Opened<ModuleEdit>();
                 Client.WaitFor(() => Field<TextBox>(reopened, "txtProgramNode").Text == name);
                 reopened.StartFirstRecord();

@@ -136,6 +136,7 @@ namespace CymeRex.Plugins.CustomerManagement.CustomerGroups
             this.NameLastName,
             this.Active,
             this.CreatedDate});
+            this.dataGridView1.ContextMenuStrip = this.contextMenuStrip1;
             this.dataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGridView1.Location = new System.Drawing.Point(0, 0);
             this.dataGridView1.MultiSelect = false;

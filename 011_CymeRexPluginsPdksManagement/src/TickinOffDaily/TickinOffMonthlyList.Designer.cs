@@ -138,6 +138,7 @@ namespace CymeRex.Plugins.PdksManagement.TickinOffDaily
             this.EarlyTolerans,
             this.LateTolerans,
             this.Column1});
+            this.dataGridView1.ContextMenuStrip = this.contextMenuStrip1;
             this.dataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGridView1.Location = new System.Drawing.Point(0, 0);
             this.dataGridView1.MultiSelect = false;

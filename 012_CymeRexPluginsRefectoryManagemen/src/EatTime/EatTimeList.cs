@@ -192,6 +192,7 @@ namespace CymeRex.Plugins.RefectoryManagement.EatTime
                 this.Column2,
                 this.Active,
                 this.CreatedDate});
+            this.dataGridView1.ContextMenuStrip = this.contextMenuStrip1;
             this.dataGridView1.Dock = DockStyle.Fill;
             this.dataGridView1.Location = new Point(0, 0);
             this.dataGridView1.MultiSelect = false;

@@ -99,6 +99,7 @@ namespace Telrozo.Tests
         public readonly string CustomerId = Guid.NewGuid().ToString(), CardId = Guid.NewGuid().ToString();
         public readonly string Card = Hex(), CardWithoutPermission = Hex();
         public readonly string ShiftTableId = Guid.NewGuid().ToString();
+        public readonly List<DeviceMessage> SettingMessages = new List<DeviceMessage>();
 
         static readonly Random Random = new Random();
 
@@ -126,6 +127,7 @@ namespace Telrozo.Tests
             AddReader(Door, DoorId, terminal, 0, 1);
             AddReader(Refectory, RefectoryId, terminal, 1, 1);
             AddReader(Offline, OfflineId, terminal, 0, 2);
+            Exec("UPDATE ACCESSCONTROL_READERS SET TimeOut=300 WHERE ReaderId=@p0", OfflineId.ToString());
             // A site deleted with its terminal, connection and reader, as the site screen deletes it.
             string deletedSite = Guid.NewGuid().ToString();
             Exec("INSERT INTO ACCESSCONTROL_LOCATIONS (LocationId, LocationName) VALUES (@p0, 'Eski Bina')", deletedSite);
@@ -205,7 +207,10 @@ namespace Telrozo.Tests
                     s.DeviceType = (DeviceType)Convert.ToInt16(r["ReaderType"]);
                     s.DeviceWorkType = (DeviceWorkType)Convert.ToInt16(r["Online"]);
                     foreach (DeviceSettingType type in new[] { DeviceSettingType.Type, DeviceSettingType.WorkType, DeviceSettingType.DirectionType, DeviceSettingType.IsMainDevice, DeviceSettingType.Role, DeviceSettingType.AntipassbackType, DeviceSettingType.Keypad, DeviceSettingType.Role, DeviceSettingType.LogTimeOfDay, DeviceSettingType.TimeControl })
-                        dev.DeviceMessage.Add((DeviceMessage)settingMessage.Invoke(null, new object[] { dev, type }));
+                    {
+                        SettingMessages.Add((DeviceMessage)settingMessage.Invoke(null, new object[] { dev, type }));
+                        dev.DeviceMessage.Add(SettingMessages.Last());
+                    }
                     conn.Devices.Add(dev);
                 }
             }
@@ -249,6 +254,16 @@ namespace Telrozo.Tests
         {
             foreach (string line in new[] { "1 SetDeviceType 0", "1 SetWorkType 1", "1 SetDeviceOriantation 1", "1 SetMainDevice 0", "1 SetRoleTime 1", "1 SetAntipassback 0", "1 SetKeypad 0", "1 SetTime ", "1 SetTimeControl 60" })
                 Assert.NotNull(f.Door.WaitFor(line));
+        }
+
+        [Fact]
+        public void AReadersTimeControlOfFiveMinutesIsSetAndReportedDone()
+        {
+            Assert.NotNull(f.Offline.WaitFor("1 SetTimeControl 300"));
+            DeviceMessage timeControl = f.SettingMessages.Single(m => m.DeviceUniqueId == f.OfflineId && m.Description == "Zaman Kontrolü");
+            for (int i = 0; i < 20 && timeControl.MessageState != MessageState.Completed; i++)
+                Thread.Sleep(500);
+            Assert.Equal(MessageState.Completed, timeControl.MessageState);
         }
 
         [Fact]

@@ -903,7 +903,7 @@ namespace BradaZo.QuavaNia
                 case DeviceSettingType.DeviceTimeControl:
                     if (m_deviceSettingControl.SetTimeControl(Convert.ToUInt16(value), Program.Settings.AddCardTimeOut))
                     {
-                        this.Settings.LogoId = Convert.ToByte(value);
+                        this.Settings.TimeControl = Convert.ToUInt16(value);
                         m_message.MessageState = MessageState.Completed;
                         return true;
                     }

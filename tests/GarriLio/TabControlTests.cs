@@ -58,6 +58,22 @@ namespace Telrozo.Tests
         }
 
         [Fact]
+        public void WithTheFadeAnimationPressingAHeaderShowsItsPage()
+        {
+            TabControlEx tabs = new TabControlEx();
+            tabs.Width = 600;
+            tabs.AnimationMode = AnimationMode.Fade;
+            TabPage first = Page("Modules"), second = Page("Users");
+            using (Host(tabs, first, second))
+            {
+                GarriLioConsoleTests.Press(tabs, new Point(second.TabRectangle.X + 10, second.TabRectangle.Y + 8));
+                Assert.Same(second, tabs.SelectedItem);
+                Assert.True(second.Visible);
+                Assert.False(first.Visible);
+            }
+        }
+
+        [Fact]
         public void RemovingAPageKeepsAShownPageSelected()
         {
             TabControlEx tabs = new TabControlEx();

@@ -95,6 +95,7 @@ namespace WindowsControls.TabControl
             this.itemsPanel.BackColor = Color.Black;
             // This panel is ItemsParent, the parent of every shown page.
             this.Controls.Add(this.itemsPanel);
+            this.fadeForm = new FadeForm();
             this.CalculateVariables();
 
             this.SetInnerSelected(this.SelectedIndex);
@@ -633,6 +634,7 @@ namespace WindowsControls.TabControl
                 this.selectedFont.Dispose();
                 this.textFormat.Dispose();
                 this.leftRightImages.Dispose();
+                this.fadeForm.Dispose();
                 GC.SuppressFinalize(this);
             }
             base.Dispose(disposing);

@@ -126,8 +126,7 @@ namespace Telrozo.Tests
             Exec("INSERT INTO ACCESSCONTROL_TERMINALS (TerminalId, LocationId, TerminalName) VALUES (@p0, @p1, 'Bina A')", terminal, location);
             AddReader(Door, DoorId, terminal, 0, 1);
             AddReader(Refectory, RefectoryId, terminal, 1, 1);
-            AddReader(Offline, OfflineId, terminal, 0, 2);
-            Exec("UPDATE ACCESSCONTROL_READERS SET TimeOut=300 WHERE ReaderId=@p0", OfflineId.ToString());
+            AddReader(Offline, OfflineId, terminal, 0, 2, 300);
             // A site deleted with its terminal, connection and reader, as the site screen deletes it.
             string deletedSite = Guid.NewGuid().ToString();
             Exec("INSERT INTO ACCESSCONTROL_LOCATIONS (LocationId, LocationName) VALUES (@p0, 'Eski Bina')", deletedSite);
@@ -150,11 +149,11 @@ namespace Telrozo.Tests
             StartService();
         }
 
-        static void AddReader(FakeReader reader, Guid readerId, string terminal, int readerType, int online)
+        static void AddReader(FakeReader reader, Guid readerId, string terminal, int readerType, int online, int timeOut = 60)
         {
             string connection = Guid.NewGuid().ToString();
             Exec("INSERT INTO ACCESSCONTROL_CONNECTIONS (ConnectionId, TerminalId, ConnectionName, Protocol, [TCP/IP], TCPIPPort) VALUES (@p0, @p1, 'Test', 2, '127.0.0.1', @p2)", connection, terminal, reader.Port);
-            Exec("INSERT INTO ACCESSCONTROL_READERS (ReaderId, ConnectionId, ReaderName, ReaderType, IdentityNumber, Online, Direction, TimeOut, MainReader, KeyPad, AntiPassBack, RoleTime, Arg_1, Arg_2) VALUES (@p0, @p1, 'Kapı', @p2, '1', @p3, 1, 60, 0, 0, 0, 1, 0, 0)", readerId.ToString(), connection, readerType, online);
+            Exec("INSERT INTO ACCESSCONTROL_READERS (ReaderId, ConnectionId, ReaderName, ReaderType, IdentityNumber, Online, Direction, TimeOut, MainReader, KeyPad, AntiPassBack, RoleTime, Arg_1, Arg_2) VALUES (@p0, @p1, 'Kapı', @p2, '1', @p3, 1, @p4, 0, 0, 0, 1, 0, 0)", readerId.ToString(), connection, readerType, online, timeOut);
         }
 
         static void AddPerson(string customerId, string cardId, string card, string name, string lastName)
